@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -17,6 +18,54 @@ namespace FreeMultiPosteTV.Tests
 				Color top = bmp.GetPixel(100, 1), bottom = bmp.GetPixel(100, 38);
 				Assert.True(top.R > bottom.R, "gradient runs from DarkGray at the top to Black at the bottom");
 			}
+		}
+
+		static Bitmap Draw(Control c, int w, int h)
+		{
+			c.Size = new Size(w, h);
+			c.CreateControl();
+			var bmp = new Bitmap(w, h);
+			c.DrawToBitmap(bmp, new Rectangle(0, 0, w, h));
+			return bmp;
+		}
+
+		[Fact]
+		public void MyRendererShowsItsColoursOnMenuToolAndDropDown()
+		{
+			var r = new DemoToolStrip.MyRenderer();
+			using (var menu = new MenuStrip { Renderer = r, Dock = DockStyle.None })
+			using (var tool = new ToolStrip { Renderer = r, Dock = DockStyle.None, GripStyle = ToolStripGripStyle.Hidden })
+			using (var drop = new ToolStripDropDownMenu { Renderer = r })
+			{
+				menu.Items.Add("Fichier");
+				tool.Items.Add("Lire");
+				drop.Items.Add("Ouvrir");
+				using (Bitmap m = Draw(menu, 300, 24), t = Draw(tool, 300, 25), d = Draw(drop, 120, 40))
+				{
+					Color mc = m.GetPixel(250, 12), tc = t.GetPixel(250, 12), dc = d.GetPixel(60, 12);
+					Assert.True(mc.R == 255 && mc.G >= 198 && mc.G <= 214 && mc.B >= 91 && mc.B <= 109, "menu gradient " + mc);
+					Assert.Equal(Color.FromArgb(183, 190, 180).ToArgb(), tc.ToArgb());
+					Assert.Equal(Color.FromArgb(251, 142, 96).ToArgb(), dc.ToArgb());
+				}
+			}
+		}
+
+		[Fact]
+		public void Office2007SettingsRoundTripWithTheirDefaults()
+		{
+			var settings = new Office2007Renderer.Office2007Settings();
+			settings.SetDefaultValues();
+			var ms = new MemoryStream();
+			Office2007Renderer.Office2007Settings.Serialize(ms, settings);
+			ms.Position = 0;
+			var back = Office2007Renderer.Office2007Settings.DeSerialize(ms);
+
+			var blue = new Office2007Renderer.Office2007ColorTable();
+			Assert.Equal(blue.ToolStripGradientBegin.ToArgb(), back.ColorTable.ToolStripGradientBegin.ToArgb());
+			Assert.Equal(blue.MenuItemSelectedGradientEnd.ToArgb(), back.ColorTable.GetColorTable().MenuItemSelectedGradientEnd.ToArgb());
+			Assert.Equal(settings.AdditionalColorTable.TextColor.ToArgb(), back.AdditionalColorTable.TextColor.ToArgb());
+			Assert.Equal(31, back.Parameters.SeparatorInset);
+			Assert.Equal(1.6F, back.Parameters.ContextCheckTickThickness);
 		}
 	}
 }

@@ -50,7 +50,7 @@ namespace FreeMultiPosteTV.Appearance
         public string ToolStripRendererAssembliesPath
         {
             get { return m_ToolStripRendererAssembliesPath; }
-            set { m_ToolStripRendererAssembliesPath = value; }
+            set { m_ToolStripRendererAssembliesPath = value == null ? null : value.Replace('\\', Path.DirectorySeparatorChar); }
         }
 
         private string m_CurrentThemeName;
@@ -171,7 +171,6 @@ namespace FreeMultiPosteTV.Appearance
             catch (Exception exc)
             {
                 LogManager.Message(LogManager.MessageLevel.Erreur, string.Format(Messages.ErrorLoadingDescriptionTextFile, this.CurrentThemeName), exc, typeof(GlobalTheme));
-                this.m_MACTrackBarSettings = XComponent.SliderBar.MACTrackBarSettings.LoadDefault();
             }
         }
 
@@ -192,7 +191,7 @@ namespace FreeMultiPosteTV.Appearance
             StreamWriter sw = null;
             // Opened outside the try, so an error opening the file reaches the caller. Unlike
             // loading, saving does not catch errors.
-            zipStream = new ZipOutputStream(System.IO.File.OpenWrite(zipFilename));
+            zipStream = new ZipOutputStream(System.IO.File.Create(zipFilename));
 
             try
             {
@@ -488,7 +487,7 @@ namespace FreeMultiPosteTV.Appearance
                 {
                     MemoryStream ms = new MemoryStream();
                     tsr.SaveConfig(ms);
-                    this.m_ToolStripRenderInformation.Config = ms.GetBuffer();
+                    this.m_ToolStripRenderInformation.Config = ms.ToArray();
                 }
             }
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using FreeMultiPosteTV.Utils;
 using System.Resources;
 using FreeMultiPosteTV.TVShows;
-using FreeMultiPosteTV.Grid;
 using FreeMultiPosteTV.Utils.NavPane.Custom_Controls;
 using FreeMultiPosteTV.VLC;
 using FreeMultiPosteTV.MainUI.Configuration;

@@ -11,6 +11,8 @@ using FreeMultiPosteTV.OSD.Configuration;
 
 namespace FreeMultiPosteTV.Configurator
 {
+    using Configuration = FreeMultiPosteTV.MainUI.Configuration.Configuration;
+
     /// <summary>
     /// Settings panel that edits a private copy of Configuration. Apply publishes it, and
     /// LoadCurrent or LoadDefault replaces it.

@@ -102,7 +102,7 @@ namespace FreeMultiPosteTV.Configurator {
 			// askPasswordToScheduleCheckBox
 			// 
 			this.askPasswordToScheduleCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.askPasswordToScheduleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.configurationBindingSource, "AskPasswordToSchedule", true));
+			this.askPasswordToScheduleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.configurationBindingSource, "AskPasswordToSchedule", true));
 			this.askPasswordToScheduleCheckBox.Location = new System.Drawing.Point(6, 288);
 			this.askPasswordToScheduleCheckBox.Name = "askPasswordToScheduleCheckBox";
 			this.askPasswordToScheduleCheckBox.Size = new System.Drawing.Size(631, 30);
@@ -197,7 +197,7 @@ namespace FreeMultiPosteTV.Configurator {
 			// forceShutdownWhenRequiredCheckBox
 			// 
 			this.forceShutdownWhenRequiredCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.forceShutdownWhenRequiredCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.configurationBindingSource, "ForceShutdownWhenRequired", true));
+			this.forceShutdownWhenRequiredCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.configurationBindingSource, "ForceShutdownWhenRequired", true));
 			this.forceShutdownWhenRequiredCheckBox.Location = new System.Drawing.Point(6, 249);
 			this.forceShutdownWhenRequiredCheckBox.Name = "forceShutdownWhenRequiredCheckBox";
 			this.forceShutdownWhenRequiredCheckBox.Size = new System.Drawing.Size(631, 31);
@@ -208,7 +208,7 @@ namespace FreeMultiPosteTV.Configurator {
 			// stopAllMediaPlayingBeforeRecordingCheckBox
 			// 
 			this.stopAllMediaPlayingBeforeRecordingCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.stopAllMediaPlayingBeforeRecordingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.configurationBindingSource, "StopAllMediaPlayingBeforeRecording", true));
+			this.stopAllMediaPlayingBeforeRecordingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.configurationBindingSource, "StopAllMediaPlayingBeforeRecording", true));
 			this.stopAllMediaPlayingBeforeRecordingCheckBox.Location = new System.Drawing.Point(6, 207);
 			this.stopAllMediaPlayingBeforeRecordingCheckBox.Name = "stopAllMediaPlayingBeforeRecordingCheckBox";
 			this.stopAllMediaPlayingBeforeRecordingCheckBox.Size = new System.Drawing.Size(631, 34);
@@ -220,7 +220,7 @@ namespace FreeMultiPosteTV.Configurator {
 			// automaticallyDeleteRecordingFileFromUserLiveRecordCheckBox
 			// 
 			this.automaticallyDeleteRecordingFileFromUserLiveRecordCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.automaticallyDeleteRecordingFileFromUserLiveRecordCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.configurationBindingSource, "AutomaticallyDeleteRecordingFileFromUserLiveRecord", true));
+			this.automaticallyDeleteRecordingFileFromUserLiveRecordCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.configurationBindingSource, "AutomaticallyDeleteRecordingFileFromUserLiveRecord", true));
 			this.automaticallyDeleteRecordingFileFromUserLiveRecordCheckBox.Location = new System.Drawing.Point(6, 326);
 			this.automaticallyDeleteRecordingFileFromUserLiveRecordCheckBox.Name = "automaticallyDeleteRecordingFileFromUserLiveRecordCheckBox";
 			this.automaticallyDeleteRecordingFileFromUserLiveRecordCheckBox.Size = new System.Drawing.Size(631, 32);

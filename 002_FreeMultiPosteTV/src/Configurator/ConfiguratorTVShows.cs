@@ -7,6 +7,8 @@ using FreeMultiPosteTV.Utils;
 
 namespace FreeMultiPosteTV.Configurator
 {
+    using Configuration = FreeMultiPosteTV.TVShows.Configuration.Configuration;
+
     /// <summary>
     /// Settings panel that edits a private copy of the TV-listings configuration; changes reach the
     /// shared instance only through Apply.

@@ -3,16 +3,12 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
 #region Impots for conigs, tracing and updating
-using FreeMultiPosteTV.Countries;
 #endregion
 #endregion
 
 using FreeMultiPosteTV.Log;
 using FreeMultiPosteTV.MainUI.CommandManagement;
-using FreeMultiPosteTV.MainUI.Trace;
-using FreeMultiPosteTV.MainUI.CustomBrowserDataGridView;
 
-using log4net;
 
 namespace FreeMultiPosteTV.MainUI
 {

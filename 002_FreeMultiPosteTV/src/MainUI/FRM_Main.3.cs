@@ -1,16 +1,9 @@
 #region Using Directives
 
-using FreeMultiPosteTV.Log.LogManager;
+using FreeMultiPosteTV.Log;
 using FreeMultiPosteTV.MainUI.CommandManagement;
 using FreeMultiPosteTV.OSD;
-using FreeMultiPosteTV.Common.Compatibility;
-using FreeMultiPosteTV.Controls.AlignedWindows;
-using FreeMultiPosteTV.Controls.VlcUserControl;
-using FreeMultiPosteTV.Controls.VlcUserControl.OSDManagement;
-using FreeMultiPosteTV.Controls.VlcUserControl.VolumeManagement;
-using Microsoft.VisualBasic;
 using FreeMultiPosteTV.MainUI.Configuration;
-using FreeMultiPosteTV.MainUI.Setup;
 using FreeMultiPosteTV.OSD;
 using FreeMultiPosteTV.VLC;
 using System.ComponentModel;
@@ -19,14 +12,8 @@ using System.Xml.Serialization;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using ICSharpCode.SharpZipLib.Zip;
 using FreeMultiPosteTV.ControlPanel.MediaListControlPanel;
-using FreeMultiPosteTV.Deinterlacement;
 
-using ListenerManagment;
-using ControlPanel;
-using MainUI;
-using FreeMultiPosteTV.Controls;
 
 #endregion
 

@@ -7,22 +7,15 @@ using Microsoft.Win32;
 using System.Threading;
 using FreeMultiPosteTV.Utils;
 using FreeMultiPosteTV.TVShows;
-using FreeMultiPosteTV.MainUI.DropDownMenus;
-using FreeMultiPosteTV.MediaManager.OSD;
 using FreeMultiPosteTV.VLC;
 using FreeMultiPosteTV.MainUI;
-using FreeMultiPosteTV.Languages;
 using FreeMultiPosteTV.MediaManager;
 using FreeMultiPosteTV.Log;
 using FreeMultiPosteTV.MainUI.Configuration;
 using FreeMultiPosteTV.MainUI.CommandManagement;
-using FreeMultiPosteTV.MainUI.Configuration.Converters;
-using FreeMultiPosteTV.MainUI.XMLWizzard;
 using FreeMultiPosteTV.ControlPanel.MediaListControlPanel;
-using FreeMultiPosteTV.MainUI.OSD;
 using FreeMultiPosteTV.Recording;
-using FreeMultiPosteTV.Utils.NavPane.LeftSpine;
-using FreeMultiPosteTV.Utils.WindowsCE.DOTNET;
+using static FreeMultiPosteTV.Utils.NavPane.LeftSpine;
 
 namespace FreeMultiPosteTV.MainUI
 {
@@ -182,9 +175,7 @@ namespace FreeMultiPosteTV.MainUI
             // Stepping back from the first control wraps around to the end of the list.
             if (index == 0)
             {
-                // The index uses the provider's control count rather than the size of this list,
-                // so the two counts have to stay equal.
-                m_CommonVLCProvider.SelectedVlcControl = m_VLC_UserControlsOpenned[m_CommonVLCProvider.Controls.Count - 1];
+                m_CommonVLCProvider.SelectedVlcControl = m_VLC_UserControlsOpenned[m_VLC_UserControlsOpenned.Count - 1];
                 return;
             }
             m_CommonVLCProvider.SelectedVlcControl = m_VLC_UserControlsOpenned[index - 1];
@@ -455,9 +446,8 @@ namespace FreeMultiPosteTV.MainUI
 
             RefreshRecordingsList(true);
 
-            // The end-of-recordings action runs while at least one recording is still active, as
-            // the condition is written.
-            if (m_CommonRecordingsManager.AtLeastOnRecordingIsActive)
+            // The end-of-recordings action runs once no recording is active any more.
+            if (!m_CommonRecordingsManager.AtLeastOnRecordingIsActive)
             {
                 ActionManageEndOfAllRecordings();
             }

@@ -2,36 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using FreeMultiPosteTV.API;
-using FreeMultiPosteTV.API.AssemblyExtensions;
-using FreeMultiPosteTV.API.Config;
-using FreeMultiPosteTV.API.Discovery;
-using FreeMultiPosteTV.API.Freebox;
-using FreeMultiPosteTV.API.Freebox.Config;
-using FreeMultiPosteTV.API.Freebox.Diagnostics;
-using FreeMultiPosteTV.API.Freebox.Events;
-using FreeMultiPosteTV.API.Freebox.Player;
-using FreeMultiPosteTV.API.Freebox.RecordManagement;
-using FreeMultiPosteTV.API.MediaPlayer.Events;
-using FreeMultiPosteTV.API.MediaPlayer.List;
-using FreeMultiPosteTV.API.Recording;
-using FreeMultiPosteTV.API.TV;
 using FreeMultiPosteTV.CommandLine;
-using FreeMultiPosteTV.Database;
-using FreeMultiPosteTV.Discovery;
-using FreeMultiPosteTV.DockPanels;
 using FreeMultiPosteTV.Log;
-using FreeMultiPosteTV.Lyrics;
-using FreeMultiPosteTV.MediaList;
-using FreeMultiPosteTV.Memory;
-using FreeMultiPosteTV.Oscillogram;
-using FreeMultiPosteTV.Properties;
 using FreeMultiPosteTV.Recording;
-using FreeMultiPosteTV.Subtitles;
-using FreeMultiPosteTV.TaskManager;
-using FreeMultiPosteTV.Tuning;
-using FreeMultiPosteTV.Upgrades;
-using FreeMultiPosteTV.Util;
 
 namespace FreeMultiPosteTV.MainUI
 {

@@ -437,12 +437,19 @@ namespace FreeMultiPosteTV.MainUI
 			// This is set when an install succeeds and is read at the end of the method.
 			bool neeedShowApp = false;
 
-			// Parameters can arrive before the form has finished loading. The call is handed to
-			// Control.Invoke, which runs ProcessParameters on the form's UI thread and blocks
-			// until it returns, so this call does no work of its own.
-			if (!m_FormLoaded)
+			// A call from another thread is handed to Control.Invoke, which runs ProcessParameters
+			// on the form's UI thread and blocks until it returns, so this call does no work of its
+			// own.
+			if (this.InvokeRequired)
 			{
 				this.Invoke(new ProcessParametersDelegate(ProcessParameters), new object[] { this, args });
+				return;
+			}
+			// Parameters can arrive before the form has finished loading: they are kept, and
+			// FRM_Main_Load runs them last.
+			if (!m_FormLoaded)
+			{
+				m_CommandLine = args;
 				return;
 			}
 
@@ -521,7 +528,11 @@ namespace FreeMultiPosteTV.MainUI
 					media = MediaManager.MediaManager.Helpers.FindMediaFromChannel(m_CurrentMediaListControler.MediaList, this.CommandLine.Channel);
 
 				if (media != null)
+				{
+					// What to do after the recording (/a) is the choice of the "after recordings" menus.
+					SetActionAfterRecordings((ControleArretAutomatique.ModeApresArret)(int)this.CommandLine.AfterRecording);
 					ActionRecord(media, this.CommandLine.RecordingName, Math.Max(-1, this.CommandLine.RecordingDuration), this.CommandLine.ShowRecording, false, false, false, this.CommandLine.EncodingProfile, this.CommandLine.EncodingDestintationFile);
+				}
 				else
 				{
 					// The error is both logged and shown on screen, so a recording started from

@@ -560,7 +560,7 @@ namespace FreeMultiPosteTV.MediaManager
                     ret = DateTime.Compare(f1.LastWriteTime, f2.LastWriteTime);
                 }
 
-                if (_params.Order.SortDirection == MediaListMediaFromFolderOrderSortDirection.Ascending)
+                if (_params.Order.SortDirection == MediaListMediaFromFolderOrderSortDirection.Asc)
                     return ret;
                 return -ret;
             }

@@ -336,7 +336,7 @@ namespace FreeMultiPosteTV.TVListings
             // 
             // checkBox1
             // 
-            this.checkBox1.Appearance = Appearance.Button;
+            this.checkBox1.Appearance = System.Windows.Forms.Appearance.Button;
             this.checkBox1.BackgroundImageLayout = ImageLayout.Center;
             this.checkBox1.FlatStyle = FlatStyle.Popup;
             this.checkBox1.Location = new System.Drawing.Point(17, 15);

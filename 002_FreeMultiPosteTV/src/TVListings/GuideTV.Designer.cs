@@ -234,6 +234,8 @@ namespace FreeMultiPosteTV.TVListings
       this.DGV_Chaines.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.None;
       this.DGV_Chaines.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
       this.DGV_Chaines.ColumnHeadersVisible = false;
+      // Set before the column joins the grid: Mono checks SelectionMode against the columns at once, not at EndInit.
+      this.descriptionDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
       this.DGV_Chaines.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.descriptionDataGridViewTextBoxColumn});
       this.DGV_Chaines.ContextMenuStrip = this.CMS_Menu;
@@ -267,11 +269,10 @@ namespace FreeMultiPosteTV.TVListings
       this.descriptionDataGridViewTextBoxColumn.Name = "descriptionDataGridViewTextBoxColumn";
       this.descriptionDataGridViewTextBoxColumn.ReadOnly = true;
       this.descriptionDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-      this.descriptionDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
       // 
       // chainesChaineBindingSource
       // 
-      this.chainesChaineBindingSource.DataSource = typeof(FreeMultiPosteTV.MediaManager.MediaListMedia);
+      this.chainesChaineBindingSource.DataSource = typeof(global::MediaListMedia);
       // 
       // CMS_MenuApres
       // 

@@ -4,8 +4,9 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
+using FreeMultiPosteTV.Utils;
 
-namespace FreeMultiPosteTV.Utils
+namespace FreeMultiPosteTV.Recording.UI
 {
     /// <summary>
     /// Control pour l'arrêt automatique du player suivis d'un traitement (mettre en veille par exemple)

@@ -553,7 +553,7 @@ namespace FreeMultiPosteTV.Utils {
             return cacheProfessionalColorTableColorTable;
         }
 
-        public static void DrawTransparentImage(Graphics graphics, TransparentImage transparentImage, Point point) {
+        public static void DrawTransparentImage(this Graphics graphics, TransparentImage transparentImage, Point point) {
             Image image = transparentImage.Image.Image;
             if (image == null) return;
             ImageAttributes attr = new ImageAttributes();
@@ -564,7 +564,7 @@ namespace FreeMultiPosteTV.Utils {
             // rectangle.
             graphics.DrawImage(image, new Rectangle(point, image.Size), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attr);
         }
-        public static void DrawTransparentImage(Graphics graphics, TransparentImage transparentImage, Rectangle rectangle) {
+        public static void DrawTransparentImage(this Graphics graphics, TransparentImage transparentImage, Rectangle rectangle) {
             Image image = transparentImage.Image.Image;
             if (image == null) return;
             ImageAttributes attr = new ImageAttributes();

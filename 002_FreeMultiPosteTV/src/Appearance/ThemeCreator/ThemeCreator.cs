@@ -488,13 +488,13 @@ namespace FreeMultiPosteTV.Appearance.ThemeCreator
 			// 
 			// saveFileDialog1
 			// 
-			this.saveFileDialog1.DefaultExt = "fzp";
+			this.saveFileDialog1.DefaultExt = "fth";
 			this.saveFileDialog1.Filter = "Thèmes FreeMultiPosteTV|*.fth";
 			this.saveFileDialog1.RestoreDirectory = true;
 			// 
 			// openFileDialog1
 			// 
-			this.openFileDialog1.DefaultExt = "fzp";
+			this.openFileDialog1.DefaultExt = "fth";
 			this.openFileDialog1.Filter = "Thèmes FreeMultiPosteTV|*.fth";
 			this.openFileDialog1.RestoreDirectory = true;
 			// 

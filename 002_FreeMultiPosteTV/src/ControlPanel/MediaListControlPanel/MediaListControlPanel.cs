@@ -9,7 +9,7 @@ using FreeMultiPosteTV.MediaManager;
 using FreeMultiPosteTV.MediaManager.UI;
 using QuadeVan;
 using FreeMultiPosteTV.Utils.TimeSpanUtils;
-using FreeMultiPosteTV.MediaManager.MediaManager;
+using static FreeMultiPosteTV.MediaManager.MediaManager;
 using System.Drawing.Extended;
 using FreeMultiPosteTV.Utils;
 

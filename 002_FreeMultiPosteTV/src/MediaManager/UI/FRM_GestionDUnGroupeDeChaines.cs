@@ -8,7 +8,7 @@ using FreeMultiPosteTV.Utils;
 using FreeMultiPosteTV.MediaManager.Configuration;
 using System.IO;
 using System.Windows.Forms;
-using FreeMultiPosteTV.MediaManager.Imports.Imports;
+using static FreeMultiPosteTV.MediaManager.Imports.Imports;
 
 
 namespace FreeMultiPosteTV.MediaManager.UI

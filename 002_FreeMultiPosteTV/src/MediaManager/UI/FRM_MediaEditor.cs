@@ -1073,7 +1073,7 @@ namespace FreeMultiPosteTV.MediaManager.UI
             FillMediaToEdit();
             if (m_AddMode)
             {
-                Helpers.InsertMediaIntoMediaList(AddIndex, ParentMediaList, m_MediaToEdit);
+                MediaManager.Helpers.InsertMediaIntoMediaList(AddIndex, ParentMediaList, m_MediaToEdit);
                 // The next added channel goes right after the one just inserted.
                 AddIndex++;
                 // A fresh media replaces the one just inserted, so later edits in the dialog no
@@ -1153,7 +1153,7 @@ namespace FreeMultiPosteTV.MediaManager.UI
             else
             {
                 // Stores the second element of the entry, matching how the setter looks tracks up.
-                m_MediaToEdit.AudioTrack = MediaManager.Configuration.Configuration.Instance.AvailableAudioTrack[audioTrackComboBox.SelectedIndex][1];
+                m_MediaToEdit.AudioTrack = FreeMultiPosteTV.MediaManager.Configuration.Configuration.Instance.AvailableAudioTrack[audioTrackComboBox.SelectedIndex][1];
             }
             // When no mode is specified, the previous Deinterlace value is left in place and only
             // the flag changes.
@@ -1199,7 +1199,7 @@ namespace FreeMultiPosteTV.MediaManager.UI
 
         private void CMD_Haut_Click(object sender, EventArgs e)
         {
-            int index = Helpers.IndexOfMedia(ParentMediaList, MediaToEdit);
+            int index = MediaManager.Helpers.IndexOfMedia(ParentMediaList, MediaToEdit);
             if (index <= 0)
             {
                 return;
@@ -1209,7 +1209,7 @@ namespace FreeMultiPosteTV.MediaManager.UI
 
         private void CMD_Bas_Click(object sender, EventArgs e)
         {
-            int index = Helpers.IndexOfMedia(ParentMediaList, MediaToEdit);
+            int index = MediaManager.Helpers.IndexOfMedia(ParentMediaList, MediaToEdit);
             if (index >= ParentMediaList.Media.Length - 1)
             {
                 return;
@@ -1224,7 +1224,7 @@ namespace FreeMultiPosteTV.MediaManager.UI
             {
                 return;
             }
-            int index = Helpers.IndexOfMedia(ParentMediaList, MediaToEdit);
+            int index = MediaManager.Helpers.IndexOfMedia(ParentMediaList, MediaToEdit);
             if (index <= 0)
             {
                 CMD_Haut.Enabled = false;

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
-using FreeMultiPosteTV.VLC.VLC_Recorder;
+using static FreeMultiPosteTV.VLC.VLC_Recorder;
 
 namespace FreeMultiPosteTV.Recording.Configuration
 {

@@ -327,6 +327,7 @@ namespace FreeMultiPosteTV.Recording.Scheduling
             this.GroupeDeChaines = enregistrementBase.GroupeDeChaines;
             this.UtiliserCompteLocal = enregistrementBase.UtiliserCompteLocal;
             this.ApresEnregistrement = enregistrementBase.ApresEnregistrement;
+            this.ProfileEncodage = enregistrementBase.ProfileEncodage;
         }
 
         private string m_TextePeriodicite;

@@ -174,7 +174,7 @@ namespace FreeMultiPosteTV.Recording.Scheduling
 		/// <summary>
 		/// Handed to the add/edit dialog; this form only passes it on.
 		/// </summary>
-		private List<MediaList.MediaList> m_GroupeChaines;
+		private List<global::MediaList> m_GroupeChaines;
 
 		private string m_GroupeChainesSelectionne;
 

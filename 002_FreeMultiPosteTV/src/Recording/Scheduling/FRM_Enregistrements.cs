@@ -23,7 +23,7 @@ namespace FreeMultiPosteTV.Recording.Scheduling
 		/// <summary>
 		/// Obtient ou définit le groupe de chaînes associé à la fenêtre.
 		/// </summary>
-		public List<MediaList.MediaList> MediaList {
+		public List<global::MediaList> MediaList {
 			get {
 				return this.m_GroupeChaines;
 			}

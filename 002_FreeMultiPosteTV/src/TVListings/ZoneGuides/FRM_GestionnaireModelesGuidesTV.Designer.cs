@@ -35,7 +35,7 @@ namespace FreeMultiPosteTV.TVListings.ZoneGuides
             this.label1 = new System.Windows.Forms.Label();
             this.LB_Modeles = new System.Windows.Forms.ListView();
             this.columnHeader1 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
-            this.GuideTV = new FreeMultiPosteTV.TVListings.ZoneGuides.GuideTV();
+            this.GuideTV = new FreeMultiPosteTV.TVListings.GuideTV();
             this.CMD_Fermer = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using FreeMultiPosteTV.MediaManager;
-using ObtaVo;
 
 namespace FreeMultiPosteTV.TVListings.ZoneGuides
 {

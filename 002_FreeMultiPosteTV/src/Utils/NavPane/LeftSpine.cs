@@ -514,6 +514,11 @@ namespace FreeMultiPosteTV.Utils.NavPane
             InitializeSplitter();
         }
 
+        public NavItem AddNavItem(string name, Image img, string text)
+        {
+            return AddNavItem(name, img, text, false, null);
+        }
+
         public NavItem AddNavItem(string name, Image img, string text, bool hidden, object tag)
         {
             NavItem navItem = InternalAddNavItem(name, img, text, hidden,  tag);

@@ -52,7 +52,7 @@ namespace FreeMultiPosteTV.Utils.TimeSpanUtils {
         }
         
         /// <summary>
-        ///   Recherche une chaîne localisée semblable à {1} day {2} {0}.
+        ///   Recherche une chaîne localisée semblable à jour(s).
         /// </summary>
         internal static string timeSpanDay {
             get {
@@ -61,7 +61,7 @@ namespace FreeMultiPosteTV.Utils.TimeSpanUtils {
         }
         
         /// <summary>
-        ///   Recherche une chaîne localisée semblable à {0} heure(s) {1} {2}.
+        ///   Recherche une chaîne localisée semblable à h.
         /// </summary>
         internal static string timeSpanHour {
             get {
@@ -70,7 +70,7 @@ namespace FreeMultiPosteTV.Utils.TimeSpanUtils {
         }
         
         /// <summary>
-        ///   Recherche une chaîne localisée semblable à {0} minute(s) {1} {2}.
+        ///   Recherche une chaîne localisée semblable à min.
         /// </summary>
         internal static string timeSpanMinutes {
             get {
@@ -79,7 +79,7 @@ namespace FreeMultiPosteTV.Utils.TimeSpanUtils {
         }
         
         /// <summary>
-        ///   Recherche une chaîne localisée semblable à {1} day {2} {0}.
+        ///   Recherche une chaîne localisée semblable à le {0} de {1} à {2} ({3}).
         /// </summary>
         internal static string timeSpanOtherDay {
             get {
@@ -88,7 +88,7 @@ namespace FreeMultiPosteTV.Utils.TimeSpanUtils {
         }
         
         /// <summary>
-        ///   Recherche une chaîne localisée semblable à {0} seconde(s) {1} {2}.
+        ///   Recherche une chaîne localisée semblable à s.
         /// </summary>
         internal static string timeSpanSeconds {
             get {
@@ -97,7 +97,7 @@ namespace FreeMultiPosteTV.Utils.TimeSpanUtils {
         }
         
         /// <summary>
-        ///   Recherche une chaîne localisée semblable à à {0}:{1}:{2}.
+        ///   Recherche une chaîne localisée semblable à de {0} à {1} ({2}).
         /// </summary>
         internal static string timeSpanToday {
             get {

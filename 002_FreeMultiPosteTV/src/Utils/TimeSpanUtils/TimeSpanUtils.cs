@@ -9,13 +9,13 @@ namespace FreeMultiPosteTV.Utils.TimeSpanUtils
         /// Formats a start and end with the duration between them. When the start falls on today,
         /// the date is left out.
         /// </summary>
-        public static String DurationToString(DateTime Début, DateTime Fin)
+        public static String DurationToString(this DateTime Début, DateTime Fin)
         {
             String StrDurée= TimeSpanToString(Fin.Subtract(Début));
                 
             string res = (TimeSpanUtils.IsSameDay(DateTime.Now, Début)) ? 
                 String.Format(Messages.timeSpanToday, Début.ToShortTimeString(), Fin.ToShortTimeString(), StrDurée)
-                : String.Format(Messages.timeSpanToday, Début.ToLongDateString(), Début.ToShortTimeString(), Fin.ToShortTimeString(), StrDurée);
+                : String.Format(Messages.timeSpanOtherDay, Début.ToLongDateString(), Début.ToShortTimeString(), Fin.ToShortTimeString(), StrDurée);
 
             return res;
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Text;
 
 namespace FreeMultiPosteTV.Recording.Encoder.Configuration
@@ -90,6 +91,9 @@ namespace FreeMultiPosteTV.Recording.Encoder.Configuration
             // Bare name, so it must be found in the working folder or on the PATH when the encoder
             // is started.
             configuration.m_EncoderPath = "Mencoder.exe";
+            // Elsewhere than on Windows, the encoder is the mencoder of the system (Debian: apt mencoder).
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                configuration.m_EncoderPath = "/usr/bin/mencoder";
 
             return configuration;
         }

@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace FreeMultiPosteTV.Configurator
+{
+    /// <summary>
+    /// Edits a list of addresses (the personal XMLTV sources), one per line.
+    /// </summary>
+    public class FRM_UrlManager : Form
+    {
+        #region Constructor
+
+        public FRM_UrlManager()
+        {
+            InitializeComponent();
+        }
+
+        #endregion
+
+        #region Public Properties
+
+        /// <summary>
+        /// The addresses, in the order they are tried; blank lines are dropped.
+        /// </summary>
+        public string[] Sources
+        {
+            get
+            {
+                List<string> sources = new List<string>();
+                foreach (string ligne in TXT_Sources.Lines)
+                {
+                    if (ligne.Trim() != string.Empty)
+                        sources.Add(ligne.Trim());
+                }
+                return sources.ToArray();
+            }
+            set
+            {
+                TXT_Sources.Lines = value == null ? new string[0] : value;
+            }
+        }
+
+        #endregion
+
+        #region Designer
+
+        private void InitializeComponent()
+        {
+            this.LBL_Sources = new System.Windows.Forms.Label();
+            this.TXT_Sources = new System.Windows.Forms.TextBox();
+            this.CMD_OK = new System.Windows.Forms.Button();
+            this.CMD_Annuler = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // LBL_Sources
+            // 
+            this.LBL_Sources.AutoSize = true;
+            this.LBL_Sources.Location = new System.Drawing.Point(12, 9);
+            this.LBL_Sources.Name = "LBL_Sources";
+            this.LBL_Sources.Text = "Adresses des sources XMLTV (une par ligne, essayées dans l'ordre) :";
+            // 
+            // TXT_Sources
+            // 
+            this.TXT_Sources.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.TXT_Sources.Location = new System.Drawing.Point(12, 28);
+            this.TXT_Sources.Multiline = true;
+            this.TXT_Sources.Name = "TXT_Sources";
+            this.TXT_Sources.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.TXT_Sources.Size = new System.Drawing.Size(460, 190);
+            this.TXT_Sources.TabIndex = 0;
+            this.TXT_Sources.WordWrap = false;
+            // 
+            // CMD_OK
+            // 
+            this.CMD_OK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.CMD_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.CMD_OK.Location = new System.Drawing.Point(316, 226);
+            this.CMD_OK.Name = "CMD_OK";
+            this.CMD_OK.Size = new System.Drawing.Size(75, 23);
+            this.CMD_OK.TabIndex = 1;
+            this.CMD_OK.Text = "OK";
+            // 
+            // CMD_Annuler
+            // 
+            this.CMD_Annuler.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.CMD_Annuler.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.CMD_Annuler.Location = new System.Drawing.Point(397, 226);
+            this.CMD_Annuler.Name = "CMD_Annuler";
+            this.CMD_Annuler.Size = new System.Drawing.Size(75, 23);
+            this.CMD_Annuler.TabIndex = 2;
+            this.CMD_Annuler.Text = "Annuler";
+            // 
+            // FRM_UrlManager
+            // 
+            this.AcceptButton = this.CMD_OK;
+            this.CancelButton = this.CMD_Annuler;
+            this.ClientSize = new System.Drawing.Size(484, 261);
+            this.Controls.Add(this.LBL_Sources);
+            this.Controls.Add(this.TXT_Sources);
+            this.Controls.Add(this.CMD_OK);
+            this.Controls.Add(this.CMD_Annuler);
+            this.MinimizeBox = false;
+            this.Name = "FRM_UrlManager";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Sources XMLTV personnalisées";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private Label LBL_Sources;
+        private TextBox TXT_Sources;
+        private Button CMD_OK;
+        private Button CMD_Annuler;
+
+        #endregion
+    }
+}
