@@ -20,6 +20,7 @@ namespace FreeMultiPosteTV.Tests
 			Directory.CreateDirectory(m_Dir);
 			FreeMultiPosteTV.Recording.Configuration.Configuration.Instance = FreeMultiPosteTV.Recording.Configuration.Configuration.CreateDefault();
 			FreeMultiPosteTV.Recording.Configuration.Configuration.Instance.NbRetry = 1;
+			FreeMultiPosteTV.Recording.Configuration.Configuration.Instance.NbSecondsBeforeRetry = 0;
 			FreeMultiPosteTV.Recording.Encoder.Configuration.Configuration.Instance = FreeMultiPosteTV.Recording.Encoder.Configuration.Configuration.CreateDefault();
 			TaskScheduler.ScheduledTasks.StoreFile = Path.Combine(m_Dir, "tasks.xml");
 		}

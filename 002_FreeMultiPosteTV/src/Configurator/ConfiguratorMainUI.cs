@@ -591,7 +591,7 @@ namespace FreeMultiPosteTV.Configurator
             // 
             // hideWhenMinimizedCheckBox
             // 
-            this.hideWhenMinimizedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.configurationBindingSource, "HideWhenMinimized", true));
+            this.hideWhenMinimizedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.configurationBindingSource, "HideWhenMinimized", true));
             this.hideWhenMinimizedCheckBox.Location = new System.Drawing.Point(336, 31);
             this.hideWhenMinimizedCheckBox.Name = "hideWhenMinimizedCheckBox";
             this.hideWhenMinimizedCheckBox.Size = new System.Drawing.Size(58, 24);
@@ -599,7 +599,7 @@ namespace FreeMultiPosteTV.Configurator
             // 
             // overlayCheckBox
             // 
-            this.overlayCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.configurationBindingSource, "Overlay", true));
+            this.overlayCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.configurationBindingSource, "Overlay", true));
             this.overlayCheckBox.Location = new System.Drawing.Point(336, 252);
             this.overlayCheckBox.Name = "overlayCheckBox";
             this.overlayCheckBox.Size = new System.Drawing.Size(58, 24);
@@ -630,7 +630,7 @@ namespace FreeMultiPosteTV.Configurator
             // 
             // showInTaskBarCheckBox
             // 
-            this.showInTaskBarCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.configurationBindingSource, "ShowInTaskBar", true));
+            this.showInTaskBarCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.configurationBindingSource, "ShowInTaskBar", true));
             this.showInTaskBarCheckBox.Location = new System.Drawing.Point(336, 8);
             this.showInTaskBarCheckBox.Name = "showInTaskBarCheckBox";
             this.showInTaskBarCheckBox.Size = new System.Drawing.Size(58, 24);
@@ -638,7 +638,7 @@ namespace FreeMultiPosteTV.Configurator
             // 
             // useSameWindowSizeForSmallAndNormalViewCheckBox
             // 
-            this.useSameWindowSizeForSmallAndNormalViewCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.configurationBindingSource, "UseSameWindowSizeForSmallAndNormalView", true));
+            this.useSameWindowSizeForSmallAndNormalViewCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.configurationBindingSource, "UseSameWindowSizeForSmallAndNormalView", true));
             this.useSameWindowSizeForSmallAndNormalViewCheckBox.Location = new System.Drawing.Point(336, 77);
             this.useSameWindowSizeForSmallAndNormalViewCheckBox.Name = "useSameWindowSizeForSmallAndNormalViewCheckBox";
             this.useSameWindowSizeForSmallAndNormalViewCheckBox.Size = new System.Drawing.Size(58, 24);
@@ -685,7 +685,7 @@ namespace FreeMultiPosteTV.Configurator
             // 
             // adjustFontSizeAutomaticallyCheckBox
             // 
-            this.adjustFontSizeAutomaticallyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.configurationOSDBindingSource, "AdjustFontSizeAutomatically", true));
+            this.adjustFontSizeAutomaticallyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.configurationOSDBindingSource, "AdjustFontSizeAutomatically", true));
             this.adjustFontSizeAutomaticallyCheckBox.Location = new System.Drawing.Point(198, 179);
             this.adjustFontSizeAutomaticallyCheckBox.Name = "adjustFontSizeAutomaticallyCheckBox";
             this.adjustFontSizeAutomaticallyCheckBox.Size = new System.Drawing.Size(102, 24);
@@ -738,7 +738,7 @@ namespace FreeMultiPosteTV.Configurator
             this.showDelayMillisecondsNumericUpDown.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.configurationOSDBindingSource, "ShowDelayMilliseconds", true));
             this.showDelayMillisecondsNumericUpDown.Location = new System.Drawing.Point(198, 23);
             this.showDelayMillisecondsNumericUpDown.Maximum = new decimal(new int[] {
-            3600,
+            60000,
             0,
             0,
             0});
@@ -750,6 +750,11 @@ namespace FreeMultiPosteTV.Configurator
             // 
             this.transparencyNumericUpDown.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.configurationOSDBindingSource, "Transparency", true));
             this.transparencyNumericUpDown.Location = new System.Drawing.Point(198, 128);
+            this.transparencyNumericUpDown.Maximum = new decimal(new int[] {
+            255,
+            0,
+            0,
+            0});
             this.transparencyNumericUpDown.Name = "transparencyNumericUpDown";
             this.transparencyNumericUpDown.Size = new System.Drawing.Size(74, 20);
             this.transparencyNumericUpDown.TabIndex = 13;
@@ -846,7 +851,7 @@ namespace FreeMultiPosteTV.Configurator
             // 
             // disableScreenSaverWhenFullScreenModeCheckBox
             // 
-            this.disableScreenSaverWhenFullScreenModeCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.configurationBindingSource, "DisableScreenSaverWhenFullScreenMode", true));
+            this.disableScreenSaverWhenFullScreenModeCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.configurationBindingSource, "DisableScreenSaverWhenFullScreenMode", true));
             this.disableScreenSaverWhenFullScreenModeCheckBox.Location = new System.Drawing.Point(336, 181);
             this.disableScreenSaverWhenFullScreenModeCheckBox.Name = "disableScreenSaverWhenFullScreenModeCheckBox";
             this.disableScreenSaverWhenFullScreenModeCheckBox.Size = new System.Drawing.Size(42, 24);
@@ -871,7 +876,7 @@ namespace FreeMultiPosteTV.Configurator
             // 
             // launchLastMediaAtStartUpCheckBox
             // 
-            this.launchLastMediaAtStartUpCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.configurationBindingSource, "LaunchLastMediaAtStartUp", true));
+            this.launchLastMediaAtStartUpCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.configurationBindingSource, "LaunchLastMediaAtStartUp", true));
             this.launchLastMediaAtStartUpCheckBox.Location = new System.Drawing.Point(336, 147);
             this.launchLastMediaAtStartUpCheckBox.Name = "launchLastMediaAtStartUpCheckBox";
             this.launchLastMediaAtStartUpCheckBox.Size = new System.Drawing.Size(58, 24);

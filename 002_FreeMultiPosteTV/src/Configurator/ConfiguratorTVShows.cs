@@ -254,7 +254,7 @@ namespace FreeMultiPosteTV.Configurator
             // 
             // useExternalGrabberCheckBox
             // 
-            this.useExternalGrabberCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.configurationBindingSource, "AutomaticGrabbing", true));
+            this.useExternalGrabberCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.configurationBindingSource, "AutomaticGrabbing", true));
             this.useExternalGrabberCheckBox.Location = new System.Drawing.Point(6, 67);
             this.useExternalGrabberCheckBox.Name = "useExternalGrabberCheckBox";
             this.useExternalGrabberCheckBox.Size = new System.Drawing.Size(299, 24);

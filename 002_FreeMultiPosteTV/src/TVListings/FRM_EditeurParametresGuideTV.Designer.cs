@@ -155,7 +155,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// agrandirSousLaSourisCheckBox
 			// 
-			this.agrandirSousLaSourisCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.parametresGuideTVBindingSource, "AgrandirSousLaSouris", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.agrandirSousLaSourisCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.parametresGuideTVBindingSource, "AgrandirSousLaSouris", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.agrandirSousLaSourisCheckBox.Location = new System.Drawing.Point(6, 67);
 			this.agrandirSousLaSourisCheckBox.Name = "agrandirSousLaSourisCheckBox";
 			this.agrandirSousLaSourisCheckBox.Size = new System.Drawing.Size(200, 24);
@@ -168,7 +168,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// animerAgrandirSousLaSourisCheckBox
 			// 
-			this.animerAgrandirSousLaSourisCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.parametresGuideTVBindingSource, "AnimerAgrandirSousLaSouris", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.animerAgrandirSousLaSourisCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.parametresGuideTVBindingSource, "AnimerAgrandirSousLaSouris", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.animerAgrandirSousLaSourisCheckBox.Location = new System.Drawing.Point(6, 87);
 			this.animerAgrandirSousLaSourisCheckBox.Name = "animerAgrandirSousLaSourisCheckBox";
 			this.animerAgrandirSousLaSourisCheckBox.Size = new System.Drawing.Size(266, 24);
@@ -177,7 +177,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// dessinerAvecCoinsArrondisCheckBox
 			// 
-			this.dessinerAvecCoinsArrondisCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.parametresGuideTVBindingSource, "DessinerAvecCoinsArrondis", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.dessinerAvecCoinsArrondisCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.parametresGuideTVBindingSource, "DessinerAvecCoinsArrondis", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.dessinerAvecCoinsArrondisCheckBox.Location = new System.Drawing.Point(6, 47);
 			this.dessinerAvecCoinsArrondisCheckBox.Name = "dessinerAvecCoinsArrondisCheckBox";
 			this.dessinerAvecCoinsArrondisCheckBox.Size = new System.Drawing.Size(263, 24);
@@ -544,7 +544,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// afficherSuivantSiHoraireDepasseCheckBox
 			// 
-			this.afficherSuivantSiHoraireDepasseCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.parametresGuideTVBindingSource, "AfficherSuivantSiHoraireDepasse", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.afficherSuivantSiHoraireDepasseCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.parametresGuideTVBindingSource, "AfficherSuivantSiHoraireDepasse", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.afficherSuivantSiHoraireDepasseCheckBox.Location = new System.Drawing.Point(15, 323);
 			this.afficherSuivantSiHoraireDepasseCheckBox.Name = "afficherSuivantSiHoraireDepasseCheckBox";
 			this.afficherSuivantSiHoraireDepasseCheckBox.Size = new System.Drawing.Size(360, 24);
@@ -553,7 +553,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// afficherProgrammeSuivantCheckBox
 			// 
-			this.afficherProgrammeSuivantCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.parametresGuideTVBindingSource, "AfficherProgrammeSuivant", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.afficherProgrammeSuivantCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.parametresGuideTVBindingSource, "AfficherProgrammeSuivant", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.afficherProgrammeSuivantCheckBox.Location = new System.Drawing.Point(15, 299);
 			this.afficherProgrammeSuivantCheckBox.Name = "afficherProgrammeSuivantCheckBox";
 			this.afficherProgrammeSuivantCheckBox.Size = new System.Drawing.Size(360, 24);
@@ -562,7 +562,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// grilleCompleteCheckBox
 			// 
-			this.grilleCompleteCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.parametresGuideTVBindingSource, "GrilleComplete", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.grilleCompleteCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.parametresGuideTVBindingSource, "GrilleComplete", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.grilleCompleteCheckBox.Location = new System.Drawing.Point(15, 275);
 			this.grilleCompleteCheckBox.Name = "grilleCompleteCheckBox";
 			this.grilleCompleteCheckBox.Size = new System.Drawing.Size(360, 24);
@@ -640,7 +640,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// activerInfoBulleCheckBox
 			// 
-			this.activerInfoBulleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.parametresGuideTVBindingSource, "ActiverInfoBulle", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.activerInfoBulleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.parametresGuideTVBindingSource, "ActiverInfoBulle", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.activerInfoBulleCheckBox.Location = new System.Drawing.Point(394, 287);
 			this.activerInfoBulleCheckBox.Name = "activerInfoBulleCheckBox";
 			this.activerInfoBulleCheckBox.Size = new System.Drawing.Size(287, 24);

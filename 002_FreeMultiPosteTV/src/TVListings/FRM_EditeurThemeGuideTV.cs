@@ -35,7 +35,7 @@ namespace FreeMultiPosteTV.TVListings
 			set
 			{
 				m_Parametres = value;
-				parametresGuideTVBindingSource.DataSource = m_Parametres;
+				tvListingThemeBindingSource.DataSource = m_Parametres.TVListingTheme;
 				CB_Cats.DataSource = m_Parametres.TVListingTheme.Categories;
 			}
 		}
@@ -60,9 +60,10 @@ namespace FreeMultiPosteTV.TVListings
 						XmlReaderSettings settings = new XmlReaderSettings();
 						settings.DtdProcessing = DtdProcessing.Prohibit;
 						settings.XmlResolver = null;
-						// The whole theme object is replaced, and the bindings on the
-						// TVListingTheme.* paths read from the new instance.
+						// The whole theme object is replaced, and the editors' binding source
+						// is pointed at the new instance.
 						Parametres.TVListingTheme = (TVListingTheme) ser.Deserialize(XmlReader.Create(reader, settings));
+						tvListingThemeBindingSource.DataSource = Parametres.TVListingTheme;
 					}
 					finally
 					{
@@ -182,7 +183,7 @@ namespace FreeMultiPosteTV.TVListings
 		#region Code généré par le Concepteur Windows Form
 
 		private System.ComponentModel.IContainer components;
-		private BindingSource parametresGuideTVBindingSource;
+		private BindingSource tvListingThemeBindingSource;
 		private CtrlPolice policeTitreProgrammeCtrlPolice;
 		private CtrlPolice policePasProgrammeCtrlPolice;
 		private CtrlPolice policeNomChaineCtrlPolice;
@@ -275,9 +276,9 @@ namespace FreeMultiPosteTV.TVListings
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FRM_EditeurThemeGuideTV));
 			this.panel1 = new Panel();
 			this.policeSousTitreProgrammeCtrlPolice = new CtrlPolice();
-			this.parametresGuideTVBindingSource = new BindingSource(this.components);
-			// Typed at once: Mono resolves the "TVListingTheme.X" paths when a binding is added, not at EndInit.
-			this.parametresGuideTVBindingSource.DataSource = typeof(ParametresGuideTV);
+			this.tvListingThemeBindingSource = new BindingSource(this.components);
+			// Typed at once: Mono looks up each bound member when the binding is added, not at EndInit.
+			this.tvListingThemeBindingSource.DataSource = typeof(TVListingTheme);
 			this.couleurSousTitreProgrammeCtrlCouleur = new CtrlCouleur();
 			this.groupBox1 = new GroupBox();
 			this.button1 = new Button();
@@ -330,7 +331,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurBordureLabel = new Label();
 			couleurSousTitreProgrammeLabel = new Label();
 			this.panel1.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize) (this.parametresGuideTVBindingSource)).BeginInit();
+			((System.ComponentModel.ISupportInitialize) (this.tvListingThemeBindingSource)).BeginInit();
 			this.groupBox1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize) (this.themeGuideTVCategorieBindingSource)).BeginInit();
 			this.SuspendLayout();
@@ -537,7 +538,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// policeSousTitreProgrammeCtrlPolice
 			// 
-			this.policeSousTitreProgrammeCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.FontTVShowTitleEx", true));
+			this.policeSousTitreProgrammeCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.tvListingThemeBindingSource, "FontTVShowTitleEx", true));
 			this.policeSousTitreProgrammeCtrlPolice.Location = new Point(284, 162);
 			this.policeSousTitreProgrammeCtrlPolice.Name = "policeSousTitreProgrammeCtrlPolice";
 			policeSousTitreProgramme.Name = "Microsoft Sans Serif";
@@ -547,7 +548,7 @@ namespace FreeMultiPosteTV.TVListings
 			this.policeSousTitreProgrammeCtrlPolice.Size = new Size(107, 20);
 			this.policeSousTitreProgrammeCtrlPolice.TabIndex = 38;
 			// 
-			// parametresGuideTVBindingSource
+			// tvListingThemeBindingSource
 			// 
 			// 
 			// couleurSousTitreProgrammeCtrlCouleur
@@ -557,7 +558,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurSousTitreProgramme.G = 0;
 			couleurSousTitreProgramme.R = 0;
 			this.couleurSousTitreProgrammeCtrlCouleur.CouleurSelectionnee = couleurSousTitreProgramme;
-			this.couleurSousTitreProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.ColorTVShowTitleEx", true));
+			this.couleurSousTitreProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.tvListingThemeBindingSource, "ColorTVShowTitleEx", true));
 			this.couleurSousTitreProgrammeCtrlCouleur.Location = new Point(199, 162);
 			this.couleurSousTitreProgrammeCtrlCouleur.Name = "couleurSousTitreProgrammeCtrlCouleur";
 			this.couleurSousTitreProgrammeCtrlCouleur.Size = new Size(79, 20);
@@ -691,7 +692,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurBordureProgramme.G = 0;
 			couleurBordureProgramme.R = 0;
 			this.couleurBordureProgrammeCtrlCouleur.CouleurSelectionnee = couleurBordureProgramme;
-			this.couleurBordureProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.ColorTVShowBorder", true));
+			this.couleurBordureProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.tvListingThemeBindingSource, "ColorTVShowBorder", true));
 			this.couleurBordureProgrammeCtrlCouleur.Location = new Point(199, 51);
 			this.couleurBordureProgrammeCtrlCouleur.Name = "couleurBordureProgrammeCtrlCouleur";
 			this.couleurBordureProgrammeCtrlCouleur.Size = new Size(79, 20);
@@ -704,7 +705,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurDetailProgramme.G = 0;
 			couleurDetailProgramme.R = 0;
 			this.couleurDetailProgrammeCtrlCouleur.CouleurSelectionnee = couleurDetailProgramme;
-			this.couleurDetailProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.ColorTVShowDescription", true));
+			this.couleurDetailProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.tvListingThemeBindingSource, "ColorTVShowDescription", true));
 			this.couleurDetailProgrammeCtrlCouleur.Location = new Point(199, 188);
 			this.couleurDetailProgrammeCtrlCouleur.Name = "couleurDetailProgrammeCtrlCouleur";
 			this.couleurDetailProgrammeCtrlCouleur.Size = new Size(79, 20);
@@ -717,7 +718,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurFond.G = 0;
 			couleurFond.R = 0;
 			this.couleurFondCtrlCouleur.CouleurSelectionnee = couleurFond;
-			this.couleurFondCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.ColorBackGround", true));
+			this.couleurFondCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.tvListingThemeBindingSource, "ColorBackGround", true));
 			this.couleurFondCtrlCouleur.Location = new Point(199, 9);
 			this.couleurFondCtrlCouleur.Name = "couleurFondCtrlCouleur";
 			this.couleurFondCtrlCouleur.Size = new Size(79, 20);
@@ -730,7 +731,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurFondProgramme.G = 0;
 			couleurFondProgramme.R = 0;
 			this.couleurFondProgrammeCtrlCouleur.CouleurSelectionnee = couleurFondProgramme;
-			this.couleurFondProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.ColorBackgroundTVShow", true));
+			this.couleurFondProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.tvListingThemeBindingSource, "ColorBackgroundTVShow", true));
 			this.couleurFondProgrammeCtrlCouleur.Location = new Point(199, 79);
 			this.couleurFondProgrammeCtrlCouleur.Name = "couleurFondProgrammeCtrlCouleur";
 			this.couleurFondProgrammeCtrlCouleur.Size = new Size(79, 20);
@@ -743,7 +744,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurFondProgramme2.G = 0;
 			couleurFondProgramme2.R = 0;
 			this.couleurFondProgramme2CtrlCouleur.CouleurSelectionnee = couleurFondProgramme2;
-			this.couleurFondProgramme2CtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.ColorBackgroundTVShow2", true));
+			this.couleurFondProgramme2CtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.tvListingThemeBindingSource, "ColorBackgroundTVShow2", true));
 			this.couleurFondProgramme2CtrlCouleur.Location = new Point(199, 107);
 			this.couleurFondProgramme2CtrlCouleur.Name = "couleurFondProgramme2CtrlCouleur";
 			this.couleurFondProgramme2CtrlCouleur.Size = new Size(79, 20);
@@ -756,7 +757,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurHoraireProgramme.G = 0;
 			couleurHoraireProgramme.R = 0;
 			this.couleurHoraireProgrammeCtrlCouleur.CouleurSelectionnee = couleurHoraireProgramme;
-			this.couleurHoraireProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.ColorTVShowDate", true));
+			this.couleurHoraireProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.tvListingThemeBindingSource, "ColorTVShowDate", true));
 			this.couleurHoraireProgrammeCtrlCouleur.Location = new Point(199, 244);
 			this.couleurHoraireProgrammeCtrlCouleur.Name = "couleurHoraireProgrammeCtrlCouleur";
 			this.couleurHoraireProgrammeCtrlCouleur.Size = new Size(79, 20);
@@ -769,7 +770,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurNavigateurFond.G = 0;
 			couleurNavigateurFond.R = 0;
 			this.couleurNavigateurFondCtrlCouleur.CouleurSelectionnee = couleurNavigateurFond;
-			this.couleurNavigateurFondCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.ColorNavigatorBackground", true));
+			this.couleurNavigateurFondCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.tvListingThemeBindingSource, "ColorNavigatorBackground", true));
 			this.couleurNavigateurFondCtrlCouleur.Location = new Point(199, 316);
 			this.couleurNavigateurFondCtrlCouleur.Name = "couleurNavigateurFondCtrlCouleur";
 			this.couleurNavigateurFondCtrlCouleur.Size = new Size(79, 20);
@@ -782,7 +783,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurNavigateurHeure.G = 0;
 			couleurNavigateurHeure.R = 0;
 			this.couleurNavigateurHeureCtrlCouleur.CouleurSelectionnee = couleurNavigateurHeure;
-			this.couleurNavigateurHeureCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.ColorNavigatorHour", true));
+			this.couleurNavigateurHeureCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.tvListingThemeBindingSource, "ColorNavigatorHour", true));
 			this.couleurNavigateurHeureCtrlCouleur.Location = new Point(199, 342);
 			this.couleurNavigateurHeureCtrlCouleur.Name = "couleurNavigateurHeureCtrlCouleur";
 			this.couleurNavigateurHeureCtrlCouleur.Size = new Size(79, 20);
@@ -795,7 +796,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurNavigateurHoraire.G = 0;
 			couleurNavigateurHoraire.R = 0;
 			this.couleurNavigateurHoraireCtrlCouleur.CouleurSelectionnee = couleurNavigateurHoraire;
-			this.couleurNavigateurHoraireCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.ColorNavigatorDate", true));
+			this.couleurNavigateurHoraireCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.tvListingThemeBindingSource, "ColorNavigatorDate", true));
 			this.couleurNavigateurHoraireCtrlCouleur.Location = new Point(199, 368);
 			this.couleurNavigateurHoraireCtrlCouleur.Name = "couleurNavigateurHoraireCtrlCouleur";
 			this.couleurNavigateurHoraireCtrlCouleur.Size = new Size(79, 20);
@@ -808,7 +809,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurNomChaine.G = 0;
 			couleurNomChaine.R = 0;
 			this.couleurNomChaineCtrlCouleur.CouleurSelectionnee = couleurNomChaine;
-			this.couleurNomChaineCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.ColorChannelName", true));
+			this.couleurNomChaineCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.tvListingThemeBindingSource, "ColorChannelName", true));
 			this.couleurNomChaineCtrlCouleur.Location = new Point(199, 216);
 			this.couleurNomChaineCtrlCouleur.Name = "couleurNomChaineCtrlCouleur";
 			this.couleurNomChaineCtrlCouleur.Size = new Size(79, 20);
@@ -821,7 +822,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurPasProgramme.G = 0;
 			couleurPasProgramme.R = 0;
 			this.couleurPasProgrammeCtrlCouleur.CouleurSelectionnee = couleurPasProgramme;
-			this.couleurPasProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.ColorNoTVShow", true));
+			this.couleurPasProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.tvListingThemeBindingSource, "ColorNoTVShow", true));
 			this.couleurPasProgrammeCtrlCouleur.Location = new Point(199, 272);
 			this.couleurPasProgrammeCtrlCouleur.Name = "couleurPasProgrammeCtrlCouleur";
 			this.couleurPasProgrammeCtrlCouleur.Size = new Size(79, 20);
@@ -834,7 +835,7 @@ namespace FreeMultiPosteTV.TVListings
 			couleurTitreProgramme.G = 0;
 			couleurTitreProgramme.R = 0;
 			this.couleurTitreProgrammeCtrlCouleur.CouleurSelectionnee = couleurTitreProgramme;
-			this.couleurTitreProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.ColorTVShowTitle", true));
+			this.couleurTitreProgrammeCtrlCouleur.DataBindings.Add(new Binding("CouleurSelectionnee", this.tvListingThemeBindingSource, "ColorTVShowTitle", true));
 			this.couleurTitreProgrammeCtrlCouleur.Location = new Point(199, 135);
 			this.couleurTitreProgrammeCtrlCouleur.Name = "couleurTitreProgrammeCtrlCouleur";
 			this.couleurTitreProgrammeCtrlCouleur.Size = new Size(79, 20);
@@ -842,7 +843,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// policeDetailProgrammeCtrlPolice
 			// 
-			this.policeDetailProgrammeCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.FontTVShowDescription", true));
+			this.policeDetailProgrammeCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.tvListingThemeBindingSource, "FontTVShowDescription", true));
 			this.policeDetailProgrammeCtrlPolice.Location = new Point(284, 188);
 			this.policeDetailProgrammeCtrlPolice.Name = "policeDetailProgrammeCtrlPolice";
 			policeDetailProgramme.Name = "Microsoft Sans Serif";
@@ -854,7 +855,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// policeHoraireProgrammeCtrlPolice
 			// 
-			this.policeHoraireProgrammeCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.FontTVShowDate", true));
+			this.policeHoraireProgrammeCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.tvListingThemeBindingSource, "FontTVShowDate", true));
 			this.policeHoraireProgrammeCtrlPolice.Location = new Point(284, 244);
 			this.policeHoraireProgrammeCtrlPolice.Name = "policeHoraireProgrammeCtrlPolice";
 			policeHoraireProgramme.Name = "Microsoft Sans Serif";
@@ -866,7 +867,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// policeNavigateurHeureCtrlPolice
 			// 
-			this.policeNavigateurHeureCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.FontNavigatorHour", true));
+			this.policeNavigateurHeureCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.tvListingThemeBindingSource, "FontNavigatorHour", true));
 			this.policeNavigateurHeureCtrlPolice.Location = new Point(284, 342);
 			this.policeNavigateurHeureCtrlPolice.Name = "policeNavigateurHeureCtrlPolice";
 			policeNavigateurHeure.Name = "Microsoft Sans Serif";
@@ -878,7 +879,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// policeNavigateurHoraireCtrlPolice
 			// 
-			this.policeNavigateurHoraireCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.FontNavigatorDate", true));
+			this.policeNavigateurHoraireCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.tvListingThemeBindingSource, "FontNavigatorDate", true));
 			this.policeNavigateurHoraireCtrlPolice.Location = new Point(284, 368);
 			this.policeNavigateurHoraireCtrlPolice.Name = "policeNavigateurHoraireCtrlPolice";
 			policeNavigateurHoraire.Name = "Microsoft Sans Serif";
@@ -890,7 +891,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// policeNomChaineCtrlPolice
 			// 
-			this.policeNomChaineCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.FontChannelName", true));
+			this.policeNomChaineCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.tvListingThemeBindingSource, "FontChannelName", true));
 			this.policeNomChaineCtrlPolice.Location = new Point(284, 216);
 			this.policeNomChaineCtrlPolice.Name = "policeNomChaineCtrlPolice";
 			policeNomChaine.Name = "Microsoft Sans Serif";
@@ -902,7 +903,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// policePasProgrammeCtrlPolice
 			// 
-			this.policePasProgrammeCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.FontNoTVShow", true));
+			this.policePasProgrammeCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.tvListingThemeBindingSource, "FontNoTVShow", true));
 			this.policePasProgrammeCtrlPolice.Location = new Point(284, 272);
 			this.policePasProgrammeCtrlPolice.Name = "policePasProgrammeCtrlPolice";
 			policePasProgramme.Name = "Microsoft Sans Serif";
@@ -914,7 +915,7 @@ namespace FreeMultiPosteTV.TVListings
 			// 
 			// policeTitreProgrammeCtrlPolice
 			// 
-			this.policeTitreProgrammeCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.parametresGuideTVBindingSource, "TVListingTheme.FontTVShowTitle", true));
+			this.policeTitreProgrammeCtrlPolice.DataBindings.Add(new Binding("PoliceSelectionnee", this.tvListingThemeBindingSource, "FontTVShowTitle", true));
 			this.policeTitreProgrammeCtrlPolice.Location = new Point(284, 135);
 			this.policeTitreProgrammeCtrlPolice.Name = "policeTitreProgrammeCtrlPolice";
 			policeTitreProgramme.Name = "Microsoft Sans Serif";
@@ -954,7 +955,7 @@ namespace FreeMultiPosteTV.TVListings
 			this.Text = "Editeur de thèmes GuideTV";
 			this.panel1.ResumeLayout(false);
 			this.panel1.PerformLayout();
-			((System.ComponentModel.ISupportInitialize) (this.parametresGuideTVBindingSource)).EndInit();
+			((System.ComponentModel.ISupportInitialize) (this.tvListingThemeBindingSource)).EndInit();
 			this.groupBox1.ResumeLayout(false);
 			this.groupBox1.PerformLayout();
 			((System.ComponentModel.ISupportInitialize) (this.themeGuideTVCategorieBindingSource)).EndInit();

@@ -27,7 +27,8 @@ namespace FreeMultiPosteTV.Utils
         public ComboBox ApresArret;
         private Label LBL_Minutes;
         private Label LBL_Puis;
-        private TableLayoutPanel TLP_Disposition;
+        private FlowLayoutPanel FLP_Arret;
+        private FlowLayoutPanel FLP_ApresArret;
 
         public ControleArretAutomatique()
         {
@@ -42,9 +43,11 @@ namespace FreeMultiPosteTV.Utils
             this.LBL_Minutes = new Label();
             this.LBL_Puis = new Label();
             this.ApresArret = new ComboBox();
-            this.TLP_Disposition = new TableLayoutPanel();
+            this.FLP_Arret = new FlowLayoutPanel();
+            this.FLP_ApresArret = new FlowLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.MinutesRestantes)).BeginInit();
-            this.TLP_Disposition.SuspendLayout();
+            this.FLP_Arret.SuspendLayout();
+            this.FLP_ApresArret.SuspendLayout();
             this.SuspendLayout();
             // 
             // ArretAutomatique
@@ -73,13 +76,12 @@ namespace FreeMultiPosteTV.Utils
             // LBL_Puis
             // 
             this.LBL_Puis.AutoSize = true;
-            this.LBL_Puis.Anchor = AnchorStyles.Right;
+            this.LBL_Puis.Anchor = AnchorStyles.Left;
             this.LBL_Puis.Name = "LBL_Puis";
             this.LBL_Puis.Text = "puis";
             // 
             // ApresArret
             // 
-            this.ApresArret.Dock = DockStyle.Fill;
             this.ApresArret.DropDownStyle = ComboBoxStyle.DropDownList;
             this.ApresArret.Items.AddRange(new object[] {
             "Ne rien faire",
@@ -88,36 +90,42 @@ namespace FreeMultiPosteTV.Utils
             "Eteindre l'ordinateur",
             "M'avertir"});
             this.ApresArret.Name = "ApresArret";
+            this.ApresArret.Size = new Size(160, 21);
             this.ApresArret.TabIndex = 2;
             // 
-            // TLP_Disposition
+            // FLP_Arret
             // 
-            this.TLP_Disposition.ColumnCount = 3;
-            this.TLP_Disposition.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-            this.TLP_Disposition.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-            this.TLP_Disposition.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            this.TLP_Disposition.RowCount = 2;
-            this.TLP_Disposition.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
-            this.TLP_Disposition.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
-            this.TLP_Disposition.Controls.Add(this.ArretAutomatique, 0, 0);
-            this.TLP_Disposition.Controls.Add(this.MinutesRestantes, 1, 0);
-            this.TLP_Disposition.Controls.Add(this.LBL_Minutes, 2, 0);
-            this.TLP_Disposition.Controls.Add(this.LBL_Puis, 0, 1);
-            this.TLP_Disposition.Controls.Add(this.ApresArret, 1, 1);
-            this.TLP_Disposition.SetColumnSpan(this.ApresArret, 2);
-            this.TLP_Disposition.Dock = DockStyle.Fill;
-            this.TLP_Disposition.Margin = new Padding(0);
-            this.TLP_Disposition.Name = "TLP_Disposition";
+            this.FLP_Arret.AutoSize = true;
+            this.FLP_Arret.Controls.Add(this.ArretAutomatique);
+            this.FLP_Arret.Controls.Add(this.MinutesRestantes);
+            this.FLP_Arret.Controls.Add(this.LBL_Minutes);
+            this.FLP_Arret.Dock = DockStyle.Top;
+            this.FLP_Arret.Name = "FLP_Arret";
+            this.FLP_Arret.WrapContents = false;
+            // 
+            // FLP_ApresArret
+            // 
+            this.FLP_ApresArret.AutoSize = true;
+            this.FLP_ApresArret.Controls.Add(this.LBL_Puis);
+            this.FLP_ApresArret.Controls.Add(this.ApresArret);
+            this.FLP_ApresArret.Dock = DockStyle.Top;
+            this.FLP_ApresArret.Name = "FLP_ApresArret";
+            this.FLP_ApresArret.WrapContents = false;
             // 
             // ControleArretAutomatique
             // 
-            this.Controls.Add(this.TLP_Disposition);
+            this.Controls.Add(this.FLP_ApresArret);
+            this.Controls.Add(this.FLP_Arret);
+            this.MinimumSize = new Size(254, 53);
             this.Name = "ControleArretAutomatique";
             this.Size = new Size(254, 53);
             ((System.ComponentModel.ISupportInitialize)(this.MinutesRestantes)).EndInit();
-            this.TLP_Disposition.ResumeLayout(false);
-            this.TLP_Disposition.PerformLayout();
+            this.FLP_Arret.ResumeLayout(false);
+            this.FLP_Arret.PerformLayout();
+            this.FLP_ApresArret.ResumeLayout(false);
+            this.FLP_ApresArret.PerformLayout();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

@@ -328,9 +328,10 @@ namespace FreeMultiPosteTV.VLC
 				iri.NbTry++;
 				LogManager.Message(LogManager.MessageLevel.Erreur, string.Format(Messages.RecordingErrorTryOneMoreTime, ((VLC_Recorder)sender).RecordingFile, iri.NbTry.ToString()), this);
 				retry = true;
+				System.Threading.Thread.Sleep(NbSecondsBeforeRetry * 1000);
 			}
 
-			// LastTry is recorded on both paths; NbSecondsBeforeRetry is not read in this class.
+			// LastTry is recorded on both paths.
 			iri.LastTry = DateTime.Now;
 		}
 

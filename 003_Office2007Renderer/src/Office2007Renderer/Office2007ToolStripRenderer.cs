@@ -24,6 +24,12 @@ namespace Office2007Renderer
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        static Office2007ToolStripRenderer()
+        {
+            // Lets the property grid of GetConfigurator unfold the parameters.
+            TypeDescriptor.AddAttributes(typeof(Office2007Parameters), new TypeConverterAttribute(typeof(ExpandableObjectConverter)));
+        }
+
         public Office2007ToolStripRenderer()
             : this(CreateDefaultSettings())
         {
@@ -67,7 +73,6 @@ namespace Office2007Renderer
         /// </summary>
         public Control GetConfigurator()
         {
-            TypeDescriptor.AddAttributes(typeof(Office2007Parameters), new TypeConverterAttribute(typeof(ExpandableObjectConverter)));
             PropertyGrid grid = new PropertyGrid();
             grid.ToolbarVisible = false;
             grid.SelectedObject = m_Settings;

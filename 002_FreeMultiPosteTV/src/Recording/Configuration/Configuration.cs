@@ -211,33 +211,33 @@ namespace FreeMultiPosteTV.Recording.Configuration
 			configuration.m_VideoRecordingProfile[2].Name = "MP2V 2048 MPEG PS";
 			// This transcodes to MPEG-2 video at 2048 kb/s and 25 fps, with 128 kb/s stereo MP3
 			// audio. Unlike entries 0 and 1, the duplicate also sends the stream to display, so it
-			// plays while it records. The file destination is given with url= instead of dst=.
-			configuration.m_VideoRecordingProfile[2].Command = @":sout=#transcode{vcodec=mp2v,vb=2048,fps=25,scale=1,acodec=mp3,ab=128,channels=2}:duplicate{dst=display,dst=std{access=file,mux=ps,url=""{0}""}}";
+			// plays while it records.
+			configuration.m_VideoRecordingProfile[2].Command = @":sout=#transcode{vcodec=mp2v,vb=2048,fps=25,scale=1,acodec=mp3,ab=128,channels=2}:duplicate{dst=display,dst=std{access=file,mux=ps,dst=""{0}""}}";
 			configuration.m_VideoRecordingProfile[2].FileExtension = "mpg";
 			
 			configuration.m_VideoRecordingProfile[3] = new VideoRecordingProfile();
 			configuration.m_VideoRecordingProfile[3].Name = "MP2V 2048 MPEG TS";
-			configuration.m_VideoRecordingProfile[3].Command = @":sout=#transcode{vcodec=mp2v,vb=2048,fps=25,scale=1,acodec=mp3,ab=128,channels=2}:duplicate{dst=display,dst=std{access=file,mux=ts,url=""{0}""}}";
+			configuration.m_VideoRecordingProfile[3].Command = @":sout=#transcode{vcodec=mp2v,vb=2048,fps=25,scale=1,acodec=mp3,ab=128,channels=2}:duplicate{dst=display,dst=std{access=file,mux=ts,dst=""{0}""}}";
 			configuration.m_VideoRecordingProfile[3].FileExtension = "mpg";
 
 			configuration.m_VideoRecordingProfile[4] = new VideoRecordingProfile();
 			configuration.m_VideoRecordingProfile[4].Name = "MP2V 1024 MPEG PS";
-			configuration.m_VideoRecordingProfile[4].Command = @":sout=#transcode{vcodec=mp2v,vb=1024,fps=25,scale=1,acodec=mp3,ab=128,channels=2}:duplicate{dst=display,dst=std{access=file,mux=ps,url=""{0}""}}";
+			configuration.m_VideoRecordingProfile[4].Command = @":sout=#transcode{vcodec=mp2v,vb=1024,fps=25,scale=1,acodec=mp3,ab=128,channels=2}:duplicate{dst=display,dst=std{access=file,mux=ps,dst=""{0}""}}";
 			configuration.m_VideoRecordingProfile[4].FileExtension = "mpg";
 			
 			configuration.m_VideoRecordingProfile[5] = new VideoRecordingProfile();
 			configuration.m_VideoRecordingProfile[5].Name = "MP2V 1024 MPEG TS";
-			configuration.m_VideoRecordingProfile[5].Command = @":sout=#transcode{vcodec=mp2v,vb=1024,fps=25,scale=1,acodec=mp3,ab=128,channels=2}:duplicate{dst=display,dst=std{access=file,mux=ts,url=""{0}""}}";
+			configuration.m_VideoRecordingProfile[5].Command = @":sout=#transcode{vcodec=mp2v,vb=1024,fps=25,scale=1,acodec=mp3,ab=128,channels=2}:duplicate{dst=display,dst=std{access=file,mux=ts,dst=""{0}""}}";
 			configuration.m_VideoRecordingProfile[5].FileExtension = "mpg";
 			
 			configuration.m_VideoRecordingProfile[6] = new VideoRecordingProfile();
 			configuration.m_VideoRecordingProfile[6].Name = "MP2V 512 MPEG PS";
-			configuration.m_VideoRecordingProfile[6].Command = @":sout=#transcode{vcodec=mp2v,vb=512,fps=25,scale=1,acodec=mp3,ab=128,channels=2}:duplicate{dst=display,dst=std{access=file,mux=ps,url=""{0}""}}";
+			configuration.m_VideoRecordingProfile[6].Command = @":sout=#transcode{vcodec=mp2v,vb=512,fps=25,scale=1,acodec=mp3,ab=128,channels=2}:duplicate{dst=display,dst=std{access=file,mux=ps,dst=""{0}""}}";
 			configuration.m_VideoRecordingProfile[6].FileExtension = "mpg";
 			
 			configuration.m_VideoRecordingProfile[7] = new VideoRecordingProfile();
 			configuration.m_VideoRecordingProfile[7].Name = "MP2V 512 MPEG TS";
-			configuration.m_VideoRecordingProfile[7].Command = @":sout=#transcode{vcodec=mp2v,vb=512,fps=25,scale=1,acodec=mp3,ab=128,channels=2}:duplicate{dst=display,dst=std{access=file,mux=ts,url=""{0}""}}";
+			configuration.m_VideoRecordingProfile[7].Command = @":sout=#transcode{vcodec=mp2v,vb=512,fps=25,scale=1,acodec=mp3,ab=128,channels=2}:duplicate{dst=display,dst=std{access=file,mux=ts,dst=""{0}""}}";
 			configuration.m_VideoRecordingProfile[7].FileExtension = "mpg";
 			
 			configuration.m_VideoRecordingProfile[8] = new VideoRecordingProfile();

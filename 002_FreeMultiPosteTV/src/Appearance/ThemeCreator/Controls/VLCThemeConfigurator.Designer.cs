@@ -64,7 +64,8 @@ namespace FreeMultiPosteTV.Appearance.ThemeCreator.Controls
 			colorLabel = new System.Windows.Forms.Label();
 			this.tabControl1.SuspendLayout();
 			this.tabPage1.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.vLCUserControlThemeBindingSource)).BeginInit();
+			// The binding source is not put in initialisation mode: Mono's only resolves the
+			// "LoadingCircleSettings.X" members bound below once it is out of it.
 			this.tabPage2.SuspendLayout();
 			this.tabPage3.SuspendLayout();
 			this.groupBox1.SuspendLayout();
@@ -416,7 +417,6 @@ namespace FreeMultiPosteTV.Appearance.ThemeCreator.Controls
 			this.tabControl1.ResumeLayout(false);
 			this.tabPage1.ResumeLayout(false);
 			this.tabPage1.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.vLCUserControlThemeBindingSource)).EndInit();
 			this.tabPage2.ResumeLayout(false);
 			this.tabPage3.ResumeLayout(false);
 			this.tabPage3.PerformLayout();

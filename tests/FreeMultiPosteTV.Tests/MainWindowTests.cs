@@ -1,0 +1,233 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using FreeMultiPosteTV.CommandLine;
+using FreeMultiPosteTV.ControlPanel.MediaListControlPanel;
+using FreeMultiPosteTV.MainUI;
+using FreeMultiPosteTV.MainUI.CommandManagement;
+using FreeMultiPosteTV.VLC;
+using Xunit;
+using MainUIConfiguration = FreeMultiPosteTV.MainUI.Configuration.Configuration;
+using MediaConfiguration = FreeMultiPosteTV.MediaManager.Configuration.Configuration;
+using TVShowsConfiguration = FreeMultiPosteTV.TVShows.Configuration.Configuration;
+using Shortcut = FreeMultiPosteTV.MainUI.CommandManagement.Shortcut;
+
+namespace FreeMultiPosteTV.Tests
+{
+	/// <summary>
+	/// The program's start (Program) and its main window FRM_Main. The settings folder of the program
+	/// is $XDG_CONFIG_HOME/FreeMultiPosteTV; each test has its own.
+	/// </summary>
+	public class MainWindowTests : IDisposable
+	{
+		private readonly string m_Dir = Path.Combine(Path.GetTempPath(), "fmptv-main-" + Guid.NewGuid().ToString("N"));
+		private readonly string m_ConfigHome;
+		private readonly string m_Lists;
+		private static readonly Type s_Program = typeof(FRM_Main).Assembly.GetType("FreeMultiPosteTV.Program");
+
+		public MainWindowTests()
+		{
+			m_ConfigHome = Path.Combine(m_Dir, "config");
+			m_Lists = Path.Combine(m_Dir, "MediaLists");
+			Directory.CreateDirectory(Path.Combine(m_ConfigHome, "FreeMultiPosteTV"));
+			Directory.CreateDirectory(m_Lists);
+
+			// Saved settings: the media lists of the test, no TV shows grabbing, no address but loopback.
+			MediaConfiguration media = MediaConfiguration.CreateDefault();
+			media.MediaListPath = m_Lists;
+			media.MediaImagesPath = Path.Combine(m_Dir, "MediaImages");
+			WriteSettings("MediaManager", media);
+			TVShowsConfiguration tvShows = TVShowsConfiguration.CreateDefault();
+			tvShows.AutomaticGrabbing = false;
+			WriteSettings("TVShows", tvShows);
+			MainUIConfiguration mainUI = MainUIConfiguration.CreateDefault();
+			mainUI.Top15FreeboxWebPage = "http://127.0.0.1:1/audience15.xml";
+			WriteSettings("MainUI", mainUI);
+		}
+
+		public void Dispose()
+		{
+			try { Directory.Delete(m_Dir, true); } catch (IOException) { }
+		}
+
+		private void WriteSettings<T>(string name, T settings)
+		{
+			using (StreamWriter writer = new StreamWriter(Path.Combine(m_ConfigHome, "FreeMultiPosteTV", name + ".xml")))
+				new XmlSerializer(typeof(T)).Serialize(writer, settings);
+		}
+
+		private void WriteMediaList(string name, string mediaXml)
+		{
+			File.WriteAllText(Path.Combine(m_Lists, name + ".fxml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><MediaList xmlns=\"http://tempuri.org/MediaList.xsd\"><InternalFileName>" + name + "</InternalFileName><Type>StaticMedias</Type>" + mediaXml + "</MediaList>");
+		}
+
+		private static string Media(int channel, string mrl)
+		{
+			return "<Media><Name>C" + channel + "</Name><Channel>" + channel + "</Channel><Description>Chaine " + channel + "</Description><Type>AudioVideo</Type><MediaResource>" + mrl + "</MediaResource></Media>";
+		}
+
+		private static object CallProgram(string method, params object[] args)
+		{
+			return s_Program.GetMethod(method, BindingFlags.Public | BindingFlags.Static).Invoke(null, args);
+		}
+
+		private static T Field<T>(FRM_Main form, string name)
+		{
+			return (T)typeof(FRM_Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		/// <summary>Pumps the UI until the condition holds or the time is out.</summary>
+		private static bool WaitFor(Func<bool> condition, int ms)
+		{
+			Stopwatch sw = Stopwatch.StartNew();
+			while (!condition() && sw.ElapsedMilliseconds < ms)
+			{
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+			return condition();
+		}
+
+		/// <summary>Loads the settings of the test's folder as the program does and opens the window with this command line.</summary>
+		private FRM_Main OpenWindow(params string[] args)
+		{
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_ConfigHome);
+			CallProgram("LoadSettings");
+			FRM_Main form = new FRM_Main();
+			form.CommandLine = (AppCommandLineParameters)CallProgram("ParseCommandLine", new object[] { args });
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		private Process StartProgram(string args, bool redirect)
+		{
+			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + typeof(FRM_Main).Assembly.Location + "\" " + args)
+			{ UseShellExecute = false, RedirectStandardError = redirect, RedirectStandardOutput = redirect };
+			psi.EnvironmentVariables["XDG_CONFIG_HOME"] = m_ConfigHome;
+			return Process.Start(psi);
+		}
+
+		[Fact]
+		public void StartWithChannelAndListSelectsAndPlaysThatChannel()
+		{
+			string video = Path.Combine(m_Dir, "v.mp4");
+			Process ffmpeg = Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel error -nostdin -f lavfi -i testsrc=duration=5:size=160x120:rate=25 -y \"" + video + "\"") { UseShellExecute = false });
+			ffmpeg.WaitForExit();
+			WriteMediaList("Autre liste", Media(2, Path.Combine(m_Dir, "absent.mp4")));
+			WriteMediaList("Mes Favoris", Media(1, Path.Combine(m_Dir, "absent.mp4")) + Media(2, video));
+
+			FRM_Main form = OpenWindow("/c:2", "/f:Mes Favoris");
+			try
+			{
+				VLC_UserControlsProvider provider = Field<VLC_UserControlsProvider>(form, "m_CommonVLCProvider");
+				Assert.True(WaitFor(() => provider.MasterVlcControl.VLC.IsPlaying, 15000), "the channel plays");
+				IMediaListControler controler = Field<IMediaListControler>(form, "m_CurrentMediaListControler");
+				Assert.Equal("Mes Favoris", controler.MediaList.InternalFileName);
+				Assert.Equal(2, controler.SelectedMedia.Channel);
+				Assert.Equal(video, ((MediaListMedia)provider.MasterVlcControl.Tag).MediaResource.Value);
+			}
+			finally
+			{
+				form.Close();
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void SecondLaunchHandsItsArgumentsToTheRunningWindow()
+		{
+			Directory.Delete(m_Lists);
+			Process first = StartProgram("/l", false);
+			try
+			{
+				// The running window has made its media list folder; the file association then
+				// passes a bare list file to a second launch.
+				Assert.True(WaitFor(() => Directory.Exists(m_Lists), 30000), "the window is loaded");
+				string newList = Path.Combine(m_Dir, "Nouvelle liste.fxml");
+				File.WriteAllText(newList, "<?xml version=\"1.0\" encoding=\"utf-8\"?><MediaList xmlns=\"http://tempuri.org/MediaList.xsd\"><Type>StaticMedias</Type></MediaList>");
+				Process second = StartProgram("\"" + newList + "\"", false);
+				Assert.True(second.WaitForExit(20000), "the second launch ends");
+				Assert.Equal(0, second.ExitCode);
+
+				Assert.True(WaitFor(() => File.Exists(Path.Combine(m_Lists, "Nouvelle liste.fxml")), 10000), "the running window installed the list");
+				Assert.False(first.HasExited);
+			}
+			finally
+			{
+				if (!first.HasExited)
+					first.Kill();
+				first.WaitForExit();
+			}
+		}
+
+		[Fact]
+		public void SettingsChangedInTheWindowAreSavedAndReadAtTheNextStart()
+		{
+			FRM_Main form = OpenWindow();
+			Assert.False(form.TopMost);
+			Field<CommandManager>(form, "m_CommandManager").Commands["ToggleAlwaysOnTop"].Execute();
+			form.Close();
+			form.Dispose();
+			CallProgram("SaveSettings");
+
+			MainUIConfiguration.Instance = null;
+			form = OpenWindow();
+			try
+			{
+				Assert.True(MainUIConfiguration.Instance.ViewModeNormal.AlwaysOnTop);
+				Assert.True(form.TopMost);
+			}
+			finally
+			{
+				form.Close();
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void TypedDigitsChangeChannelAndShortcutsRunTheirCommand()
+		{
+			MainUIConfiguration mainUI = MainUIConfiguration.CreateDefault();
+			Shortcut mute = new Shortcut(true, false, false, 'M');
+			mute.Tag = "ToggleMute";
+			mainUI.Shortcuts = new Shortcut[] { mute };
+			WriteSettings("MainUI", mainUI);
+			WriteMediaList("Mes Favoris", Media(1, Path.Combine(m_Dir, "a.mp4")) + Media(12, Path.Combine(m_Dir, "b.mp4")));
+
+			FRM_Main form = OpenWindow("/f:Mes Favoris");
+			try
+			{
+				MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+				onKeyDown.Invoke(form, new object[] { new KeyEventArgs(Keys.D1) });
+				onKeyDown.Invoke(form, new object[] { new KeyEventArgs(Keys.NumPad2) });
+				IMediaListControler controler = Field<IMediaListControler>(form, "m_CurrentMediaListControler");
+				Assert.True(WaitFor(() => controler.SelectedMedia != null && controler.SelectedMedia.Channel == 12, 5000), "channel 12 is selected");
+
+				Assert.False(Field<bool>(form, "m_Mute"));
+				onKeyDown.Invoke(form, new object[] { new KeyEventArgs(Keys.Control | Keys.M) });
+				Assert.True(Field<bool>(form, "m_Mute"));
+			}
+			finally
+			{
+				form.Close();
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void BadSwitchShowsTheUsage()
+		{
+			Process program = StartProgram("/c:2 /zz", true);
+			string errors = program.StandardError.ReadToEnd();
+			Assert.True(program.WaitForExit(20000));
+			Assert.Equal(1, program.ExitCode);
+			Assert.Contains("/zz", errors);
+			Assert.Contains("/c:<Int32>", errors);
+		}
+	}
+}
