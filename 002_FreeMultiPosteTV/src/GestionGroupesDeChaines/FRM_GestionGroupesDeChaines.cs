@@ -9,8 +9,7 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
 {
     public partial class FRM_GestionGroupesDeChaines : Form
     {
-        private Configuration.Configuration m_Configuration;
-        private List<GroupeChaines> m_GroupesDeChaines;
+        private List<MediaList> m_GroupesDeChaines;
 
         public FRM_GestionGroupesDeChaines()
         {
@@ -18,23 +17,16 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
         }
 
 
-        public Configuration.Configuration Configuration
-        {
-            get { return m_Configuration; }
-            set { m_Configuration = value; }
-        }
-
-
         /// <summary>
-        /// MultiSelect is off, so at most one item is selected; its Tag holds the GroupeChaines set
+        /// MultiSelect is off, so at most one item is selected; its Tag holds the MediaList set
         /// during reload. Null when nothing is selected.
         /// </summary>
-        private GroupeChaines GroupeDeChainesSelectionne
+        private MediaList GroupeDeChainesSelectionne
         {
             get 
             {
                 if (LV_GroupesDeChaines.SelectedItems.Count > 0)
-                    return ((GroupeChaines)LV_GroupesDeChaines.SelectedItems[0].Tag);
+                    return ((MediaList)LV_GroupesDeChaines.SelectedItems[0].Tag);
                 else
                     return null;
             }
@@ -45,12 +37,12 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
         /// The setter rebuilds the view. Ajouter and Supprimer change this list in place, so the
         /// caller's list already holds those changes even if the dialog is cancelled.
         /// </summary>
-        public List<GroupeChaines> GroupesDeChaines
+        public List<MediaList> GroupesDeChaines
         {
             get 
             {
                 if (m_GroupesDeChaines == null)
-                    m_GroupesDeChaines = new List<GroupeChaines>();
+                    m_GroupesDeChaines = new List<MediaList>();
                 return m_GroupesDeChaines; 
             }
             set 
@@ -71,17 +63,17 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
             LV_GroupesDeChaines.SmallImageList = IL_Images;
             LV_GroupesDeChaines.LargeImageList = IL_Images;
 
-            foreach (GroupeChaines gc in GroupesDeChaines)
+            foreach (MediaList gc in GroupesDeChaines)
             {
                 // A null array is replaced by an empty one so the count below shows 0.
-                if (gc.Chaines.Chaine == null)
-                    gc.Chaines.Chaine = new ChainesChaine[0];
+                if (gc.Media == null)
+                    gc.Media = new MediaListMedia[0];
 
                 ListViewItem lvi = new ListViewItem();
                 // Every name has an entry, because ChargerImages walks the same list; -1 means no
                 // icon.
-                lvi.ImageIndex = (int)ht[gc.Nom];
-                lvi.Text = gc.Nom + " (" + gc.Chaines.Chaine.Length.ToString() + " chaînes)";
+                lvi.ImageIndex = (int)ht[gc.InternalFileName];
+                lvi.Text = gc.InternalFileName + " (" + gc.Media.Length.ToString() + " chaînes)";
                 lvi.Tag = gc;
                 LV_GroupesDeChaines.Items.Add(lvi);
             }
@@ -95,16 +87,16 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
             IL_Images.Images.Clear();
 
             // Chargement des images des groupes de chaînes
-            foreach (GroupeChaines gc in GroupesDeChaines)
+            foreach (MediaList gc in GroupesDeChaines)
             {
                 Image img = null;
                 // Any failure to read the icon is swallowed; the group is still listed, with no
                 // image.
                 try
                 {
-                    if (gc.Chaines.Image != null)
+                    if (gc.Image != null)
                     {
-                        string image = Path.Combine(m_Configuration.ConfigurationChaines.DossierImagesChaines, gc.Chaines.Image);
+                        string image = Path.Combine(MediaManager.Configuration.Configuration.Instance.MediaImagesPath, gc.Image);
                         if (File.Exists(image))
                         {
                             img = Image.FromFile(image);
@@ -117,13 +109,13 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
                 int imageIndex = -1;
                 if (img != null)
                 {
-                    IL_Images.Images.Add(gc.Nom, img);
+                    IL_Images.Images.Add(gc.InternalFileName, img);
 
-                    imageIndex = IL_Images.Images.IndexOfKey(gc.Nom);
+                    imageIndex = IL_Images.Images.IndexOfKey(gc.InternalFileName);
                 }
 
                 // Hashtable.Add throws on a repeated name, so group names must stay unique.
-                ht.Add(gc.Nom, imageIndex);
+                ht.Add(gc.InternalFileName, imageIndex);
             }
 
             return ht;
@@ -139,7 +131,7 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
         {
             if (GroupeDeChainesSelectionne != null)
             {
-                if (MessageBox.Show("Voulez-vraiment supprimer le groupe de chaîne \"" + GroupeDeChainesSelectionne.Nom + "\" ?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show("Voulez-vraiment supprimer le groupe de chaîne \"" + GroupeDeChainesSelectionne.InternalFileName + "\" ?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     m_GroupesDeChaines.Remove(GroupeDeChainesSelectionne);
                     RechargerListeDesGroupesDeChaines();
@@ -158,19 +150,18 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
 
         private void CMD_Ajouter_Click(object sender, EventArgs e)
         {
-            GestionChaines.FRM_GestionDUnGroupeDeChaines frmSelecteurChaine = new GestionChaines.FRM_GestionDUnGroupeDeChaines();
+            MediaManager.UI.FRM_GestionDUnGroupeDeChaines frmSelecteurChaine = new MediaManager.UI.FRM_GestionDUnGroupeDeChaines();
             // TopMost is copied so the child dialog is not hidden behind a topmost parent.
             frmSelecteurChaine.TopMost = this.TopMost;
-            frmSelecteurChaine.Configuration = m_Configuration;
             if (frmSelecteurChaine.ShowDialogAjouter() == DialogResult.OK)
             {
                 // Suffixes go on the original name, not stacked: if "Sport" and "Sport (2)" exist,
                 // the new group becomes "Sport (3)".
                 int index = 2;
-                string nomOri = frmSelecteurChaine.GroupeDeChaines.Nom;
+                string nomOri = frmSelecteurChaine.GroupeDeChaines.InternalFileName;
                 while (NomGroupeDeChaineExiste(frmSelecteurChaine.GroupeDeChaines))
                 {
-                    frmSelecteurChaine.GroupeDeChaines.Nom = nomOri + " (" + index.ToString() + ")";
+                    frmSelecteurChaine.GroupeDeChaines.InternalFileName = nomOri + " (" + index.ToString() + ")";
                     index++;
                 }
                 m_GroupesDeChaines.Add(frmSelecteurChaine.GroupeDeChaines);
@@ -178,12 +169,12 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
             }
         }
 
-        private bool NomGroupeDeChaineExiste(GroupeChaines groupeChaines)
+        private bool NomGroupeDeChaineExiste(MediaList groupeChaines)
         {
-            foreach (GroupeChaines gc in m_GroupesDeChaines)
+            foreach (MediaList gc in m_GroupesDeChaines)
             {
                 // Case-insensitive, so "sport" clashes with "Sport".
-                if (string.Compare(gc.Nom, groupeChaines.Nom, true) == 0)
+                if (string.Compare(gc.InternalFileName, groupeChaines.InternalFileName, true) == 0)
                     return true;
             }
             return false;
@@ -193,9 +184,8 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
         {
             if (GroupeDeChainesSelectionne == null)
                 return;
-            GestionChaines.FRM_GestionDUnGroupeDeChaines frmSelecteurChaine = new GestionChaines.FRM_GestionDUnGroupeDeChaines();
+            MediaManager.UI.FRM_GestionDUnGroupeDeChaines frmSelecteurChaine = new MediaManager.UI.FRM_GestionDUnGroupeDeChaines();
             frmSelecteurChaine.TopMost = this.TopMost;
-            frmSelecteurChaine.Configuration = m_Configuration;
             frmSelecteurChaine.GroupeDeChaines = GroupeDeChainesSelectionne;
             if (frmSelecteurChaine.ShowDialogModification() == DialogResult.OK)
             {

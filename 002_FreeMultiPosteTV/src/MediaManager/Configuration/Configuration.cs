@@ -46,40 +46,38 @@ namespace FreeMultiPosteTV.MediaManager.Configuration
         /// Playlist import sources, one per provider or site. Each one is a plain string with a
         /// default value and can be overridden through its setter. The UniversFreebox and
         /// TvFreePlayer sources point to zip archives, while the others point to m3u playlists.
-        /// The defaults keep each site's file path on the loopback server of stubs/http_server.py
-        /// (127.0.0.1:8080), so no outside site is called.
         /// </summary>
         public class Imports
         {
-            private string m_NeufboxPlaylist = "http://127.0.0.1:8080/televisionsurpc.m3u";
+            private string m_NeufboxPlaylist = "http://televisionsurpc.neuf.fr/televisionsurpc.m3u";
             public string NeufboxPlaylist
             {
                 get { return m_NeufboxPlaylist; }
                 set { m_NeufboxPlaylist = value; }
             }
 
-            private string m_FreeboxPlaylist = "http://127.0.0.1:8080/freeboxtv/playlist.m3u";
+            private string m_FreeboxPlaylist = "http://mafreebox.freebox.fr/freeboxtv/playlist.m3u";
             public string FreeboxPlaylist
             {
                 get { return m_FreeboxPlaylist; }
                 set { m_FreeboxPlaylist = value; }
             }
 
-            private string m_PlayListWebTV_UniversFreebox = "http://127.0.0.1:8080/playlist/webtv.zip";
+            private string m_PlayListWebTV_UniversFreebox = "http://www.universfreebox.com/playlist/webtv.zip";
             public string PlayListWebTV_UniversFreebox
             {
                 get { return m_PlayListWebTV_UniversFreebox; }
                 set { m_PlayListWebTV_UniversFreebox = value; }
             }
 
-            private string m_PlayListWebRadio_UniversFreebox = "http://127.0.0.1:8080/playlist/radios.zip";
+            private string m_PlayListWebRadio_UniversFreebox = "http://www.universfreebox.com/playlist/radios.zip";
             public string PlayListWebRadio_UniversFreebox
             {
                 get { return m_PlayListWebRadio_UniversFreebox; }
                 set { m_PlayListWebRadio_UniversFreebox = value; }
             }
 
-            private string m_PlayListWebcam_UniversFreebox = "http://127.0.0.1:8080/playlist/webcams.zip";
+            private string m_PlayListWebcam_UniversFreebox = "http://www.universfreebox.com/playlist/webcams.zip";
             public string PlayListWebcam_UniversFreebox
             {
                 get { return m_PlayListWebcam_UniversFreebox; }
@@ -90,21 +88,21 @@ namespace FreeMultiPosteTV.MediaManager.Configuration
             /// Holds the same default archive as PlayListWebTV_TvFreePlayer below. They are
             /// separate fields, so changing one leaves the other unchanged.
             /// </summary>
-            private string m_PlayListWebRadio_TvFreePlayer = "http://127.0.0.1:8080/bin/tfptools/TFPradiostvs.zip";
+            private string m_PlayListWebRadio_TvFreePlayer = "http://www.tvfreeplayer.com/bin/tfptools/TFPradiostvs.zip";
             public string PlayListWebRadio_TvFreePlayer
             {
                 get { return m_PlayListWebRadio_TvFreePlayer; }
                 set { m_PlayListWebRadio_TvFreePlayer = value; }
             }
 
-            private string m_PlayListWebTV_TvFreePlayer = "http://127.0.0.1:8080/bin/tfptools/TFPradiostvs.zip";
+            private string m_PlayListWebTV_TvFreePlayer = "http://www.tvfreeplayer.com/bin/tfptools/TFPradiostvs.zip";
             public string PlayListWebTV_TvFreePlayer
             {
                 get { return m_PlayListWebTV_TvFreePlayer; }
                 set { m_PlayListWebTV_TvFreePlayer = value; }
             }
 
-            private string m_OrangePlaylist = "http://127.0.0.1:8080/FreeMultiPosteTV/BouquetTV_Orange.m3u";
+            private string m_OrangePlaylist = "http://playlists.example/FreeMultiPosteTV/BouquetTV_Orange.m3u";
             public string OrangePlaylist
             {
                 get { return m_OrangePlaylist; }
