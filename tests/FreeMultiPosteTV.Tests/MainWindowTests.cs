@@ -219,6 +219,52 @@ namespace FreeMultiPosteTV.Tests
 			}
 		}
 
+		private static void Click(Form form, string handler)
+		{
+			form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+		}
+
+		[Fact]
+		public void ShortcutsEditorGivesTheKeysToTheCommandAndTheSettings()
+		{
+			FRM_Main form = OpenWindow();
+			try
+			{
+				CommandManager commands = Field<CommandManager>(form, "m_CommandManager");
+				using (FRM_ShortcutsEditor editor = new FRM_ShortcutsEditor())
+				{
+					editor.CommandManager = commands;
+					editor.Show();
+					ListView list = (ListView)typeof(FRM_ShortcutsEditor).GetField("LV_Commands", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
+					list.Items[commands.Commands.IndexOf(commands.Commands["ToggleMute"])].Selected = true;
+					typeof(FRM_ShortcutsEditor).GetMethod("TXT_Shortcut_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.K) });
+					Click(editor, "BTN_OK_Click");
+				}
+				Assert.Equal("Ctrl+Shift+K", commands.Commands["ToggleMute"].Shortcut.ToString());
+				Assert.Equal("ToggleMute", Assert.Single(MainUIConfiguration.Instance.Shortcuts).Tag);
+			}
+			finally
+			{
+				form.Close();
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void OptionsDialogResetsAPageAndAppliesIt()
+		{
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_ConfigHome);
+			CallProgram("LoadSettings");
+			MainUIConfiguration.Instance.Volume = 7;
+			using (FRM_Options options = new FRM_Options())
+			{
+				options.Show();
+				Click(options, "BTN_Default_Click");
+				Click(options, "BTN_OK_Click");
+			}
+			Assert.Equal(50, MainUIConfiguration.Instance.Volume);
+		}
+
 		[Fact]
 		public void BadSwitchShowsTheUsage()
 		{
