@@ -325,16 +325,16 @@ namespace TaskScheduler
 					t = new DailyTrigger(h, m, Short(e, "DaysInterval"));
 					break;
 				case "WeeklyTrigger":
-					t = new WeeklyTrigger(h, m, (DaysOfTheWeek)Short(e, "WeekDays"), Short(e, "WeeksInterval"));
+					t = new WeeklyTrigger(h, m, (DaysOfTheWeek)Short(e, "WeekDays")) { WeeksInterval = Short(e, "WeeksInterval") };
 					break;
 				case "MonthlyTrigger":
 					List<int> days = new List<int>();
 					foreach (string d in e.GetAttribute("Days").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
 						days.Add(int.Parse(d, CultureInfo.InvariantCulture));
-					t = new MonthlyTrigger(h, m, days.ToArray(), (MonthsOfTheYear)Short(e, "Months"));
+					t = new MonthlyTrigger(h, m, days.ToArray()) { Months = (MonthsOfTheYear)Short(e, "Months") };
 					break;
 				case "MonthlyDOWTrigger":
-					t = new MonthlyDOWTrigger(h, m, (DaysOfTheWeek)Short(e, "WeekDays"), (WhichWeek)Short(e, "WhichWeeks"), (MonthsOfTheYear)Short(e, "Months"));
+					t = new MonthlyDOWTrigger(h, m, (DaysOfTheWeek)Short(e, "WeekDays"), (WhichWeek)Short(e, "WhichWeeks")) { Months = (MonthsOfTheYear)Short(e, "Months") };
 					break;
 				default:
 					t = new RunOnceTrigger(DateTime.Today.AddHours(h).AddMinutes(m));
@@ -449,15 +449,10 @@ namespace TaskScheduler
 		private short m_WeeksInterval;
 
 		public WeeklyTrigger(short hour, short minutes, DaysOfTheWeek daysOfTheWeek)
-			: this(hour, minutes, daysOfTheWeek, 1)
-		{
-		}
-
-		public WeeklyTrigger(short hour, short minutes, DaysOfTheWeek daysOfTheWeek, short weeksInterval)
 			: base(hour, minutes)
 		{
 			m_WeekDays = daysOfTheWeek;
-			m_WeeksInterval = weeksInterval;
+			m_WeeksInterval = 1;
 		}
 
 		public DaysOfTheWeek WeekDays { get { return m_WeekDays; } set { m_WeekDays = value; } }
@@ -489,15 +484,10 @@ namespace TaskScheduler
 		private MonthsOfTheYear m_Months;
 
 		public MonthlyTrigger(short hour, short minutes, int[] daysOfMonth)
-			: this(hour, minutes, daysOfMonth, (MonthsOfTheYear)0xFFF)
-		{
-		}
-
-		public MonthlyTrigger(short hour, short minutes, int[] daysOfMonth, MonthsOfTheYear months)
 			: base(hour, minutes)
 		{
 			m_Days = daysOfMonth;
-			m_Months = months;
+			m_Months = (MonthsOfTheYear)0xFFF;
 		}
 
 		public int[] Days { get { return m_Days; } set { m_Days = value; } }
@@ -529,16 +519,11 @@ namespace TaskScheduler
 		private MonthsOfTheYear m_Months;
 
 		public MonthlyDOWTrigger(short hour, short minutes, DaysOfTheWeek daysOfTheWeek, WhichWeek whichWeeks)
-			: this(hour, minutes, daysOfTheWeek, whichWeeks, (MonthsOfTheYear)0xFFF)
-		{
-		}
-
-		public MonthlyDOWTrigger(short hour, short minutes, DaysOfTheWeek daysOfTheWeek, WhichWeek whichWeeks, MonthsOfTheYear months)
 			: base(hour, minutes)
 		{
 			m_WeekDays = daysOfTheWeek;
 			m_WhichWeeks = (short)whichWeeks;
-			m_Months = months;
+			m_Months = (MonthsOfTheYear)0xFFF;
 		}
 
 		public DaysOfTheWeek WeekDays { get { return m_WeekDays; } set { m_WeekDays = value; } }

@@ -15,7 +15,6 @@ import argparse
 import functools
 import http.server
 import os
-import sys
 
 
 class Handler(http.server.SimpleHTTPRequestHandler):
@@ -29,20 +28,17 @@ class Handler(http.server.SimpleHTTPRequestHandler):
     })
 
     def log_message(self, format, *args):
-        if self.server.verbose:
-            sys.stderr.write("%s - %s\n" % (self.address_string(), format % args))
+        pass
 
 
 def main():
     parser = argparse.ArgumentParser(description="Loopback HTTP server serving the files of a folder.")
     parser.add_argument('--port', type=int, default=8080)
     parser.add_argument('--dir', default=os.path.join(os.path.dirname(os.path.abspath(__file__)), 'www'))
-    parser.add_argument('-v', '--verbose', action='store_true')
     args = parser.parse_args()
     folder = os.path.abspath(args.dir)
     server = http.server.ThreadingHTTPServer(('127.0.0.1', args.port), functools.partial(Handler, directory=folder))
     server.daemon_threads = True
-    server.verbose = args.verbose
     print("Serving %s on http://127.0.0.1:%d/" % (folder, server.server_address[1]), flush=True)
     try:
         server.serve_forever()

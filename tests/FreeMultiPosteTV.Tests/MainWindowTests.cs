@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -9,6 +10,7 @@ using FreeMultiPosteTV.CommandLine;
 using FreeMultiPosteTV.ControlPanel.MediaListControlPanel;
 using FreeMultiPosteTV.MainUI;
 using FreeMultiPosteTV.MainUI.CommandManagement;
+using FreeMultiPosteTV.OSD;
 using FreeMultiPosteTV.VLC;
 using Xunit;
 using MainUIConfiguration = FreeMultiPosteTV.MainUI.Configuration.Configuration;
@@ -104,6 +106,15 @@ namespace FreeMultiPosteTV.Tests
 			return form;
 		}
 
+		/// <summary>Closes the window, and the OSD windows it leaves in this process.</summary>
+		private static void CloseWindow(FRM_Main form)
+		{
+			form.Close();
+			form.Dispose();
+			foreach (Form osd in Application.OpenForms.OfType<FloatingOSDWindow>().ToList())
+				osd.Dispose();
+		}
+
 		private Process StartProgram(string args, bool redirect)
 		{
 			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + typeof(FRM_Main).Assembly.Location + "\" " + args)
@@ -133,8 +144,7 @@ namespace FreeMultiPosteTV.Tests
 			}
 			finally
 			{
-				form.Close();
-				form.Dispose();
+				CloseWindow(form);
 			}
 		}
 
@@ -171,8 +181,7 @@ namespace FreeMultiPosteTV.Tests
 			FRM_Main form = OpenWindow();
 			Assert.False(form.TopMost);
 			Field<CommandManager>(form, "m_CommandManager").Commands["ToggleAlwaysOnTop"].Execute();
-			form.Close();
-			form.Dispose();
+			CloseWindow(form);
 			CallProgram("SaveSettings");
 
 			MainUIConfiguration.Instance = null;
@@ -184,8 +193,7 @@ namespace FreeMultiPosteTV.Tests
 			}
 			finally
 			{
-				form.Close();
-				form.Dispose();
+				CloseWindow(form);
 			}
 		}
 
@@ -214,8 +222,7 @@ namespace FreeMultiPosteTV.Tests
 			}
 			finally
 			{
-				form.Close();
-				form.Dispose();
+				CloseWindow(form);
 			}
 		}
 
@@ -245,8 +252,7 @@ namespace FreeMultiPosteTV.Tests
 			}
 			finally
 			{
-				form.Close();
-				form.Dispose();
+				CloseWindow(form);
 			}
 		}
 

@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using FreeMultiPosteTV.ControlPanel.MediaListControlPanel.Top15Freebox;
 using FreeMultiPosteTV.Log;
 using FreeMultiPosteTV.MediaManager.UI;
+using static FreeMultiPosteTV.Tests.TestSupport;
 using Xunit;
 using MediaConfiguration = FreeMultiPosteTV.MediaManager.Configuration.Configuration;
 using Manager = FreeMultiPosteTV.MediaManager.MediaManager;
@@ -39,51 +38,6 @@ namespace FreeMultiPosteTV.Tests
 		public void NewLogEvent(LogManager.LogEvent logEvent)
 		{
 			lock (m_Log) m_Log.Add(logEvent);
-		}
-
-		/// <summary>The loopback server of stubs/ (python3 stubs/http_server.py) on a free port, serving a folder.</summary>
-		private sealed class StubServer : IDisposable
-		{
-			private readonly Process m_Process;
-			public readonly string Url;
-
-			public StubServer(string folder)
-			{
-				string dir = AppDomain.CurrentDomain.BaseDirectory;
-				while (!File.Exists(Path.Combine(dir, "stubs", "http_server.py")))
-					dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-				ProcessStartInfo psi = new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs", "http_server.py") + "\" --port 0 --dir \"" + folder + "\"")
-				{ UseShellExecute = false, RedirectStandardOutput = true };
-				m_Process = Process.Start(psi);
-				string line = m_Process.StandardOutput.ReadLine(); // "Serving FOLDER on http://127.0.0.1:PORT/"
-				Url = line.Substring(line.LastIndexOf("http://", StringComparison.Ordinal));
-			}
-
-			public void Dispose()
-			{
-				try { m_Process.Kill(); } catch (InvalidOperationException) { }
-				m_Process.WaitForExit(5000);
-				m_Process.Dispose();
-			}
-		}
-
-		private static string StubsWww()
-		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			while (!Directory.Exists(Path.Combine(dir, "stubs", "www")))
-				dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-			return Path.Combine(dir, "stubs", "www");
-		}
-
-		private static bool WaitFor(Func<bool> condition, int ms)
-		{
-			Stopwatch sw = Stopwatch.StartNew();
-			while (!condition() && sw.ElapsedMilliseconds < ms)
-			{
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
-			return condition();
 		}
 
 		private static MediaListMedia Media(string name, int channel, MediaListMediaMediaResourceType type, string value)
@@ -160,7 +114,7 @@ namespace FreeMultiPosteTV.Tests
 		[Fact]
 		public void FreeboxImporterTurnsTheServedPlaylistIntoChannels()
 		{
-			using (StubServer server = new StubServer(StubsWww()))
+			using (StubServer server = new StubServer())
 			{
 				MediaConfiguration.Instance.ImportsConfiguration.FreeboxPlaylist = server.Url + "freeboxtv/playlist.m3u";
 				List<MediaListMedia> chaines = FreeMultiPosteTV.MediaManager.Imports.Imports.ImportateurFreebox(null, "TV");
@@ -178,7 +132,7 @@ namespace FreeMultiPosteTV.Tests
 		[Fact]
 		public void Top15PanelFillsItsRowsFromTheServedAudienceAndLogsAMissingFile()
 		{
-			using (StubServer server = new StubServer(StubsWww()))
+			using (StubServer server = new StubServer())
 			using (Form form = new Form { Width = 300, Height = 400 })
 			{
 				MediaConfiguration.Instance.ImportsConfiguration.FreeboxPlaylist = server.Url + "freeboxtv/playlist.m3u";

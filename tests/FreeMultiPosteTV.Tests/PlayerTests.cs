@@ -13,6 +13,7 @@ using FreeMultiPosteTV.OSD;
 using FreeMultiPosteTV.OSD.Configuration;
 using FreeMultiPosteTV.VLC;
 using LibVLCSharp.Shared;
+using static FreeMultiPosteTV.Tests.TestSupport;
 using Xunit;
 
 namespace FreeMultiPosteTV.Tests
@@ -29,24 +30,6 @@ namespace FreeMultiPosteTV.Tests
 		public void Dispose()
 		{
 			try { Directory.Delete(m_Dir, true); } catch (IOException) { }
-		}
-
-		private static Process Ffmpeg(string args)
-		{
-			ProcessStartInfo psi = new ProcessStartInfo("ffmpeg", "-loglevel error -nostdin " + args) { UseShellExecute = false };
-			return Process.Start(psi);
-		}
-
-		/// <summary>Pumps the UI until the condition holds or the time is out.</summary>
-		private static bool WaitFor(Func<bool> condition, int ms)
-		{
-			Stopwatch sw = Stopwatch.StartNew();
-			while (!condition() && sw.ElapsedMilliseconds < ms)
-			{
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
-			return condition();
 		}
 
 		private static MediaPlayer Player(VLC.VLC vlc)
@@ -79,8 +62,7 @@ namespace FreeMultiPosteTV.Tests
 		[Fact]
 		public void GeneratedVideoPlaysInTheViewUntilItsEnd()
 		{
-			string video = Path.Combine(m_Dir, "test.mp4");
-			Ffmpeg("-f lavfi -i testsrc=duration=2:size=160x120:rate=25 -y \"" + video + "\"").WaitForExit();
+			string video = MakeVideo(Path.Combine(m_Dir, "test.mkv"));
 
 			string text;
 			uint vouts;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using FreeMultiPosteTV.Recording;
@@ -28,15 +27,6 @@ namespace FreeMultiPosteTV.Tests
 		public void Dispose()
 		{
 			try { Directory.Delete(m_Dir, true); } catch { }
-		}
-
-		string MakeVideo()
-		{
-			string file = Path.Combine(m_Dir, "source.mkv");
-			var p = Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel error -f lavfi -i testsrc=duration=2:size=160x120:rate=25 -f lavfi -i sine=duration=2 -c:v mpeg2video -c:a mp2 -y \"" + file + "\"") { UseShellExecute = false });
-			p.WaitForExit();
-			Assert.True(File.Exists(file), "ffmpeg made the source video");
-			return file;
 		}
 
 		/// <summary>
@@ -72,7 +62,7 @@ namespace FreeMultiPosteTV.Tests
 		public void LiveRecordingOfAVideoLeavesAFile()
 		{
 			Recording.Recording r;
-			var states = Record(MakeVideo(), null, States.RecordFinished, out r);
+			var states = Record(TestSupport.MakeVideo(Path.Combine(m_Dir, "source.mkv")), null, States.RecordFinished, out r);
 			Assert.Equal("TryingRecording,Recording,RecordFinished", string.Join(",", states));
 			Assert.True(new FileInfo(r.RecordingParameter.RecordingFile).Length > 10000, "recorded file");
 		}
@@ -81,7 +71,7 @@ namespace FreeMultiPosteTV.Tests
 		public void RecordingWithAProfileIsEncodedAfterwards()
 		{
 			Recording.Recording r;
-			var states = Record(MakeVideo(), "DIVX", States.EncodingFinished, out r);
+			var states = Record(TestSupport.MakeVideo(Path.Combine(m_Dir, "source.mkv")), "DIVX", States.EncodingFinished, out r);
 			Assert.Equal("TryingRecording,Recording,RecordFinished,StartingEncoding,Encoding,EncodingFinished", string.Join(",", states));
 			Assert.True(new FileInfo(Path.Combine(m_Dir, "rec.avi")).Length > 10000, "encoded file");
 		}

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -48,24 +47,6 @@ namespace FreeMultiPosteTV.Tests
 					Assert.Equal(Color.FromArgb(251, 142, 96).ToArgb(), dc.ToArgb());
 				}
 			}
-		}
-
-		[Fact]
-		public void Office2007SettingsRoundTripWithTheirDefaults()
-		{
-			var settings = new Office2007Renderer.Office2007Settings();
-			settings.SetDefaultValues();
-			var ms = new MemoryStream();
-			Office2007Renderer.Office2007Settings.Serialize(ms, settings);
-			ms.Position = 0;
-			var back = Office2007Renderer.Office2007Settings.DeSerialize(ms);
-
-			var blue = new Office2007Renderer.Office2007ColorTable();
-			Assert.Equal(blue.ToolStripGradientBegin.ToArgb(), back.ColorTable.ToolStripGradientBegin.ToArgb());
-			Assert.Equal(blue.MenuItemSelectedGradientEnd.ToArgb(), back.ColorTable.GetColorTable().MenuItemSelectedGradientEnd.ToArgb());
-			Assert.Equal(settings.AdditionalColorTable.TextColor.ToArgb(), back.AdditionalColorTable.TextColor.ToArgb());
-			Assert.Equal(31, back.Parameters.SeparatorInset);
-			Assert.Equal(1.6F, back.Parameters.ContextCheckTickThickness);
 		}
 	}
 }

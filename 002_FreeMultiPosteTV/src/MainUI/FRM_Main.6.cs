@@ -263,13 +263,19 @@ namespace FreeMultiPosteTV.MainUI
             }
 
             this.NotifyIcon.Visible = false;
+
+            // The window no longer follows the media lists, the log and the session.
+            FreeMultiPosteTV.MediaManager.MediaManager.AllMediaListsUpdated -= new EventHandler(MediaManager_AllMediaListsUpdated);
+            FreeMultiPosteTV.MediaManager.MediaManager.MediaListUpdated -= new EventHandler(MediaManager_MediaListUpdated);
+            FreeMultiPosteTV.MediaManager.MediaManager.MediaListDeleted -= new FreeMultiPosteTV.MediaManager.MediaManager.MediaListDeletedDelegate(MediaManager_MediaListDeleted);
+            FreeMultiPosteTV.MediaManager.MediaManager.MediaListNameChanged -= new FreeMultiPosteTV.MediaManager.MediaManager.MediaListNameChangedDelegate(MediaManager_MediaListNameChanged);
+            LogManager.UnregisterObserver(this);
+            SystemEvents.SessionEnded -= new SessionEndedEventHandler(m_SessionEndHandler);
         }
 
         private void Application_ApplicationExit(object sender, EventArgs e)
         {
             Application.ApplicationExit -= m_ExitHandler;
-            SystemEvents.SessionEnded -= new SessionEndedEventHandler(m_SessionEndHandler);
-            LogManager.UnregisterObserver(this);
 
             if (m_SleepService != null)
                 m_SleepService.Dispose();
