@@ -6,6 +6,8 @@
  * - MapVirtualKey(code, MAPVK_VK_TO_CHAR): the unshifted character of a virtual key
  *   (letters, digits, numeric keypad, space and the usual punctuation keys of a US layout);
  *   used by the keyboard shortcuts (MainUI/CommandManagement/Shortcut.cs).
+ * - SHChangeNotify (shell32): tells the Windows shell that the file associations changed
+ *   (MainUI/FileAssociationRegistrator.cs); there is no Windows shell here to tell: nothing.
  * - GetForegroundWindow: Mono keeps the active window to itself (under X11 without a window
  *   manager there is no focus window at all), so no window is reported: NULL
  *   (Utils/UsefulMethods.IsWindowForeground, used by DataGridViewEx).
@@ -51,4 +53,8 @@ uint32_t MapVirtualKey(uint32_t code, uint32_t mapType)
 void *GetForegroundWindow(void)
 {
 	return NULL;
+}
+
+void SHChangeNotify(int32_t eventId, uint32_t flags, void *item1, void *item2)
+{
 }

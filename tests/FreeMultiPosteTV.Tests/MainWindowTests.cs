@@ -30,6 +30,7 @@ namespace FreeMultiPosteTV.Tests
 		private readonly string m_ConfigHome;
 		private readonly string m_Lists;
 		private static readonly Type s_Program = typeof(FRM_Main).Assembly.GetType("FreeMultiPosteTV.Program");
+		private readonly string m_OldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
 
 		public MainWindowTests()
 		{
@@ -53,6 +54,7 @@ namespace FreeMultiPosteTV.Tests
 
 		public void Dispose()
 		{
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_OldConfigHome);
 			try { Directory.Delete(m_Dir, true); } catch (IOException) { }
 		}
 

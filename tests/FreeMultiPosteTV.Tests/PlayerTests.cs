@@ -37,25 +37,41 @@ namespace FreeMultiPosteTV.Tests
 			return (MediaPlayer)typeof(VLC.VLC).GetField("m_MediaPlayer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vlc);
 		}
 
-		/// <summary>Plays mrl in a shown view; videoOutputs: the most video outputs libvlc opened in the view's window.</summary>
-		private static List<VLC.VLC.VlcState> PlayInUserControl(string mrl, Func<List<VLC.VLC.VlcState>, bool> until, out string shownText, out uint videoOutputs)
+		/// <summary>Plays mrl in a view given its player before it is shown, as the main window does; colours: colours
+		/// seen on the screen over the view after a second of play (0 if it did not play that long).</summary>
+		private static List<VLC.VLC.VlcState> PlayInUserControl(string mrl, Func<List<VLC.VLC.VlcState>, bool> until, out string shownText, out int colours)
 		{
 			List<VLC.VLC.VlcState> states = new List<VLC.VLC.VlcState>();
-			uint vouts = 0;
+			Stopwatch playing = new Stopwatch();
+			HashSet<int> seen = new HashSet<int>();
 			using (Form form = new Form { Width = 360, Height = 300 })
 			{
 				VLC_UserControl view = new VLC_UserControl { Dock = DockStyle.Fill };
+				view.InitVLC(new[] { "--aout=dummy" }, "");
 				form.Controls.Add(view);
 				form.Show();
-				view.InitVLC(new[] { "--aout=dummy" }, "");
-				view.VLC.InputStateChanged += (sender, state) => { lock (states) states.Add(state); };
+				view.VLC.InputStateChanged += (sender, state) => { lock (states) states.Add(state); if (state == VLC.VLC.VlcState.Playing) playing.Start(); };
 				view.VLC.Play(mrl);
-				WaitFor(() => { vouts = Math.Max(vouts, Player(view.VLC).VoutCount); lock (states) return until(states); }, 15000);
+				WaitFor(() =>
+				{
+					if (seen.Count == 0 && playing.ElapsedMilliseconds > 1000)
+					{
+						using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(view.Width, view.Height))
+						{
+							using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(shot))
+								g.CopyFromScreen(view.PointToScreen(System.Drawing.Point.Empty), System.Drawing.Point.Empty, view.Size);
+							for (int x = 0; x < shot.Width; x += 4)
+								for (int y = 0; y < shot.Height; y += 4)
+									seen.Add(shot.GetPixel(x, y).ToArgb());
+						}
+					}
+					lock (states) return until(states);
+				}, 15000);
 				WaitFor(() => false, 200); // lets the view handle the last state
 				shownText = view.Controls.OfType<Label>().First().Text;
 				view.VLC.Stop();
 			}
-			videoOutputs = vouts;
+			colours = seen.Count;
 			lock (states) return new List<VLC.VLC.VlcState>(states);
 		}
 
@@ -65,23 +81,23 @@ namespace FreeMultiPosteTV.Tests
 			string video = MakeVideo(Path.Combine(m_Dir, "test.mkv"));
 
 			string text;
-			uint vouts;
-			List<VLC.VLC.VlcState> states = PlayInUserControl(video, s => s.Contains(VLC.VLC.VlcState.End) || s.Contains(VLC.VLC.VlcState.Error), out text, out vouts);
+			int colours;
+			List<VLC.VLC.VlcState> states = PlayInUserControl(video, s => s.Contains(VLC.VLC.VlcState.End) || s.Contains(VLC.VLC.VlcState.Error), out text, out colours);
 
 			int playing = states.IndexOf(VLC.VLC.VlcState.Playing);
 			Assert.True(playing >= 0, "states: " + string.Join(",", states));
 			Assert.True(states.IndexOf(VLC.VLC.VlcState.End) > playing, "states: " + string.Join(",", states));
 			Assert.DoesNotContain(VLC.VLC.VlcState.Error, states);
 			Assert.Equal("Fin de la lecture.", text);
-			Assert.True(vouts > 0, "no video output in the view's window");
+			Assert.True(colours > 8, "the picture did not reach the view's window (" + colours + " colours)");
 		}
 
 		[Fact]
 		public void UnplayableAddressGivesTheErrorState()
 		{
 			string text;
-			uint vouts;
-			List<VLC.VLC.VlcState> states = PlayInUserControl("http://127.0.0.1:1/none.ts", s => s.Contains(VLC.VLC.VlcState.Error), out text, out vouts);
+			int colours;
+			List<VLC.VLC.VlcState> states = PlayInUserControl("http://127.0.0.1:1/none.ts", s => s.Contains(VLC.VLC.VlcState.Error), out text, out colours);
 
 			Assert.Contains(VLC.VLC.VlcState.Error, states);
 			Assert.DoesNotContain(VLC.VLC.VlcState.Playing, states);

@@ -111,9 +111,6 @@ namespace FreeMultiPosteTV.MainUI
 
             LoadThemes();
 
-            // The volume goes from 0 to 100 %, and so does the position in the media.
-            TSB_Volume.TrackBar.Maximum = 100;
-            TSB_Navigation.TrackBar.Maximum = 100;
             m_Volume = Configuration.Configuration.Instance.Volume;
             m_Mute = Configuration.Configuration.Instance.Mute;
             // The volume and the position bars run from 0 to 100 (percent).

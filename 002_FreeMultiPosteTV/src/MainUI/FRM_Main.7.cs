@@ -50,6 +50,11 @@ namespace FreeMultiPosteTV.MainUI
         /// </summary>
         private Recording.Encoder.EncoderManager m_EncoderManager;
 
+        /// <summary>
+        /// The tries left to play the media of a video again after an error
+        /// </summary>
+        private Dictionary<VLC.VLC, int> m_PlayRetries = new Dictionary<VLC.VLC, int>();
+
         #endregion
 
         #region View commands
@@ -1108,10 +1113,9 @@ namespace FreeMultiPosteTV.MainUI
             if (!string.IsNullOrEmpty(media.Language))
                 options.Add(":audio-language=" + media.Language);
 
-            // A recording file may not be written yet when its preview is asked: it is waited for a
-            // few seconds (m_PlayWithRetry tries).
-            for (int i = 0; i < m_PlayWithRetry && !File.Exists(mrl) && Path.IsPathRooted(mrl); i++)
-                System.Threading.Thread.Sleep(1000);
+            // A recording file may not be readable yet when its preview is asked: the video plays it
+            // again after an error, m_PlayWithRetry times.
+            m_PlayRetries[child.VLC] = m_PlayWithRetry;
 
             child.VLC.Play(mrl, options.ToArray());
             child.VLC.Volume = m_Volume;
@@ -1239,15 +1243,47 @@ namespace FreeMultiPosteTV.MainUI
 
         /// <summary>
         /// A video starts playing: it takes the volume (its sound output exists now), and the preview
-        /// of a recording started with a pause is paused.
+        /// of a recording started with a pause is paused. A video in error plays its media again while
+        /// it has tries left.
         /// </summary>
         private void VLC_InputStateChanged(VLC.VLC sender, VLC.VLC.VlcState newState)
         {
-            if (newState != VLC.VLC.VlcState.Playing)
+            if (newState != VLC.VLC.VlcState.Playing && newState != VLC.VLC.VlcState.Error)
                 return;
             if (this.InvokeRequired)
             {
                 this.BeginInvoke(new VLC.VLC.InputStateChangedDelegate(VLC_InputStateChanged), new object[] { sender, newState });
+                return;
+            }
+            if (newState == VLC.VLC.VlcState.Error)
+            {
+                int retries;
+                if (m_PlayRetries.TryGetValue(sender, out retries) && retries > 0)
+                {
+                    m_PlayRetries[sender] = 0;
+                    foreach (VLC_UserControl child in m_VLC_UserControlsOpenned)
+                    {
+                        if (child.VLC != sender)
+                            continue;
+                        // The file gets a second to be written before it is read again.
+                        VLC_UserControl errorChild = child;
+                        MediaListMedia media = child.Tag as MediaListMedia;
+                        System.Windows.Forms.Timer retryTimer = new System.Windows.Forms.Timer();
+                        retryTimer.Interval = 1000;
+                        retryTimer.Tick += delegate
+                        {
+                            retryTimer.Stop();
+                            retryTimer.Dispose();
+                            // Not when the video was closed or given another media meanwhile.
+                            if (m_VLC_UserControlsOpenned.Contains(errorChild) && errorChild.Tag == media)
+                            {
+                                PlayMedia(errorChild, media);
+                                m_PlayRetries[sender] = retries - 1;
+                            }
+                        };
+                        retryTimer.Start();
+                    }
+                }
                 return;
             }
             sender.Volume = m_Volume;
@@ -2126,11 +2162,12 @@ namespace FreeMultiPosteTV.MainUI
 
         private void CmdManageMediaLists(Command cmd)
         {
-            // Adds a new media list; each list is managed from its own pane.
-            MediaManager.UI.FRM_GestionDUnGroupeDeChaines frm = new MediaManager.UI.FRM_GestionDUnGroupeDeChaines();
+            // The media lists manager: adds, edits and deletes the lists.
+            GestionGroupesDeChaines.FRM_GestionGroupesDeChaines frm = new GestionGroupesDeChaines.FRM_GestionGroupesDeChaines();
             frm.TopMost = this.TopMost;
-            if (frm.ShowDialogAjouter() == DialogResult.OK)
-                MediaManager.MediaManager.UpdateMediaList(frm.GroupeDeChaines);
+            frm.GroupesDeChaines = MediaManager.MediaManager.GetMediaLists();
+            if (frm.ShowDialog(this) == DialogResult.OK)
+                MediaManager.MediaManager.UpdateAllMediaLists(frm.GroupesDeChaines);
         }
 
         private void CmdManageCurrentMediaList(Command cmd)
@@ -2365,11 +2402,16 @@ namespace FreeMultiPosteTV.MainUI
         {
             try
             {
-                Process.Start("http://www.freemultipostetv.com");
+                ProcessStartInfo psi = new ProcessStartInfo();
+                psi.UseShellExecute = true;
+                psi.FileName = "http://www.site-logiciel.example/FreeMultiPosteTV";
+                Process.Start(psi);
             }
             catch (Exception ex)
             {
-                LogManager.Message(LogManager.MessageLevel.Erreur, ex.Message, ex, this);
+                // If the browser cannot be opened, the user is told why and the error goes no further.
+                MessageBox.Show(this, "Impossible d'ouvrir le site http://www.site-logiciel.example/FreeMultiPosteTV\n\n" + ex.Message,
+                    "FreeMultiPosteTV", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -203,7 +203,6 @@ namespace FreeMultiPosteTV.VLC {
 			m_VLC = new VLC(argv, vout);
 			m_VLC.ManageFullscreen = false;
 			m_VLC.ManageCrop = false;
-            m_VLC.SetParent(vlcPanel.Handle, ClientSize);
 
 			m_VLC.OnPlay += new EventHandler(m_VLC_OnPlay);
 			m_VLC.OnStop += new EventHandler(m_VLC_OnStop);
@@ -298,6 +297,8 @@ namespace FreeMultiPosteTV.VLC {
 				return;
 			}
 
+		    // Fenêtre du moment : Mono la recrée (bordure de la vue choisie) et garde à part celle créée avant la vue
+            m_VLC.SetParent(vlcPanel.Handle, ClientSize);
 		    SetLog(Messages.OnPlay);
 
             SetPanelState(PanelState.Loading, null);

@@ -13,6 +13,7 @@ namespace FreeMultiPosteTV.VLC
 		private VLC_UserControl m_MasterVlcControl;
 		private VLC_UserControl m_SelectedVlcControl;
 		private VLC_UserControl m_FullscreenVlcControl;
+		private Control[] m_SelectionFrame = new Control[] { new Control(), new Control(), new Control(), new Control() };
 
 		public VLC_UserControlsProvider()
 		{
@@ -20,7 +21,9 @@ namespace FreeMultiPosteTV.VLC
 		}
 
 		/// <summary>
-		/// Vue sur laquelle portent les commandes (bordure visible).
+		/// Vue sur laquelle portent les commandes (cadre visible). Le cadre est fait de quatre bandes posées
+		/// dans la vue par-dessus la vidéo : changer la bordure de la vue recréerait sous Mono la fenêtre où
+		/// libvlc dessine.
 		/// </summary>
 		public VLC_UserControl SelectedVlcControl
 		{
@@ -28,10 +31,24 @@ namespace FreeMultiPosteTV.VLC
 			set
 			{
 				if (m_SelectedVlcControl != null)
-					m_SelectedVlcControl.BorderStyle = BorderStyle.None;
+					m_SelectedVlcControl.SizeChanged -= new EventHandler(SelectedVlcControl_SizeChanged);
 				m_SelectedVlcControl = value;
 				if (m_SelectedVlcControl != null)
-					m_SelectedVlcControl.BorderStyle = BorderStyle.FixedSingle;
+					m_SelectedVlcControl.SizeChanged += new EventHandler(SelectedVlcControl_SizeChanged);
+				SelectedVlcControl_SizeChanged(this, EventArgs.Empty);
+			}
+		}
+
+		private void SelectedVlcControl_SizeChanged(object sender, EventArgs e)
+		{
+			Size size = m_SelectedVlcControl != null ? m_SelectedVlcControl.ClientSize : Size.Empty;
+			Rectangle[] edges = new Rectangle[] { new Rectangle(0, 0, size.Width, 1), new Rectangle(0, size.Height - 1, size.Width, 1),
+				new Rectangle(0, 0, 1, size.Height), new Rectangle(size.Width - 1, 0, 1, size.Height) };
+			for (int i = 0; i < edges.Length; i++)
+			{
+				m_SelectionFrame[i].Parent = m_SelectedVlcControl;
+				m_SelectionFrame[i].Bounds = edges[i];
+				m_SelectionFrame[i].BringToFront();
 			}
 		}
 
