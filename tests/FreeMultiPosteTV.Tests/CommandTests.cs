@@ -16,7 +16,6 @@ using FreeMultiPosteTV.Recording;
 using FreeMultiPosteTV.VLC;
 using Xunit;
 using MainConfiguration = FreeMultiPosteTV.MainUI.Configuration.Configuration;
-using Manager = FreeMultiPosteTV.MediaManager.MediaManager;
 
 namespace FreeMultiPosteTV.Tests
 {
