@@ -178,13 +178,14 @@ namespace FreeMultiPosteTV.Tests
 			using (Form form = new Form { Width = 400, Height = 300, StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(40, 40) })
 			{
 				form.Show();
+				FloatingOSDWindow[] others = Application.OpenForms.OfType<FloatingOSDWindow>().ToArray();
 				OSDManager manager = new OSDManager();
 				manager.ParentControl = form;
 				manager.RegisterOSDParams("state", new ConfigurationOSD { PercentX = 90, PercentY = 90, ShowDelayMilliseconds = 300 });
 				manager.Enable = true;
 				manager.ShowOSD("state", "Chaîne 1");
 
-				FloatingOSDWindow osd = Application.OpenForms.OfType<FloatingOSDWindow>().Single();
+				FloatingOSDWindow osd = Application.OpenForms.OfType<FloatingOSDWindow>().Except(others).Single();
 				try
 				{
 					Assert.True(osd.Visible);
