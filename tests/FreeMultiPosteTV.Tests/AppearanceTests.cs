@@ -88,11 +88,14 @@ namespace FreeMultiPosteTV.Tests
 				Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(150, 2).ToArgb());
 		}
 
-		[Fact]
-		public void RendererChosenInAThemeDrawsTheMainStrips()
+		[Theory]
+		[InlineData("DemoToolStrip.dll", "DemoToolStrip.MyRenderer")]
+		[InlineData("Office2007Renderer.dll", "ToolStripRendererModels.DarkBackgroundRenderer")]
+		[InlineData("Office2007Renderer.dll", "ToolStripRendererModels.ProfessionalRenderer.ProfessionalRenderer")]
+		[InlineData("Office2007Renderer.dll", "Office2007Renderer.Office2007ToolStripRenderer")]
+		public void EachRendererChosenInAThemeDrawsTheMainStrips(string assembly, string type)
 		{
-			string type = "DemoToolStrip.MyRenderer";
-			GlobalTheme theme = Load(ThemeFile("DemoToolStrip.dll", type, null));
+			GlobalTheme theme = Load(ThemeFile(assembly, type, null));
 			using (var preview = new ThemePreview())
 			{
 				preview.ApplyTheme(theme);

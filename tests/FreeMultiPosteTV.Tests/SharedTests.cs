@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using FreeMultiPosteTV.CommandLine;
+using FreeMultiPosteTV.Log;
 using FreeMultiPosteTV.Utils;
 using XComponent.SliderBar;
 using Xunit;
@@ -42,6 +43,49 @@ namespace FreeMultiPosteTV.Tests
 			}
 			Assert.Contains("/z:1", err.ToString());
 			Assert.Contains("Canal de la chaine à lancer.", err.ToString());
+		}
+
+		private class Observer : LogManager.ILogManagerObserver
+		{
+			public LogManager.LogEvent Last;
+			public void NewLogEvent(LogManager.LogEvent logEvent) { Last = logEvent; }
+		}
+
+		[Fact]
+		public void LogManagerHandsTheEventToItsObservers()
+		{
+			var observer = new Observer();
+			var ex = new InvalidOperationException("boom");
+			LogManager.RegisterObserver(observer);
+			try
+			{
+				LogManager.Message(LogManager.MessageLevel.Erreur, "Echec", ex, typeof(SharedTests));
+			}
+			finally
+			{
+				LogManager.UnregisterObserver(observer);
+			}
+			Assert.Equal(LogManager.MessageLevel.Erreur, observer.Last.Level);
+			Assert.Equal("Echec", observer.Last.Message);
+			Assert.Same(ex, observer.Last.Exception);
+			Assert.Equal(typeof(SharedTests), observer.Last.SourceType);
+		}
+
+		[Fact]
+		public void TrackBarKeepsItsValueWithinRange()
+		{
+			var item = new ToolStripTrackBar();
+			int changes = 0;
+			item.ValueChanged += (s, e) => changes++;
+			item.TrackBar.Maximum = 100;
+			item.Value = 150;
+			Assert.Equal(100, item.Value);
+			item.Value = -5;
+			Assert.Equal(0, item.Value);
+			item.Value = 80;
+			item.TrackBar.Maximum = 50;
+			Assert.Equal(50, item.Value);
+			Assert.Equal(4, changes);
 		}
 
 		[Fact]
