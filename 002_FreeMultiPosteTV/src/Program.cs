@@ -30,7 +30,7 @@ namespace FreeMultiPosteTV
 		/// <summary>
 		/// The user's settings folder
 		/// </summary>
-		public static string SettingsFolder
+		private static string SettingsFolder
 		{
 			get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FreeMultiPosteTV"); }
 		}

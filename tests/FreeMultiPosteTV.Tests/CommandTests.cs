@@ -15,6 +15,7 @@ using FreeMultiPosteTV.MainUI.CommandManagement;
 using FreeMultiPosteTV.Recording;
 using FreeMultiPosteTV.VLC;
 using Xunit;
+using static FreeMultiPosteTV.Tests.TestSupport;
 using MainConfiguration = FreeMultiPosteTV.MainUI.Configuration.Configuration;
 
 namespace FreeMultiPosteTV.Tests
@@ -36,6 +37,7 @@ namespace FreeMultiPosteTV.Tests
 			MainConfiguration.Instance.ViewMode = MainConfiguration.WindowViewMode.Normal;
 			MainConfiguration.Instance.SelectedMediaList = "Test";
 			MainConfiguration.Instance.ThemesPath = Path.Combine(m_Dir, "Themes");
+			MainConfiguration.Instance.Top15FreeboxWebPage = "http://127.0.0.1:1/audience15.xml";
 			var media = FreeMultiPosteTV.MediaManager.Configuration.Configuration.CreateDefault();
 			media.MediaListPath = Path.Combine(m_Dir, "MediaLists");
 			media.MediaImagesPath = Path.Combine(m_Dir, "MediaImages");
@@ -59,7 +61,7 @@ namespace FreeMultiPosteTV.Tests
 			using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
 				m_LivePort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
 			MediaList list = new MediaList { InternalFileName = "Test", Type = MediaListType.StaticMedias };
-			list.Media = new[] { Media("Une", 1, MakeVideo("une.mkv")), Media("Deux", 2, MakeVideo("deux.mkv")), Media("Direct", 3, "udp://@127.0.0.1:" + m_LivePort) };
+			list.Media = new[] { Media("Une", 1, MakeVideo(Path.Combine(m_Dir, "une.mkv"), 10)), Media("Deux", 2, MakeVideo(Path.Combine(m_Dir, "deux.mkv"), 10)), Media("Direct", 3, "udp://@127.0.0.1:" + m_LivePort) };
 			using (StreamWriter writer = new StreamWriter(Path.Combine(media.MediaListPath, "Test.fxml")))
 				new XmlSerializer(typeof(MediaList)).Serialize(writer, list);
 
@@ -76,23 +78,9 @@ namespace FreeMultiPosteTV.Tests
 			try { Directory.Delete(m_Dir, true); } catch { }
 		}
 
-		/// <summary>A 10-second test video (the commands run while it plays)</summary>
-		string MakeVideo(string name)
-		{
-			string file = Path.Combine(m_Dir, name);
-			TestSupport.Ffmpeg("-f lavfi -i testsrc=duration=10:size=160x120:rate=25 -f lavfi -i sine=duration=10 -c:v mpeg2video -c:a mp2 -y \"" + file + "\"").WaitForExit();
-			Assert.True(File.Exists(file), "ffmpeg made " + name);
-			return file;
-		}
-
 		static MediaListMedia Media(string name, int channel, string file)
 		{
 			return new MediaListMedia { Name = name, Description = name, Channel = channel, MediaResource = new MediaListMediaMediaResource { Type = MediaListMediaMediaResourceType.MRL, Value = file } };
-		}
-
-		static bool WaitFor(Func<bool> condition, int ms)
-		{
-			return TestSupport.WaitFor(condition, ms);
 		}
 
 		T Field<T>(string name)
@@ -247,23 +235,25 @@ namespace FreeMultiPosteTV.Tests
 		}
 
 		[Fact]
-		public void ShortcutManagerOpensOnTheCommands()
+		public void ShortcutManagerGivesTheKeysToTheCommandAndTheSettings()
 		{
-			CommandManager seen = null;
-			System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
-			closer.Tick += delegate
+			CommandManager commands = Field<CommandManager>("m_CommandManager");
+			System.Windows.Forms.Timer typist = new System.Windows.Forms.Timer { Interval = 200 };
+			typist.Tick += delegate
 			{
 				FRM_ShortcutsEditor editor = Application.OpenForms.OfType<FRM_ShortcutsEditor>().FirstOrDefault();
 				if (editor == null)
 					return;
-				closer.Stop();
-				seen = editor.CommandManager;
-				editor.DialogResult = DialogResult.Cancel;
+				typist.Stop();
+				((ListView)editor.Controls["LV_Commands"]).Items[commands.Commands.IndexOf(Command("ToggleMute"))].Selected = true;
+				typeof(FRM_ShortcutsEditor).GetMethod("TXT_Shortcut_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.K) });
+				((Button)editor.AcceptButton).PerformClick();
 			};
-			closer.Start();
+			typist.Start();
 			Run("OpenShortcutManager");
-			closer.Dispose();
-			Assert.Same(Field<CommandManager>("m_CommandManager"), seen);
+			typist.Dispose();
+			Assert.Equal("Ctrl+Shift+K", Command("ToggleMute").Shortcut.ToString());
+			Assert.Equal("ToggleMute", Assert.Single(MainConfiguration.Instance.Shortcuts).Tag);
 		}
 	}
 }

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using FreeMultiPosteTV.CommandLine;
@@ -13,6 +12,7 @@ using FreeMultiPosteTV.MainUI.CommandManagement;
 using FreeMultiPosteTV.OSD;
 using FreeMultiPosteTV.VLC;
 using Xunit;
+using static FreeMultiPosteTV.Tests.TestSupport;
 using MainUIConfiguration = FreeMultiPosteTV.MainUI.Configuration.Configuration;
 using MediaConfiguration = FreeMultiPosteTV.MediaManager.Configuration.Configuration;
 using TVShowsConfiguration = FreeMultiPosteTV.TVShows.Configuration.Configuration;
@@ -84,18 +84,6 @@ namespace FreeMultiPosteTV.Tests
 			return (T)typeof(FRM_Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 		}
 
-		/// <summary>Pumps the UI until the condition holds or the time is out.</summary>
-		private static bool WaitFor(Func<bool> condition, int ms)
-		{
-			Stopwatch sw = Stopwatch.StartNew();
-			while (!condition() && sw.ElapsedMilliseconds < ms)
-			{
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
-			return condition();
-		}
-
 		/// <summary>Loads the settings of the test's folder as the program does and opens the window with this command line.</summary>
 		private FRM_Main OpenWindow(params string[] args)
 		{
@@ -128,9 +116,7 @@ namespace FreeMultiPosteTV.Tests
 		[Fact]
 		public void StartWithChannelAndListSelectsAndPlaysThatChannel()
 		{
-			string video = Path.Combine(m_Dir, "v.mp4");
-			Process ffmpeg = Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel error -nostdin -f lavfi -i testsrc=duration=5:size=160x120:rate=25 -y \"" + video + "\"") { UseShellExecute = false });
-			ffmpeg.WaitForExit();
+			string video = MakeVideo(Path.Combine(m_Dir, "v.mkv"), 5);
 			WriteMediaList("Autre liste", Media(2, Path.Combine(m_Dir, "absent.mp4")));
 			WriteMediaList("Mes Favoris", Media(1, Path.Combine(m_Dir, "absent.mp4")) + Media(2, video));
 
@@ -231,31 +217,6 @@ namespace FreeMultiPosteTV.Tests
 		private static void Click(Form form, string handler)
 		{
 			form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-		}
-
-		[Fact]
-		public void ShortcutsEditorGivesTheKeysToTheCommandAndTheSettings()
-		{
-			FRM_Main form = OpenWindow();
-			try
-			{
-				CommandManager commands = Field<CommandManager>(form, "m_CommandManager");
-				using (FRM_ShortcutsEditor editor = new FRM_ShortcutsEditor())
-				{
-					editor.CommandManager = commands;
-					editor.Show();
-					ListView list = (ListView)typeof(FRM_ShortcutsEditor).GetField("LV_Commands", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
-					list.Items[commands.Commands.IndexOf(commands.Commands["ToggleMute"])].Selected = true;
-					typeof(FRM_ShortcutsEditor).GetMethod("TXT_Shortcut_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.K) });
-					Click(editor, "BTN_OK_Click");
-				}
-				Assert.Equal("Ctrl+Shift+K", commands.Commands["ToggleMute"].Shortcut.ToString());
-				Assert.Equal("ToggleMute", Assert.Single(MainUIConfiguration.Instance.Shortcuts).Tag);
-			}
-			finally
-			{
-				CloseWindow(form);
-			}
 		}
 
 		[Fact]

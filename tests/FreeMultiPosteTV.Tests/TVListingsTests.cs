@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -160,40 +158,15 @@ namespace FreeMultiPosteTV.Tests
 		[InlineData("xmltv.rar")]
 		public void AnArchivedXmltvServedOverLoopbackIsGrabbedThenLoaded(string archive)
 		{
-			NewSettings();
+			string dir = NewSettings();
 			byte[] readme = Encoding.UTF8.GetBytes("not the listings"), xml = Encoding.UTF8.GetBytes(GoodXmltv());
-			byte[] body = archive.EndsWith(".zip") ? Zip(readme, xml) : Rar(readme, xml);
+			File.WriteAllBytes(Path.Combine(dir, archive), archive.EndsWith(".zip") ? Zip(readme, xml) : Rar(readme, xml));
 
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			string address = "http://127.0.0.1:" + port + "/";
-
-			using (HttpListener server = new HttpListener())
+			using (TestSupport.StubServer server = new TestSupport.StubServer(dir))
 			{
-				server.Prefixes.Add(address);
-				server.Start();
-				Thread serving = new Thread(delegate ()
-				{
-					try
-					{
-						while (server.IsListening)
-						{
-							HttpListenerContext ctx = server.GetContext();
-							ctx.Response.ContentLength64 = body.Length;
-							ctx.Response.OutputStream.Write(body, 0, body.Length);
-							ctx.Response.Close();
-						}
-					}
-					catch (Exception) { }
-				});
-				serving.IsBackground = true;
-				serving.Start();
-
 				TVShowsConfiguration.Instance.AutomaticGrabbing = true;
 				TVShowsConfiguration.Instance.UserPersonalXMLTVSources = true;
-				TVShowsConfiguration.Instance.PersonalXMLTVSources = new string[] { address + archive };
+				TVShowsConfiguration.Instance.PersonalXMLTVSources = new string[] { server.Url + archive };
 
 				XMLTV_TVShowsGrabber grabber = new XMLTV_TVShowsGrabber();
 				GrabbingEndState? end = null;

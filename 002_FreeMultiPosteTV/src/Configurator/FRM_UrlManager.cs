@@ -49,8 +49,6 @@ namespace FreeMultiPosteTV.Configurator
         {
             this.LBL_Sources = new System.Windows.Forms.Label();
             this.TXT_Sources = new System.Windows.Forms.TextBox();
-            this.CMD_OK = new System.Windows.Forms.Button();
-            this.CMD_Annuler = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // LBL_Sources
@@ -73,39 +71,13 @@ namespace FreeMultiPosteTV.Configurator
             this.TXT_Sources.TabIndex = 0;
             this.TXT_Sources.WordWrap = false;
             // 
-            // CMD_OK
-            // 
-            this.CMD_OK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.CMD_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.CMD_OK.Location = new System.Drawing.Point(316, 226);
-            this.CMD_OK.Name = "CMD_OK";
-            this.CMD_OK.Size = new System.Drawing.Size(75, 23);
-            this.CMD_OK.TabIndex = 1;
-            this.CMD_OK.Text = "OK";
-            // 
-            // CMD_Annuler
-            // 
-            this.CMD_Annuler.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.CMD_Annuler.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.CMD_Annuler.Location = new System.Drawing.Point(397, 226);
-            this.CMD_Annuler.Name = "CMD_Annuler";
-            this.CMD_Annuler.Size = new System.Drawing.Size(75, 23);
-            this.CMD_Annuler.TabIndex = 2;
-            this.CMD_Annuler.Text = "Annuler";
-            // 
             // FRM_UrlManager
             // 
-            this.AcceptButton = this.CMD_OK;
-            this.CancelButton = this.CMD_Annuler;
             this.ClientSize = new System.Drawing.Size(484, 261);
             this.Controls.Add(this.LBL_Sources);
             this.Controls.Add(this.TXT_Sources);
-            this.Controls.Add(this.CMD_OK);
-            this.Controls.Add(this.CMD_Annuler);
-            this.MinimizeBox = false;
+            Utils.DialogButtons.AddOkCancel(this);
             this.Name = "FRM_UrlManager";
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Sources XMLTV personnalisées";
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -113,8 +85,6 @@ namespace FreeMultiPosteTV.Configurator
 
         private Label LBL_Sources;
         private TextBox TXT_Sources;
-        private Button CMD_OK;
-        private Button CMD_Annuler;
 
         #endregion
     }

@@ -1,24 +1,3 @@
-// FRM_Main, part 6: the start of the window and what is joined to it (issue 9).
-// Defined here (the command handlers and their helpers are in FRM_Main.7.cs):
-//   CommandLine; FRM_Main_Load and the other form events (Deactivate, SizeChanged, LocationChanged,
-//   FormClosing, FormClosed, KeyDown + m_TimerWhenUserEndsKeyStroke_Tick); RegisterOSDParams();
-//   LoadCommandsShortcut(); LoadCommandsTooltip(); LoadThemes() (+ MapThemesIcones); the navigation
-//   bar panes (LoadMediaListPanes, LoadFreeboxTop15Pane, LoadVlcRecordingPane,
-//   Load/SaveNavigationBarPaneState, NavigationBar_SelectedPaneChanged,
-//   m_MediaListRecordingControlPanel_RequestForContextMenu); the TV shows grabber/service handlers and
-//   RefreshStatusBarInfo; NewLogEvent (ILogManagerObserver); RefreshRecordingPane,
-//   ReselectCurrentChannel, ShowVolume, VLCMouseMoveShowWindow, MakePauseOnRecording; the exit and
-//   session end handlers.
-// Forms opened by FRM_Main.7's commands: CommandManagement/FRM_ShortcutsEditor.cs (FreeMultiPosteTV.MainUI.CommandManagement,
-//   property CommandManager; on OK it sets the commands' shortcuts and Configuration.Shortcuts) and
-//   MainUI/FRM_Options.cs (FreeMultiPosteTV.MainUI, hosts ConfiguratorMainUI, ConfiguratorTVShows,
-//   ConfiguratorRecording; OK applies each page). ConfiguratorMainUI.Apply replaces
-//   MainUI Configuration.Instance by a new object: after OK, m_ConfigViewMode must be read again
-//   (GetConfigurationViewMode) and RegisterOSDParams() called.
-// Load order: common objects, OSD manager, commands, themes, volume, master video (in the split panel
-//   that does not hold NP_NavPane), saved tool bars (ToolStripContainer.ChargerEtat(view mode name)),
-//   saved view mode (ChangeViewMode(mode, true); a saved Fullscreen starts as Normal), OSD params of
-//   that mode, navigation bar, m_FormLoaded = true, ProcessParameters.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -2202,31 +2202,18 @@ namespace FreeMultiPosteTV.MainUI
                 ListBox list = new ListBox();
                 Button up = new Button();
                 Button down = new Button();
-                Button ok = new Button();
-                Button cancel = new Button();
 
                 frm.Text = this.TSMI_ChangePanesOrder.Text.Replace("&", string.Empty);
                 frm.FormBorderStyle = FormBorderStyle.FixedDialog;
-                frm.StartPosition = FormStartPosition.CenterParent;
-                frm.MinimizeBox = false;
-                frm.MaximizeBox = false;
-                frm.ShowInTaskbar = false;
                 frm.TopMost = this.TopMost;
                 frm.ClientSize = new Size(300, 250);
-                list.SetBounds(8, 8, 200, 234);
+                list.SetBounds(8, 8, 200, 200);
                 up.SetBounds(216, 8, 76, 25);
                 down.SetBounds(216, 39, 76, 25);
-                ok.SetBounds(216, 186, 76, 25);
-                cancel.SetBounds(216, 217, 76, 25);
                 up.Text = "▲";
                 down.Text = "▼";
-                ok.Text = "OK";
-                cancel.Text = "Annuler";
-                ok.DialogResult = DialogResult.OK;
-                cancel.DialogResult = DialogResult.Cancel;
-                frm.AcceptButton = ok;
-                frm.CancelButton = cancel;
-                frm.Controls.AddRange(new Control[] { list, up, down, ok, cancel });
+                frm.Controls.AddRange(new Control[] { list, up, down });
+                DialogButtons.AddOkCancel(frm);
 
                 list.DisplayMember = "Text";
                 for (int i = 0; i < this.NP_NavPane.NavItems.Length; i++)
@@ -2268,26 +2255,13 @@ namespace FreeMultiPosteTV.MainUI
             using (Form frm = new Form())
             {
                 TVShows.ChannelsNames.UI.EditeurReferentielChaines editor = new TVShows.ChannelsNames.UI.EditeurReferentielChaines();
-                Button ok = new Button();
-                Button cancel = new Button();
                 frm.Text = this.TSMI_ManageChannelsNames.Text.Replace("&", string.Empty);
-                frm.StartPosition = FormStartPosition.CenterParent;
-                frm.ShowInTaskbar = false;
-                frm.MinimizeBox = false;
                 frm.TopMost = this.TopMost;
-                frm.ClientSize = new Size(editor.Width + 16, editor.Height + 49);
+                frm.ClientSize = new Size(editor.Width + 16, editor.Height + 47);
                 editor.Location = new Point(8, 8);
                 editor.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-                ok.SetBounds(frm.ClientSize.Width - 168, frm.ClientSize.Height - 33, 76, 25);
-                cancel.SetBounds(frm.ClientSize.Width - 84, frm.ClientSize.Height - 33, 76, 25);
-                ok.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-                cancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-                ok.Text = "OK";
-                cancel.Text = "Annuler";
-                ok.DialogResult = DialogResult.OK;
-                cancel.DialogResult = DialogResult.Cancel;
-                frm.CancelButton = cancel;
-                frm.Controls.AddRange(new Control[] { editor, ok, cancel });
+                frm.Controls.Add(editor);
+                DialogButtons.AddOkCancel(frm);
                 editor.ReferentielChaines = copy;
 
                 if (frm.ShowDialog(this) != DialogResult.OK)
@@ -2326,27 +2300,14 @@ namespace FreeMultiPosteTV.MainUI
             using (Form frm = new Form())
             {
                 ComboBox profiles = new ComboBox();
-                Button ok = new Button();
-                Button cancel = new Button();
                 frm.Text = Messages.Encode;
                 frm.FormBorderStyle = FormBorderStyle.FixedDialog;
-                frm.StartPosition = FormStartPosition.CenterParent;
-                frm.MinimizeBox = false;
-                frm.MaximizeBox = false;
-                frm.ShowInTaskbar = false;
                 frm.TopMost = this.TopMost;
                 frm.ClientSize = new Size(320, 72);
                 profiles.DropDownStyle = ComboBoxStyle.DropDownList;
                 profiles.SetBounds(8, 8, 304, 21);
-                ok.SetBounds(152, 40, 76, 25);
-                cancel.SetBounds(236, 40, 76, 25);
-                ok.Text = "OK";
-                cancel.Text = "Annuler";
-                ok.DialogResult = DialogResult.OK;
-                cancel.DialogResult = DialogResult.Cancel;
-                frm.AcceptButton = ok;
-                frm.CancelButton = cancel;
-                frm.Controls.AddRange(new Control[] { profiles, ok, cancel });
+                frm.Controls.Add(profiles);
+                DialogButtons.AddOkCancel(frm);
                 profiles.Items.AddRange(Recording.Encoder.Configuration.Configuration.Instance.EncodingProfiles);
                 profiles.SelectedIndex = 0;
                 if (frm.ShowDialog(this) != DialogResult.OK)

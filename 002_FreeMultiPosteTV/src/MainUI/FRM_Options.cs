@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using FreeMultiPosteTV.Configurator;
+using FreeMultiPosteTV.Utils;
 
 namespace FreeMultiPosteTV.MainUI
 {
@@ -14,8 +15,6 @@ namespace FreeMultiPosteTV.MainUI
 	{
 		private TabControl TC_Pages;
 		private Button BTN_Default;
-		private Button BTN_OK;
-		private Button BTN_Cancel;
 
 		public FRM_Options()
 		{
@@ -30,8 +29,6 @@ namespace FreeMultiPosteTV.MainUI
 		{
 			this.TC_Pages = new TabControl();
 			this.BTN_Default = new Button();
-			this.BTN_OK = new Button();
-			this.BTN_Cancel = new Button();
 			this.SuspendLayout();
 
 			this.TC_Pages.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -46,32 +43,11 @@ namespace FreeMultiPosteTV.MainUI
 			this.BTN_Default.Text = "Valeurs par défaut";
 			this.BTN_Default.Click += new EventHandler(this.BTN_Default_Click);
 
-			this.BTN_OK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-			this.BTN_OK.Location = new Point(476, 438);
-			this.BTN_OK.Name = "BTN_OK";
-			this.BTN_OK.Size = new Size(75, 23);
-			this.BTN_OK.Text = "OK";
-			this.BTN_OK.Click += new EventHandler(this.BTN_OK_Click);
-
-			this.BTN_Cancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-			this.BTN_Cancel.DialogResult = DialogResult.Cancel;
-			this.BTN_Cancel.Location = new Point(557, 438);
-			this.BTN_Cancel.Name = "BTN_Cancel";
-			this.BTN_Cancel.Size = new Size(75, 23);
-			this.BTN_Cancel.Text = "Annuler";
-
-			this.AcceptButton = this.BTN_OK;
-			this.CancelButton = this.BTN_Cancel;
 			this.ClientSize = new Size(640, 470);
 			this.Controls.Add(this.TC_Pages);
 			this.Controls.Add(this.BTN_Default);
-			this.Controls.Add(this.BTN_OK);
-			this.Controls.Add(this.BTN_Cancel);
-			this.MinimizeBox = false;
-			this.MaximizeBox = false;
+			DialogButtons.AddOkCancel(this).Click += new EventHandler(this.BTN_OK_Click);
 			this.Name = "FRM_Options";
-			this.ShowInTaskbar = false;
-			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "Options";
 			this.ResumeLayout(false);
 		}
@@ -104,9 +80,6 @@ namespace FreeMultiPosteTV.MainUI
 		{
 			foreach (TabPage tab in TC_Pages.TabPages)
 				GetPage(tab).Apply();
-
-			this.DialogResult = DialogResult.OK;
-			this.Close();
 		}
 	}
 }

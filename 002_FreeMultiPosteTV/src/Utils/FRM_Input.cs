@@ -11,8 +11,6 @@ namespace FreeMultiPosteTV.Utils
     {
         private Label LBL_Texte;
         private TextBox TXT_Valeur;
-        private Button CMD_OK;
-        private Button CMD_Annuler;
 
         public FRM_Input()
         {
@@ -41,8 +39,6 @@ namespace FreeMultiPosteTV.Utils
         {
             this.LBL_Texte = new Label();
             this.TXT_Valeur = new TextBox();
-            this.CMD_OK = new Button();
-            this.CMD_Annuler = new Button();
             this.SuspendLayout();
             //
             // LBL_Texte
@@ -58,39 +54,14 @@ namespace FreeMultiPosteTV.Utils
             this.TXT_Valeur.Size = new System.Drawing.Size(400, 20);
             this.TXT_Valeur.TabIndex = 0;
             //
-            // CMD_OK
-            //
-            this.CMD_OK.DialogResult = DialogResult.OK;
-            this.CMD_OK.Location = new System.Drawing.Point(256, 105);
-            this.CMD_OK.Name = "CMD_OK";
-            this.CMD_OK.Size = new System.Drawing.Size(75, 23);
-            this.CMD_OK.TabIndex = 1;
-            this.CMD_OK.Text = "OK";
-            //
-            // CMD_Annuler
-            //
-            this.CMD_Annuler.DialogResult = DialogResult.Cancel;
-            this.CMD_Annuler.Location = new System.Drawing.Point(337, 105);
-            this.CMD_Annuler.Name = "CMD_Annuler";
-            this.CMD_Annuler.Size = new System.Drawing.Size(75, 23);
-            this.CMD_Annuler.TabIndex = 2;
-            this.CMD_Annuler.Text = "Annuler";
-            //
             // FRM_Input
             //
-            this.AcceptButton = this.CMD_OK;
-            this.CancelButton = this.CMD_Annuler;
             this.ClientSize = new System.Drawing.Size(424, 140);
             this.Controls.Add(this.LBL_Texte);
             this.Controls.Add(this.TXT_Valeur);
-            this.Controls.Add(this.CMD_OK);
-            this.Controls.Add(this.CMD_Annuler);
+            DialogButtons.AddOkCancel(this);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
             this.Name = "FRM_Input";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = Application.ProductName;
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 
 namespace FreeMultiPosteTV.MainUI.CommandManagement
 {
@@ -78,24 +77,6 @@ namespace FreeMultiPosteTV.MainUI.CommandManagement
 			{
 				foreach (object item in m_CommandInstances)
 					m_Manager.GetExecutor(item).Tooltip(item, value);
-			}
-		}
-
-		public string Text
-		{
-			set
-			{
-				foreach (object item in m_CommandInstances)
-					m_Manager.GetExecutor(item).Text(item, value);
-			}
-		}
-
-		public void SetImage(Image image, Color transparentColor)
-		{
-			foreach (object item in m_CommandInstances)
-			{
-				m_Manager.GetExecutor(item).Image(item, image);
-				m_Manager.GetExecutor(item).ImageTransparentColor(item, transparentColor);
 			}
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using FreeMultiPosteTV.Utils;
 
 namespace FreeMultiPosteTV.MainUI.CommandManagement
 {
@@ -21,8 +22,6 @@ namespace FreeMultiPosteTV.MainUI.CommandManagement
 		private Label LBL_Shortcut;
 		private TextBox TXT_Shortcut;
 		private Button BTN_Clear;
-		private Button BTN_OK;
-		private Button BTN_Cancel;
 
 		public FRM_ShortcutsEditor()
 		{
@@ -34,7 +33,6 @@ namespace FreeMultiPosteTV.MainUI.CommandManagement
 		/// </summary>
 		public CommandManager CommandManager
 		{
-			get { return m_CommandManager; }
 			set
 			{
 				m_CommandManager = value;
@@ -50,8 +48,6 @@ namespace FreeMultiPosteTV.MainUI.CommandManagement
 			this.LBL_Shortcut = new Label();
 			this.TXT_Shortcut = new TextBox();
 			this.BTN_Clear = new Button();
-			this.BTN_OK = new Button();
-			this.BTN_Cancel = new Button();
 			this.SuspendLayout();
 
 			this.CH_Command.Text = "Commande";
@@ -90,34 +86,13 @@ namespace FreeMultiPosteTV.MainUI.CommandManagement
 			this.BTN_Clear.Text = "Effacer";
 			this.BTN_Clear.Click += new EventHandler(this.BTN_Clear_Click);
 
-			this.BTN_OK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-			this.BTN_OK.Location = new Point(336, 400);
-			this.BTN_OK.Name = "BTN_OK";
-			this.BTN_OK.Size = new Size(75, 23);
-			this.BTN_OK.Text = "OK";
-			this.BTN_OK.Click += new EventHandler(this.BTN_OK_Click);
-
-			this.BTN_Cancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-			this.BTN_Cancel.DialogResult = DialogResult.Cancel;
-			this.BTN_Cancel.Location = new Point(417, 400);
-			this.BTN_Cancel.Name = "BTN_Cancel";
-			this.BTN_Cancel.Size = new Size(75, 23);
-			this.BTN_Cancel.Text = "Annuler";
-
-			this.AcceptButton = this.BTN_OK;
-			this.CancelButton = this.BTN_Cancel;
 			this.ClientSize = new Size(504, 435);
 			this.Controls.Add(this.LV_Commands);
 			this.Controls.Add(this.LBL_Shortcut);
 			this.Controls.Add(this.TXT_Shortcut);
 			this.Controls.Add(this.BTN_Clear);
-			this.Controls.Add(this.BTN_OK);
-			this.Controls.Add(this.BTN_Cancel);
-			this.MinimizeBox = false;
-			this.MaximizeBox = false;
+			DialogButtons.AddOkCancel(this).Click += new EventHandler(this.BTN_OK_Click);
 			this.Name = "FRM_ShortcutsEditor";
-			this.ShowInTaskbar = false;
-			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "Raccourcis clavier";
 			this.ResumeLayout(false);
 			this.PerformLayout();
@@ -208,9 +183,6 @@ namespace FreeMultiPosteTV.MainUI.CommandManagement
 				}
 			}
 			Configuration.Configuration.Instance.Shortcuts = saved.ToArray();
-
-			this.DialogResult = DialogResult.OK;
-			this.Close();
 		}
 	}
 }

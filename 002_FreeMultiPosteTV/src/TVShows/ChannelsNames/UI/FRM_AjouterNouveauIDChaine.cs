@@ -57,8 +57,6 @@ namespace FreeMultiPosteTV.TVShows.ChannelsNames.UI
 		{
 			this.LBL_ID = new System.Windows.Forms.Label();
 			this.TXT_ID = new System.Windows.Forms.TextBox();
-			this.CMD_OK = new System.Windows.Forms.Button();
-			this.CMD_Annuler = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// LBL_ID
@@ -75,39 +73,17 @@ namespace FreeMultiPosteTV.TVShows.ChannelsNames.UI
 			this.TXT_ID.Size = new System.Drawing.Size(180, 20);
 			this.TXT_ID.TabIndex = 0;
 			// 
-			// CMD_OK
-			// 
-			this.CMD_OK.Location = new System.Drawing.Point(164, 44);
-			this.CMD_OK.Name = "CMD_OK";
-			this.CMD_OK.Size = new System.Drawing.Size(75, 23);
-			this.CMD_OK.TabIndex = 1;
-			this.CMD_OK.Text = "OK";
-			this.CMD_OK.Click += new System.EventHandler(this.CMD_OKClick);
-			// 
-			// CMD_Annuler
-			// 
-			this.CMD_Annuler.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.CMD_Annuler.Location = new System.Drawing.Point(245, 44);
-			this.CMD_Annuler.Name = "CMD_Annuler";
-			this.CMD_Annuler.Size = new System.Drawing.Size(75, 23);
-			this.CMD_Annuler.TabIndex = 2;
-			this.CMD_Annuler.Text = "Annuler";
-			// 
 			// FRM_AjouterNouveauIDChaine
 			// 
-			this.AcceptButton = this.CMD_OK;
-			this.CancelButton = this.CMD_Annuler;
 			this.ClientSize = new System.Drawing.Size(332, 79);
 			this.Controls.Add(this.LBL_ID);
 			this.Controls.Add(this.TXT_ID);
-			this.Controls.Add(this.CMD_OK);
-			this.Controls.Add(this.CMD_Annuler);
+			// OK closes only once CMD_OKClick has accepted the identifier.
+			System.Windows.Forms.Button ok = Utils.DialogButtons.AddOkCancel(this);
+			ok.DialogResult = System.Windows.Forms.DialogResult.None;
+			ok.Click += new System.EventHandler(this.CMD_OKClick);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
 			this.Name = "FRM_AjouterNouveauIDChaine";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Nouvelle chaîne";
 			this.ResumeLayout(false);
 			this.PerformLayout();
@@ -115,8 +91,6 @@ namespace FreeMultiPosteTV.TVShows.ChannelsNames.UI
 		
 		private System.Windows.Forms.Label LBL_ID;
 		private System.Windows.Forms.TextBox TXT_ID;
-		private System.Windows.Forms.Button CMD_OK;
-		private System.Windows.Forms.Button CMD_Annuler;
 		
 		#endregion
 	}
