@@ -38,6 +38,8 @@ namespace FreeMultiPosteTV
 		[STAThread]
 		static int Main(string[] args)
 		{
+			// The log (App.config): a file in the settings folder.
+			log4net.Config.XmlConfigurator.Configure();
 			args = GetFullPaths(args);
 			AppCommandLineParameters parameters = ParseCommandLine(args);
 			if (parameters == null)

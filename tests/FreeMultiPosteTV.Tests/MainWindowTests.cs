@@ -137,6 +137,70 @@ namespace FreeMultiPosteTV.Tests
 		}
 
 		[Fact]
+		public void FullscreenOfTheCommandLineStartsWithTheChannelAndTheWindowComesBackOverTheVideo()
+		{
+			string video = MakeVideo(Path.Combine(m_Dir, "v.mkv"), 10);
+			WriteMediaList("Mes Favoris", Media(1, video));
+
+			FRM_Main form = OpenWindow("/m:Fullscreen", "/c:1", "/f:Mes Favoris");
+			try
+			{
+				Assert.True(WaitFor(() => MainUIConfiguration.Instance.ViewMode == MainUIConfiguration.WindowViewMode.Fullscreen, 15000), "full screen once the channel plays");
+				// The mouse moves over the video: the window shows only while the mouse is near it.
+				Control view = Field<VLC_UserControlsProvider>(form, "m_CommonVLCProvider").MasterVlcControl;
+				MethodInfo onMouseMove = typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance);
+				Cursor.Position = new System.Drawing.Point(form.Right + 200, form.Top + 10);
+				onMouseMove.Invoke(view, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0) });
+				Assert.True(WaitFor(() => !form.Visible, 5000), "hidden away from the mouse");
+				Cursor.Position = new System.Drawing.Point(form.Left + 10, form.Top + 10);
+				onMouseMove.Invoke(view, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0) });
+				Assert.True(WaitFor(() => form.Visible, 5000), "shown near the mouse");
+			}
+			finally
+			{
+				CloseWindow(form);
+			}
+		}
+
+		[Fact]
+		public void WholeMenuBarShowsAfterAResizeAndAHiddenToolbar()
+		{
+			FRM_Main form = OpenWindow();
+			try
+			{
+				MenuStrip menu = Field<MenuStrip>(form, "MS_MainMenu");
+				Assert.True(menu.Right <= form.ClientSize.Width, "the default window holds the whole menu");
+				form.Size = new System.Drawing.Size(1200, 800);
+				Field<ToolStrip>(form, "TS_Volume").Visible = false;
+				Application.DoEvents();
+				Assert.True(menu.Bottom <= menu.Parent.Height, "the menu row lies inside the tool bar panel");
+			}
+			finally
+			{
+				CloseWindow(form);
+			}
+		}
+
+		[Fact]
+		public void LoggedErrorIsWrittenToTheLogFileInTheSettingsFolder()
+		{
+			File.WriteAllText(Path.Combine(m_ConfigHome, "FreeMultiPosteTV", "Recording.xml"), "damaged");
+			string log = Path.Combine(m_ConfigHome, "FreeMultiPosteTV", "FreeMultiPosteTV.log");
+			Process program = StartProgram("/l", false);
+			try
+			{
+				Assert.True(WaitFor(() => File.Exists(log) && File.ReadAllText(log).Contains("ERROR"), 30000), "the settings error is logged");
+				Assert.Contains("Recording.xml", File.ReadAllText(log));
+			}
+			finally
+			{
+				if (!program.HasExited)
+					program.Kill();
+				program.WaitForExit();
+			}
+		}
+
+		[Fact]
 		public void SecondLaunchHandsItsArgumentsToTheRunningWindow()
 		{
 			Directory.Delete(m_Lists);
@@ -232,6 +296,41 @@ namespace FreeMultiPosteTV.Tests
 				Click(options, "BTN_OK_Click");
 			}
 			Assert.Equal(50, MainUIConfiguration.Instance.Volume);
+		}
+
+		[Fact]
+		public void OsdColourPickedInTheOptionsReachesTheSettings()
+		{
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_ConfigHome);
+			CallProgram("LoadSettings");
+			using (FRM_Options options = new FRM_Options())
+			{
+				options.Show();
+				TabPage osdPage = (TabPage)options.Controls.Find("tabPage2", true)[0];
+				((TabControl)osdPage.Parent).SelectedTab = osdPage;
+				Application.DoEvents();
+				Control picker = options.Controls.Find("colorCtrlCouleur", true)[0];
+				// The colour dialog answers red as soon as it shows.
+				Timer answer = new Timer { Interval = 100 };
+				answer.Tick += delegate
+				{
+					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+					if (dialog == null)
+						return;
+					answer.Stop();
+					((ColorDialog)dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Color = System.Drawing.Color.Red;
+					dialog.DialogResult = DialogResult.OK;
+				};
+				answer.Start();
+				typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker.Controls[0], new object[] { EventArgs.Empty });
+				answer.Dispose();
+				// OK takes the focus, as a click does, then applies the pages.
+				Button ok = (Button)options.AcceptButton;
+				ok.Focus();
+				ok.PerformClick();
+			}
+			FreeMultiPosteTV.Utils.SerializableColor colour = MainUIConfiguration.Instance.ViewModeNormal.OSDMediaProperties.Color;
+			Assert.Equal(new[] { 255, 0, 0 }, new[] { colour.R, colour.G, colour.B });
 		}
 
 		[Fact]

@@ -9,6 +9,7 @@ using FreeMultiPosteTV.Utils.Mentalis;
 using FreeMultiPosteTV.TVShows;
 using FreeMultiPosteTV.VLC;
 using FreeMultiPosteTV.Log;
+using FreeMultiPosteTV.CommandLine;
 using FreeMultiPosteTV.MainUI.CommandManagement;
 using FreeMultiPosteTV.ControlPanel.MediaListControlPanel;
 using FreeMultiPosteTV.Recording;
@@ -88,6 +89,8 @@ namespace FreeMultiPosteTV.MainUI
 
         private void CmdFullscreenViewMode(Command cmd)
         {
+            // The fullscreen mode of the command line is done (see VLC_InputStateChanged).
+            m_CommandLine.ModeAffichage = AppCommandLineParameters.ViewMode.Last;
             ChangeViewMode(Configuration.Configuration.WindowViewMode.Fullscreen, false);
             RefreshUIMenu();
         }
@@ -1231,6 +1234,7 @@ namespace FreeMultiPosteTV.MainUI
                 child.InitVLC(null, Configuration.Configuration.Instance.VLCOutputModule);
                 child.ContextMenuStrip = this.CMS_PiP;
                 child.VLC.InputStateChanged += new VLC.VLC.InputStateChangedDelegate(VLC_InputStateChanged);
+                child.MouseMove += delegate { VLCMouseMoveShowWindow(); };
             }
             if (m_GlobalTheme != null && m_GlobalTheme.VLCUserControlTheme != null)
                 child.VLCUserControlTheme = m_GlobalTheme.VLCUserControlTheme;
@@ -1291,6 +1295,9 @@ namespace FreeMultiPosteTV.MainUI
             if (m_PauseOnPlaying == sender)
                 MakePauseOnRecording();
             RefreshUIMenu();
+            // The fullscreen mode asked on the command line needs a playing video: it is applied now.
+            if (m_CommandLine.ModeAffichage == AppCommandLineParameters.ViewMode.Fullscreen)
+                m_CommandManager.Commands["FullscreenViewMode"].Execute();
         }
 
         /// <summary>
@@ -2356,6 +2363,7 @@ namespace FreeMultiPosteTV.MainUI
             m_ConfigViewMode = GetConfigurationViewMode(Configuration.Configuration.Instance.ViewMode);
             RegisterOSDParams();
             m_OSDManager.Enable = !Configuration.Configuration.Instance.DisableOSD;
+            this.ShowInTaskbar = Configuration.Configuration.Instance.ShowInTaskBar;
             RefreshUIMenu();
         }
 

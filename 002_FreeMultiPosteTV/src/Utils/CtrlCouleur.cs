@@ -58,6 +58,9 @@ namespace FreeMultiPosteTV.Utils
 
 		private void m_Case_Click(object sender, EventArgs e)
 		{
+			// Le contrôle prend le focus (il devient le contrôle actif), pour que la liaison reprenne
+			// la valeur choisie à sa validation.
+			Select();
 			using (ColorDialog dialogue = new ColorDialog())
 			{
 				dialogue.Color = m_CouleurSelectionnee.Color;

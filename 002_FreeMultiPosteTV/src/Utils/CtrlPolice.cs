@@ -52,6 +52,9 @@ namespace FreeMultiPosteTV.Utils
 
 		private void m_Case_Click(object sender, EventArgs e)
 		{
+			// Le contrôle prend le focus (il devient le contrôle actif), pour que la liaison reprenne
+			// la valeur choisie à sa validation.
+			Select();
 			using (FontDialog dialogue = new FontDialog())
 			{
 				dialogue.Font = m_PoliceSelectionnee.Font;

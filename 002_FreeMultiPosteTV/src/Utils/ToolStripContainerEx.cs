@@ -42,12 +42,24 @@ namespace FreeMultiPosteTV.Utils
 		{
 			foreach (ToolStripPanel panneau in Panneaux())
 				panneau.ControlAdded += new ControlEventHandler(panneau_ControlAdded);
+			Layout += new LayoutEventHandler(ToolStripContainerEx_Layout);
 		}
 
 		public bool MoveOnDrop
 		{
 			get { return m_MoveOnDrop; }
 			set { m_MoveOnDrop = value; }
+		}
+
+		/// <summary>
+		/// Le panneau du haut garde au moins la hauteur de ses rangées (sous Mono, sa taille
+		/// automatique répartit les barres visibles sur la largeur et peut cacher la dernière rangée).
+		/// </summary>
+		private void ToolStripContainerEx_Layout(object sender, LayoutEventArgs e)
+		{
+			ToolStripPanelRow[] rangees = TopToolStripPanel.Rows;
+			if (rangees.Length > 0)
+				TopToolStripPanel.MinimumSize = new Size(0, rangees[rangees.Length - 1].Bounds.Bottom);
 		}
 
 		private ToolStripPanel[] Panneaux()
