@@ -13,6 +13,7 @@ using FreeMultiPosteTV.ControlPanel.MediaListControlPanel;
 using FreeMultiPosteTV.MainUI;
 using FreeMultiPosteTV.MainUI.CommandManagement;
 using FreeMultiPosteTV.Recording;
+using FreeMultiPosteTV.Utils.NavPane;
 using FreeMultiPosteTV.VLC;
 using Xunit;
 using static FreeMultiPosteTV.Tests.TestSupport;
@@ -222,6 +223,33 @@ namespace FreeMultiPosteTV.Tests
 				if (!live.HasExited)
 					live.Kill();
 			}
+		}
+
+		[Fact]
+		public void ChangePanesOrderMovesTheButtonsWithThePanes()
+		{
+			LeftSpine spine = Field<LeftSpine>("NP_NavPane");
+			LeftSpine.NavItem last = spine.NavItems[spine.NavItems.Length - 1];
+			System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 };
+			user.Tick += delegate
+			{
+				Form order = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Controls.OfType<ListBox>().Any());
+				if (order == null)
+					return;
+				user.Stop();
+				order.Controls.OfType<ListBox>().Single().SelectedIndex = spine.NavItems.Length - 1;
+				Button up = order.Controls.OfType<Button>().First(b => b.Text == "▲");
+				up.PerformClick();
+				up.PerformClick();
+				((Button)order.AcceptButton).PerformClick();
+			};
+			user.Start();
+			Run("ChangePanesOrder");
+			user.Dispose();
+			ToolStrip strip = (ToolStrip)typeof(LeftSpine).GetField("stackStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(spine);
+			Assert.Same(last, spine.NavItems[0]);
+			for (int i = 0; i < spine.NavItems.Length; i++)
+				Assert.Same(spine.NavItems[i], strip.Items[i].Tag);
 		}
 
 		[Fact]

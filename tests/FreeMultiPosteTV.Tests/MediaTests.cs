@@ -130,6 +130,17 @@ namespace FreeMultiPosteTV.Tests
 		}
 
 		[Fact]
+		public void FreeboxImporterSkipsTheBlankLineAtTheEndOfThePlaylist()
+		{
+			File.WriteAllText(Path.Combine(m_Dir, "playlist.m3u"), "#EXTM3U\n#EXTINF:0,2 - France 2\nhttp://127.0.0.1:8080/mire.mp4\n\n");
+			using (StubServer server = new StubServer(m_Dir))
+			{
+				MediaConfiguration.Instance.ImportsConfiguration.FreeboxPlaylist = server.Url + "playlist.m3u";
+				Assert.Equal(new[] { "2 France 2" }, FreeMultiPosteTV.MediaManager.Imports.Imports.ImportateurFreebox(null, "TV").Select(c => c.Channel + " " + c.Name));
+			}
+		}
+
+		[Fact]
 		public void Top15PanelFillsItsRowsFromTheServedAudienceAndLogsAMissingFile()
 		{
 			using (StubServer server = new StubServer())

@@ -620,8 +620,9 @@ namespace FreeMultiPosteTV.MainUI
                     }
                 }
             }
-            // With no match, nothing is selected.
+            // With no match, nothing is selected and the panel shows no list.
             this.NP_NavPane.SelectedNavItem = null;
+            NavigationBar_SelectedPaneChanged(this, EventArgs.Empty);
         }
 
         private string GetSelectedMediaListName()

@@ -648,7 +648,11 @@ namespace FreeMultiPosteTV.MainUI
 
             NavItem item = this.NP_NavPane.SelectedNavItem;
             if (item == null)
+            {
+                this.NP_NavPane.PanelControl = null;
+                m_CurrentMediaListControler = null;
                 return;
+            }
 
             InternalPane pane = item.Tag as InternalPane;
             if (pane == null)

@@ -72,10 +72,11 @@ namespace FreeMultiPosteTV.MediaManager.Imports
                     }
                     MediaListMedia chaine = new MediaListMedia();
                     ligne = lecteur.ReadLine();
+                    if (ligne.Length == 0)
+                    {
+                        continue;
+                    }
 
-                    // Each info line must hold ',' then a number then " - ". Otherwise Substring
-                    // or int.Parse throws and the whole import fails, including on a trailing
-                    // blank line.
                     int positionParametresDeChaineDebut = ligne.IndexOf(",") + 1;
                     int positionIdentificationMRL = ligne.IndexOf(" - ");
                     chaine.Name = ligne.Substring(positionIdentificationMRL + 3);

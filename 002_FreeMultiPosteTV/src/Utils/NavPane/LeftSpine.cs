@@ -596,9 +596,9 @@ namespace FreeMultiPosteTV.Utils.NavPane
 			{
 				throw new ArgumentException();
 			}
-			// The two items swap places in the list.
-			m_NavItems[index] = navItem;
-			m_NavItems[actualIndex] = pref;
+			// The item moves to index in the list, as its button does in the strip.
+			m_NavItems.RemoveAt(actualIndex);
+			m_NavItems.Insert(index, navItem);
 			ToolStripItem tsi = stackStrip.Items[actualIndex];
 			stackStrip.Items.Remove(tsi);
 			stackStrip.Items.Insert(index, tsi);
