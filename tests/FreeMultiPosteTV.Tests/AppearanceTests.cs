@@ -111,6 +111,26 @@ namespace FreeMultiPosteTV.Tests
 		}
 
 		[Fact]
+		public void DamagedRendererPartKeepsTheThemesLaterParts()
+		{
+			string file = Path.Combine(m_Dir, "renderer-abime.fth");
+			var vlc = VLC.Theme.VLCUserControlTheme.LoadDefault();
+			vlc.TextColor = new SerializableColor(Color.FromArgb(200, 100, 50));
+			using (var zip = new ZipOutputStream(File.Create(file)))
+			{
+				zip.PutNextEntry(new ZipEntry("TOOLSTRIPRENDER.XML"));
+				zip.Write(new byte[] { 1, 2, 3 }, 0, 3);
+				zip.PutNextEntry(new ZipEntry("VLCUSERCONTROLTHEME.XML"));
+				var sw = new StreamWriter(zip);
+				VLC.Theme.VLCUserControlTheme.SaveToStream(sw, vlc);
+				sw.Flush();
+			}
+			GlobalTheme theme = Load(file);
+			Assert.IsType<ToolStripProfessionalRenderer>(theme.ToolStripRenderer);
+			Assert.Equal(200, theme.VLCUserControlTheme.TextColor.R);
+		}
+
+		[Fact]
 		public void Office2007RendererSettingsRoundTripThroughItsParamInterface()
 		{
 			GlobalTheme.IParamToolStripRenderer r = new Office2007ToolStripRenderer();

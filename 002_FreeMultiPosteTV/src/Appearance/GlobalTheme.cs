@@ -506,9 +506,9 @@ namespace FreeMultiPosteTV.Appearance
                 }
 
                 ToolStripRenderer res;
-                string assemblyFilename =Path.Combine(this.ToolStripRendererAssembliesPath, m_ToolStripRenderInformation.AssemblyShortFileName);
                 try
                 {
+                    string assemblyFilename =Path.Combine(this.ToolStripRendererAssembliesPath, m_ToolStripRenderInformation.AssemblyShortFileName);
                     if (!IsInsideFolder(this.ToolStripRendererAssembliesPath, assemblyFilename))
                     {
                         throw new ArgumentException(assemblyFilename);

@@ -1246,7 +1246,8 @@ namespace FreeMultiPosteTV.MainUI
         }
 
         /// <summary>
-        /// A video starts playing: it takes the volume (its sound output exists now), and the preview
+        /// A video starts playing: it takes the volume (its sound output exists now) and its media's
+        /// deinterlace mode, and the preview
         /// of a recording started with a pause is paused. A video in error plays its media again while
         /// it has tries left.
         /// </summary>
@@ -1292,6 +1293,12 @@ namespace FreeMultiPosteTV.MainUI
             }
             sender.Volume = m_Volume;
             sender.Mute = m_Mute;
+            foreach (VLC_UserControl child in m_VLC_UserControlsOpenned)
+            {
+                MediaListMedia media = child.Tag as MediaListMedia;
+                if (child.VLC == sender && media != null)
+                    sender.Desentrelacement = media.DeinterlaceSpecified ? GetVlcDeinterlace(media.Deinterlace) : (VLC.VLC.VlcDesentrelacement)(int)Configuration.Configuration.Instance.GlobalDeinterlaceMode;
+            }
             if (m_PauseOnPlaying == sender)
                 MakePauseOnRecording();
             RefreshUIMenu();
@@ -2284,6 +2291,8 @@ namespace FreeMultiPosteTV.MainUI
             frm.TopMost = this.TopMost;
             frm.ShowDialog(this);
             // A theme saved or chosen in the manager is applied at once.
+            if (frm.CurrentFileName != null && string.Equals(Path.GetDirectoryName(Path.GetFullPath(frm.CurrentFileName)), Path.GetFullPath(Configuration.Configuration.Instance.ThemesPath), StringComparison.CurrentCultureIgnoreCase))
+                Configuration.Configuration.Instance.ThemeName = Path.GetFileNameWithoutExtension(frm.CurrentFileName);
             LoadThemes();
         }
 

@@ -200,6 +200,10 @@ namespace FreeMultiPosteTV.Appearance.ThemeCreator
 		private GlobalTheme m_GlobalTheme = null;
 		private ControlPanel.MediaListControlPanel.MediaListControlPanel m_MediaList;
 		private VLC.VLC_UserControl m_VlcUserControl;
+		/// <summary>
+		/// Fichier du thème sauvegardé ou ouvert en dernier (null s'il n'y en a pas).
+		/// </summary>
+		public string CurrentFileName { get; private set; }
 		#endregion
 
 		/// <summary>
@@ -852,6 +856,7 @@ namespace FreeMultiPosteTV.Appearance.ThemeCreator
 
 		private void SetCurrentFileName(string filename)
 		{
+			CurrentFileName = filename;
 			// The title has the form "base - file". Opening "rouge.fth" after "bleu.fth" replaces
 			// the suffix instead of adding a second one. A null or empty name removes the suffix.
 			int p = this.Text.IndexOf(" - ");
