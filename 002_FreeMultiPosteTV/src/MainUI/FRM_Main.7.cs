@@ -1247,9 +1247,8 @@ namespace FreeMultiPosteTV.MainUI
 
         /// <summary>
         /// A video starts playing: it takes the volume (its sound output exists now) and its media's
-        /// deinterlace mode, and the preview
-        /// of a recording started with a pause is paused. A video in error plays its media again while
-        /// it has tries left.
+        /// deinterlace mode, and the preview of a recording started with a pause is paused. A video in
+        /// error plays its media again while it has tries left.
         /// </summary>
         private void VLC_InputStateChanged(VLC.VLC sender, VLC.VLC.VlcState newState)
         {
