@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,6 +11,8 @@ using FreeMultiPosteTV.ControlPanel.MediaListControlPanel;
 using FreeMultiPosteTV.MainUI;
 using FreeMultiPosteTV.MainUI.CommandManagement;
 using FreeMultiPosteTV.OSD;
+using FreeMultiPosteTV.TVListings;
+using FreeMultiPosteTV.TVShows;
 using FreeMultiPosteTV.VLC;
 using Xunit;
 using static FreeMultiPosteTV.Tests.TestSupport;
@@ -158,6 +161,40 @@ namespace FreeMultiPosteTV.Tests
 			}
 			finally
 			{
+				CloseWindow(form);
+			}
+		}
+
+		[Fact]
+		public void TheGuidesWatchRequestSelectsAndPlaysThatChannel()
+		{
+			string video = MakeVideo(Path.Combine(m_Dir, "v.mkv"), 5);
+			WriteMediaList("Autre liste", Media(2, Path.Combine(m_Dir, "absent.mp4")));
+			WriteMediaList("Mes Favoris", Media(1, Path.Combine(m_Dir, "absent.mp4")) + Media(2, video));
+
+			FRM_Main form = OpenWindow("/f:Autre liste");
+			ParametresGuideTV parametres = new ParametresGuideTV();
+			parametres.InitialiserParametres();
+			parametres.GroupeDeChaines = "Mes Favoris";
+			GuideTV guide = new GuideTV { ManageurGuideTV = new ManageurGuidesTV(Field<ITVShowsService>(form, "m_CommonTVShowsService")), Parametres = parametres };
+			FRM_GuideTVSimple window = new FRM_GuideTVSimple { GuideTV = guide, Size = new Size(500, 300) };
+			try
+			{
+				window.Show();
+				// A click on channel 2's row of the guide, then its "Lire la chaîne".
+				DataGridView grid = guide.Controls.Find("DGV_Chaines", true).OfType<DataGridView>().Single();
+				Rectangle row = grid.GetRowDisplayRectangle(1, false);
+				typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, row.X + 5, row.Y + 2, 0) });
+				((ToolStripItem)typeof(GuideTV).GetField("lireLaChaineToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(guide)).PerformClick();
+
+				VLC_UserControlsProvider provider = Field<VLC_UserControlsProvider>(form, "m_CommonVLCProvider");
+				Assert.True(WaitFor(() => provider.MasterVlcControl.VLC.IsPlaying, 15000), "the channel plays");
+				Assert.Equal("Mes Favoris", Field<IMediaListControler>(form, "m_CurrentMediaListControler").MediaList.InternalFileName);
+				Assert.Equal(video, ((MediaListMedia)provider.MasterVlcControl.Tag).MediaResource.Value);
+			}
+			finally
+			{
+				window.Close();
 				CloseWindow(form);
 			}
 		}

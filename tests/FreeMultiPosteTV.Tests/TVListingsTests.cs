@@ -154,9 +154,10 @@ namespace FreeMultiPosteTV.Tests
 		}
 
 		[Theory]
-		[InlineData("xmltv.zip")]
-		[InlineData("xmltv.rar")]
-		public void AnArchivedXmltvServedOverLoopbackIsGrabbedThenLoaded(string archive)
+		[InlineData("xmltv.zip", "xmltv.zip")]
+		[InlineData("xmltv.rar", "xmltv.rar")]
+		[InlineData("epg-fr-complet.zip", "")] // a directory page: its link to the archive is followed
+		public void AnArchivedXmltvServedOverLoopbackIsGrabbedThenLoaded(string archive, string source)
 		{
 			string dir = NewSettings();
 			byte[] readme = Encoding.UTF8.GetBytes("not the listings"), xml = Encoding.UTF8.GetBytes(GoodXmltv());
@@ -166,7 +167,7 @@ namespace FreeMultiPosteTV.Tests
 			{
 				TVShowsConfiguration.Instance.AutomaticGrabbing = true;
 				TVShowsConfiguration.Instance.UserPersonalXMLTVSources = true;
-				TVShowsConfiguration.Instance.PersonalXMLTVSources = new string[] { server.Url + archive };
+				TVShowsConfiguration.Instance.PersonalXMLTVSources = new string[] { server.Url + source };
 
 				XMLTV_TVShowsGrabber grabber = new XMLTV_TVShowsGrabber();
 				GrabbingEndState? end = null;

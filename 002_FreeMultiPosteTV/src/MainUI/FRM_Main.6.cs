@@ -127,6 +127,9 @@ namespace FreeMultiPosteTV.MainUI
             Application.ApplicationExit += m_ExitHandler;
             m_SessionEndHandler = new EventHandler(SystemEvents_SessionEnded);
             SystemEvents.SessionEnded += new SessionEndedEventHandler(m_SessionEndHandler);
+            TVListings.ManageurParametresGuideTV.WatchMediaRequested += ManageurParametresGuideTV_WatchMediaRequested;
+            TVListings.ManageurParametresGuideTV.LiveRecordRequested += ManageurParametresGuideTV_LiveRecordRequested;
+            TVListings.ManageurParametresGuideTV.ScheduleRecordRequested += ManageurParametresGuideTV_ScheduleRecordRequested;
 
             if (!m_CommandLine.DoNotStartTVShowGrabbing)
                 m_CommonTVShowsGrabber.StartGrabbing(CST_StartGrabbingDelay, false);
@@ -247,6 +250,9 @@ namespace FreeMultiPosteTV.MainUI
             FreeMultiPosteTV.MediaManager.MediaManager.MediaListNameChanged -= new FreeMultiPosteTV.MediaManager.MediaManager.MediaListNameChangedDelegate(MediaManager_MediaListNameChanged);
             LogManager.UnregisterObserver(this);
             SystemEvents.SessionEnded -= new SessionEndedEventHandler(m_SessionEndHandler);
+            TVListings.ManageurParametresGuideTV.WatchMediaRequested -= ManageurParametresGuideTV_WatchMediaRequested;
+            TVListings.ManageurParametresGuideTV.LiveRecordRequested -= ManageurParametresGuideTV_LiveRecordRequested;
+            TVListings.ManageurParametresGuideTV.ScheduleRecordRequested -= ManageurParametresGuideTV_ScheduleRecordRequested;
         }
 
         private void Application_ApplicationExit(object sender, EventArgs e)

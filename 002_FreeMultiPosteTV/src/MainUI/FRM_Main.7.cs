@@ -2169,6 +2169,36 @@ namespace FreeMultiPosteTV.MainUI
             m_GrabbingLogViewer.Activate();
         }
 
+        /// <summary>
+        /// The guide's "Lire la chaîne": selects that media list and plays that channel.
+        /// </summary>
+        private void ManageurParametresGuideTV_WatchMediaRequested(int channel, string mediaListName)
+        {
+            Configuration.Configuration.Instance.SelectedMediaList = mediaListName;
+            SelectLastSavedPane();
+            ActionChangeChannel(channel);
+        }
+
+        /// <summary>
+        /// The guide's "Enregistrer le programme maintenant": that channel is selected and recorded live under this name.
+        /// </summary>
+        private void ManageurParametresGuideTV_LiveRecordRequested(int channel, string mediaListName, string recordName)
+        {
+            Configuration.Configuration.Instance.SelectedMediaList = mediaListName;
+            SelectLastSavedPane();
+            if (ActionChangeChannel(channel))
+                ActionRecord(m_CurrentMediaListControler.SelectedMedia, recordName, -1, true, false, false, true, null, null);
+        }
+
+        private void ManageurParametresGuideTV_ScheduleRecordRequested(int channel, string mediaListName, TVShow tvshow)
+        {
+            Recording.Scheduling.FRM_AjouterEnregistrement frm = new Recording.Scheduling.FRM_AjouterEnregistrement();
+            frm.TopMost = this.TopMost;
+            frm.MediaList = MediaManager.MediaManager.GetMediaLists();
+            frm.Ouvrir_ProgrammeAEnregistrer(mediaListName, tvshow);
+            frm.ShowDialog(this);
+        }
+
         #endregion
 
         #region Tools commands

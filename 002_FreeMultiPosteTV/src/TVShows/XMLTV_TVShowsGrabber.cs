@@ -1056,6 +1056,8 @@ namespace FreeMultiPosteTV.TVShows
                                 if (deb_href != -1)
                                 {
                                     deb_href++; // virer le =
+                                    if (sourcePage[deb_href] == '"' || sourcePage[deb_href] == '\'')
+                                        deb_href++; // et le guillemet ouvrant
 
                                     int end_zip = sourcePage.IndexOf(".zip", deb_href, StringComparison.CurrentCultureIgnoreCase);
                                     if (end_zip != -1)

@@ -159,9 +159,9 @@ namespace FreeMultiPosteTV.Recording.Encoder
 
                     if (!string.IsNullOrEmpty(destFileOrEmpty))
                     {
-                        // A trailing backslash marks a folder. For example, "D:\Out\" with source
-                        // "C:\Rec\show.ts" and extension "mp4" gives "D:\Out\show.mp4".
-                        if (destFileOrEmpty.EndsWith("\\"))
+                        // A trailing backslash, or the platform's separator, marks a folder. For example, "D:\Out\"
+                        // with source "C:\Rec\show.ts" and extension "mp4" gives "D:\Out\show.mp4".
+                        if (destFileOrEmpty.EndsWith("\\") || destFileOrEmpty.EndsWith(Path.DirectorySeparatorChar.ToString()))
                         {
                             // it's ending with a backslash : we project the source filename with the profile extension and folder
                             destFileOrEmpty = Path.Combine(destFileOrEmpty, Path.GetFileNameWithoutExtension(sourceFile));
