@@ -194,6 +194,8 @@ namespace FreeMultiPosteTV.Tests
 			}
 			finally
 			{
+				// The window's TV shows may still be loading: the closed guide no longer listens.
+				guide.ManageurGuideTV = null;
 				window.Close();
 				CloseWindow(form);
 			}
