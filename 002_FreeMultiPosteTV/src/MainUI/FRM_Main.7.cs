@@ -1128,10 +1128,7 @@ namespace FreeMultiPosteTV.MainUI
                 child.VLC.Crop = new Rectangle(media.Crop.Left, media.Crop.Top, media.Crop.Right, media.Crop.Bottom);
             else
                 child.VLC.Crop = Rectangle.Empty;
-            if (media.DeinterlaceSpecified)
-                child.VLC.Desentrelacement = GetVlcDeinterlace(media.Deinterlace);
-            else
-                child.VLC.Desentrelacement = (VLC.VLC.VlcDesentrelacement)(int)Configuration.Configuration.Instance.GlobalDeinterlaceMode;
+            child.VLC.Desentrelacement = GetVlcDeinterlace(media);
 
             if (child == GetMasterVlcControl())
                 Configuration.Configuration.Instance.LastMediaShown = media;
@@ -1186,9 +1183,14 @@ namespace FreeMultiPosteTV.MainUI
                 mrl = string.Empty;
         }
 
-        private static VLC.VLC.VlcDesentrelacement GetVlcDeinterlace(MediaListMediaDeinterlace deinterlace)
+        /// <summary>
+        /// The media's own deinterlace mode, or the global one when it has none
+        /// </summary>
+        private static VLC.VLC.VlcDesentrelacement GetVlcDeinterlace(MediaListMedia media)
         {
-            switch (deinterlace)
+            if (!media.DeinterlaceSpecified)
+                return (VLC.VLC.VlcDesentrelacement)(int)Configuration.Configuration.Instance.GlobalDeinterlaceMode;
+            switch (media.Deinterlace)
             {
                 case MediaListMediaDeinterlace.Blend: return VLC.VLC.VlcDesentrelacement.Fondu;
                 case MediaListMediaDeinterlace.Bob: return VLC.VLC.VlcDesentrelacement.Bob;
@@ -1296,7 +1298,7 @@ namespace FreeMultiPosteTV.MainUI
             {
                 MediaListMedia media = child.Tag as MediaListMedia;
                 if (child.VLC == sender && media != null)
-                    sender.Desentrelacement = media.DeinterlaceSpecified ? GetVlcDeinterlace(media.Deinterlace) : (VLC.VLC.VlcDesentrelacement)(int)Configuration.Configuration.Instance.GlobalDeinterlaceMode;
+                    sender.Desentrelacement = GetVlcDeinterlace(media);
             }
             if (m_PauseOnPlaying == sender)
                 MakePauseOnRecording();
