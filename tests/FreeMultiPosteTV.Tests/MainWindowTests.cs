@@ -165,6 +165,29 @@ namespace FreeMultiPosteTV.Tests
 			}
 		}
 
+		/// <summary>Opens a new TV listing of this media list from the guide toolbar's drop-down, as the user does.</summary>
+		private static GuideTV OpenGuide(FRM_Main form, string mediaList, out FRM_GuideTVSimple window)
+		{
+			ParametresGuideTV parametres = ManageurParametresGuideTV.CreerParametreGuide("Guide");
+			parametres.GroupeDeChaines = mediaList;
+			parametres.GrilleComplete = false;
+			ToolStripDropDownItem button = Field<ToolStripDropDownItem>(form, "TSB_ShowTVListings");
+			typeof(FRM_Main).GetMethod("TSB_ShowTVListings_DropDownOpening", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { button, EventArgs.Empty });
+			button.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == parametres.Nom).PerformClick();
+			window = Application.OpenForms.OfType<FRM_GuideTVSimple>().Single(f => f.GuideTV.Parametres == parametres);
+			window.Size = new Size(500, 300);
+			return window.GuideTV;
+		}
+
+		/// <summary>A click on this row of the guide, then this item of its menu.</summary>
+		private static void ClickGuideRow(GuideTV guide, int row, string menuItem)
+		{
+			DataGridView grid = guide.Controls.Find("DGV_Chaines", true).OfType<DataGridView>().Single();
+			Rectangle bounds = grid.GetRowDisplayRectangle(row, false);
+			typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, bounds.X + 5, bounds.Y + 2, 0) });
+			((ToolStripItem)typeof(GuideTV).GetField(menuItem, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(guide)).PerformClick();
+		}
+
 		[Fact]
 		public void TheGuidesWatchRequestSelectsAndPlaysThatChannel()
 		{
@@ -173,31 +196,68 @@ namespace FreeMultiPosteTV.Tests
 			WriteMediaList("Mes Favoris", Media(1, Path.Combine(m_Dir, "absent.mp4")) + Media(2, video));
 
 			FRM_Main form = OpenWindow("/f:Autre liste");
-			ParametresGuideTV parametres = new ParametresGuideTV();
-			parametres.InitialiserParametres();
-			parametres.GroupeDeChaines = "Mes Favoris";
-			GuideTV guide = new GuideTV { ManageurGuideTV = new ManageurGuidesTV(Field<ITVShowsService>(form, "m_CommonTVShowsService")), Parametres = parametres };
-			FRM_GuideTVSimple window = new FRM_GuideTVSimple { GuideTV = guide, Size = new Size(500, 300) };
 			try
 			{
-				window.Show();
-				// A click on channel 2's row of the guide, then its "Lire la chaîne".
-				DataGridView grid = guide.Controls.Find("DGV_Chaines", true).OfType<DataGridView>().Single();
-				Rectangle row = grid.GetRowDisplayRectangle(1, false);
-				typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, row.X + 5, row.Y + 2, 0) });
-				((ToolStripItem)typeof(GuideTV).GetField("lireLaChaineToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(guide)).PerformClick();
+				FRM_GuideTVSimple window;
+				GuideTV guide = OpenGuide(form, "Mes Favoris", out window);
+				ClickGuideRow(guide, 1, "lireLaChaineToolStripMenuItem");
 
 				VLC_UserControlsProvider provider = Field<VLC_UserControlsProvider>(form, "m_CommonVLCProvider");
 				Assert.True(WaitFor(() => provider.MasterVlcControl.VLC.IsPlaying, 15000), "the channel plays");
 				Assert.Equal("Mes Favoris", Field<IMediaListControler>(form, "m_CurrentMediaListControler").MediaList.InternalFileName);
 				Assert.Equal(video, ((MediaListMedia)provider.MasterVlcControl.Tag).MediaResource.Value);
+				window.Close();
 			}
 			finally
 			{
-				// The window's TV shows may still be loading: the closed guide no longer listens.
-				guide.ManageurGuideTV = null;
-				window.Close();
 				CloseWindow(form);
+			}
+		}
+
+		[Fact]
+		public void TheGuidesRecordNowStopsAtTheShowsEndAndAClosedGuideIgnoresTheNextListingsLoad()
+		{
+			// The listings (TF1's show ends in 30 minutes) served on loopback and grabbed by the window's command.
+			File.WriteAllText(Path.Combine(m_Dir, "xmltv.xml"), TVListingsTests.GoodXmltv());
+			using (StubServer server = new StubServer(m_Dir))
+			{
+				TVShowsConfiguration tvShows = TVShowsConfiguration.CreateDefault();
+				tvShows.UserPersonalXMLTVSources = true;
+				tvShows.PersonalXMLTVSources = new string[] { server.Url + "xmltv.xml" };
+				tvShows.XMLTVPath = Path.Combine(m_Dir, "grabbed.xml");
+				tvShows.ChannelsNamesFileName = Path.Combine(m_Dir, "ChannelsNames.xml");
+				WriteSettings("TVShows", tvShows);
+				WriteMediaList("Mes Favoris", Media(1, MakeVideo(Path.Combine(m_Dir, "v.mkv"), 5)).Replace("<Name>C1</Name>", "<Name>TF1</Name>"));
+
+				FRM_Main form = OpenWindow("/l", "/f:Mes Favoris");
+				try
+				{
+					int loads = 0;
+					Field<ITVShowsService>(form, "m_CommonTVShowsService").TVShowsLoaded += delegate (bool ok) { if (ok) loads++; };
+					Command grab = Field<CommandManager>(form, "m_CommandManager").Commands["StartGrabbing"];
+					grab.Execute();
+					Assert.True(WaitFor(() => loads == 1, 20000), "the listings are grabbed and loaded");
+
+					FRM_GuideTVSimple window;
+					GuideTV guide = OpenGuide(form, "Mes Favoris", out window);
+					ClickGuideRow(guide, 0, "enregistrerLePrograToolStripMenuItem");
+					Recording.Recording recording = Field<Recording.RecordingsManager>(form, "m_CommonRecordingsManager").Recordings.Single();
+					Assert.InRange(recording.RecordingParameter.MustEndAt, DateTime.Now.AddMinutes(28), DateTime.Now.AddMinutes(30));
+
+					// The closed guide no longer listens: the next listings load leaves the program running.
+					window.Close();
+					Delegate listeners = (Delegate)typeof(ManageurGuidesTV).GetField("ProgrammesChanges", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Field<ManageurGuidesTV>(form, "m_ManageurGuidesTV"));
+					Assert.DoesNotContain(guide, listeners == null ? new object[0] : listeners.GetInvocationList().Select(d => d.Target));
+					Assert.True(WaitFor(() => grab.Enabled, 10000), "the grab can start again");
+					grab.Execute();
+					Assert.True(WaitFor(() => loads == 2, 20000), "the listings are loaded again");
+					WaitFor(() => false, 500);
+					Assert.False(form.IsDisposed);
+				}
+				finally
+				{
+					CloseWindow(form);
+				}
 			}
 		}
 

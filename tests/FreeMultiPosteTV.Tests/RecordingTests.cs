@@ -77,6 +77,34 @@ namespace FreeMultiPosteTV.Tests
 		}
 
 		[Fact]
+		public void AnEncodingQueuedWhileAnotherRecordingRunsStartsWhenThatRecordingStops()
+		{
+			var queued = new ManualResetEvent(false);
+			var encoding = new ManualResetEvent(false);
+			using (var manager = new RecordingsManager())
+			{
+				manager.RecordingStateChanged += (m, r) =>
+				{
+					if (r.RecordingState == States.StartingEncoding) queued.Set();
+					if (r.RecordingState == States.Encoding) encoding.Set();
+				};
+				string command = FreeMultiPosteTV.Recording.Configuration.Configuration.Instance.VideoRecordingProfile[0].Command;
+				// A loopback address that nobody sends to: recorded until stopped.
+				int port;
+				using (var udp = new System.Net.Sockets.UdpClient(0))
+					port = ((System.Net.IPEndPoint)udp.Client.LocalEndPoint).Port;
+				Recording.Recording other = manager.StartRecording("udp://@127.0.0.1:" + port, command, new RecordingParameter { Description = "A", RecordingFile = Path.Combine(m_Dir, "a.mpg") }, null, null, null);
+				manager.StartRecording(TestSupport.MakeVideo(Path.Combine(m_Dir, "source.mkv")), command, new RecordingParameter { Description = "B", RecordingFile = Path.Combine(m_Dir, "rec.mpg") },
+					FreeMultiPosteTV.Recording.Encoder.EncodingService.FindExistingEncodingProfile("DIVX"), null, null);
+
+				Assert.True(queued.WaitOne(30000), "the encoded recording ends and is queued");
+				Assert.False(encoding.WaitOne(1500), "no encoding while the other recording runs");
+				manager.StopRecording(other);
+				Assert.True(encoding.WaitOne(15000), "the encoding starts when the other recording stops");
+			}
+		}
+
+		[Fact]
 		public void RecordingOfAnUnplayableAddressEndsInError()
 		{
 			Recording.Recording r;

@@ -37,7 +37,7 @@ namespace FreeMultiPosteTV.Tests
 			return "<programme start=\"" + start + "\" stop=\"" + XmltvDate(DateTime.Now.AddMinutes(30)) + "\" channel=\"C1.example\">" + inner + "</programme>\n";
 		}
 
-		static string GoodXmltv()
+		internal static string GoodXmltv()
 		{
 			return Xmltv(ProgrammeNow(XmltvDate(DateTime.Now.AddMinutes(-30)), "<title lang=\"fr\">Journal - Edition du soir</title><actor>A</actor><actor>B</actor>"));
 		}

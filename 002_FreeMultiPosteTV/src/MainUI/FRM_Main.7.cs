@@ -2182,14 +2182,15 @@ namespace FreeMultiPosteTV.MainUI
         }
 
         /// <summary>
-        /// The guide's "Enregistrer le programme maintenant": that channel is selected and recorded live under this name.
+        /// The guide's "Enregistrer le programme maintenant": that channel is selected and recorded live under this name
+        /// for the minutes left of the show.
         /// </summary>
-        private void ManageurParametresGuideTV_LiveRecordRequested(int channel, string mediaListName, string recordName)
+        private void ManageurParametresGuideTV_LiveRecordRequested(int channel, string mediaListName, string recordName, int minutes)
         {
             Configuration.Configuration.Instance.SelectedMediaList = mediaListName;
             SelectLastSavedPane();
             if (ActionChangeChannel(channel))
-                ActionRecord(m_CurrentMediaListControler.SelectedMedia, recordName, -1, true, false, false, true, null, null);
+                ActionRecord(m_CurrentMediaListControler.SelectedMedia, recordName, minutes, true, false, false, true, null, null);
         }
 
         private void ManageurParametresGuideTV_ScheduleRecordRequested(int channel, string mediaListName, TVShow tvshow)

@@ -59,6 +59,9 @@ namespace FreeMultiPosteTV.TVListings
       {
         components.Dispose();
       }
+      // A discarded guide no longer listens to the TV shows loads.
+      if (disposing)
+        ManageurGuideTV = null;
       base.Dispose(disposing);
     }
 

@@ -1090,7 +1090,7 @@ namespace FreeMultiPosteTV.TVListings
 
       int min = (int)m_ProgrammeSelectionneParSouris.End.Subtract(DateTime.Now).TotalMinutes;
       if (min < 0) min = 0;
-      ManageurParametresGuideTV.OnLiveRecordRequested(this, m_ChaineSelectionneeParSouris.Channel, Parametres.GroupeDeChaines, m_ChaineSelectionneeParSouris.Description + " - " + m_ProgrammeSelectionneParSouris.Title);
+      ManageurParametresGuideTV.OnLiveRecordRequested(this, m_ChaineSelectionneeParSouris.Channel, Parametres.GroupeDeChaines, m_ChaineSelectionneeParSouris.Description + " - " + m_ProgrammeSelectionneParSouris.Title, min);
     }
 
     private void programmeUnEnregistrementToolStripMenuItem_Click(object sender, EventArgs e)

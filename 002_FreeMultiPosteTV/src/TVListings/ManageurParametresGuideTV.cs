@@ -32,15 +32,15 @@ namespace FreeMultiPosteTV.TVListings
         static public event ScheduleRecordRequestedDelegate ScheduleRecordRequested;
         static public event WatchMediaRequestedDelegate WatchMediaRequested;
 
-        public delegate void LiveRecordRequestedDelegate(int channel, string mediaListName, string recordName);
+        public delegate void LiveRecordRequestedDelegate(int channel, string mediaListName, string recordName, int minutes);
         public delegate void ScheduleRecordRequestedDelegate(int channel, string mediaListName, TVShow tvshow);
         public delegate void WatchMediaRequestedDelegate(int channel, string mediaListName);
 
-        static internal void OnLiveRecordRequested(GuideTV sender, int channel, string mediaListName, string recordName)
+        static internal void OnLiveRecordRequested(GuideTV sender, int channel, string mediaListName, string recordName, int minutes)
         {
             if (LiveRecordRequested != null)
             {
-                LiveRecordRequested(channel, mediaListName, recordName);
+                LiveRecordRequested(channel, mediaListName, recordName, minutes);
             }
         }
         static internal void OnScheduleRecordRequested(GuideTV sender, int channel, string mediaListName, TVShow tvshow)

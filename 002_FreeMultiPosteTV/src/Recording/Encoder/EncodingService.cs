@@ -78,6 +78,8 @@ namespace FreeMultiPosteTV.Recording.Encoder
             m_EncodingStates = new Dictionary<VLC.VLC_RecorderManager.RecordInfo, Encoder>();
             m_EncodingRequests = new List<EncodingRequest>();
             m_RecorderManager = recorderManager;
+            // A request that waits for no recording to run is looked at again when the last one stops.
+            m_RecorderManager.AllRecordingEnded += new EventHandler(m_RecorderManager_AllRecordingEnded);
         }
 
         #endregion
@@ -128,6 +130,11 @@ namespace FreeMultiPosteTV.Recording.Encoder
             ProcessEncodingTask();
         }
 
+        void m_RecorderManager_AllRecordingEnded(object sender, EventArgs e)
+        {
+            ProcessEncodingTask();
+        }
+
         #endregion
 
         #region Private methods
@@ -147,7 +154,7 @@ namespace FreeMultiPosteTV.Recording.Encoder
                 {
                     EncodingRequest er = FindRequest();
                     // No queued request has a finished recording yet, so nothing starts; a later
-                    // OnStopRecording call retries.
+                    // OnStopRecording or AllRecordingEnded call retries.
                     if (er == null) return;
 
                     // we remove the request from the queue

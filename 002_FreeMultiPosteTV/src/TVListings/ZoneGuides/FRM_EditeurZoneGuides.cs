@@ -71,6 +71,7 @@ namespace FreeMultiPosteTV.TVListings.ZoneGuides
 							c.NomGuideTV = g.Parametres.Nom;
 							lstCellules.Add(c);
 							m_Zone.SupprimerCellule(cptx, cpty);
+							g.Dispose();
 						}
 					}
 				}

@@ -123,7 +123,7 @@ namespace FreeMultiPosteTV.TVListings.ZoneGuides
             }
 
             //Nettoyage de l'agencement actuel
-            TableLayoutPanel.Controls.Clear();
+            ViderCellules();
             // Styles are cleared along with the controls so the rebuilt counts equal the saved
             // ones rather than adding to the old ones.
             TableLayoutPanel.RowStyles.Clear();
@@ -522,6 +522,17 @@ namespace FreeMultiPosteTV.TVListings.ZoneGuides
         }
 
         /// <summary>
+        /// Removes every cell and disposes it: the discarded guides no longer listen to the TV
+        /// shows loads.
+        /// </summary>
+        private void ViderCellules() {
+            Control[] cellules = new Control[TableLayoutPanel.Controls.Count];
+            TableLayoutPanel.Controls.CopyTo(cellules, 0);
+            TableLayoutPanel.Controls.Clear();
+            foreach (Control cellule in cellules) cellule.Dispose();
+        }
+
+        /// <summary>
         /// Copie une zone de guide.
         /// </summary>
         /// <param name="zone">La zone de guide à copier.</param>
@@ -529,7 +540,7 @@ namespace FreeMultiPosteTV.TVListings.ZoneGuides
             //Nettoyage de la zone actuelle
             TableLayoutPanel.RowStyles.Clear();
             TableLayoutPanel.ColumnStyles.Clear();
-            TableLayoutPanel.Controls.Clear();
+            ViderCellules();
 
             //Copie des lignes
             StyleLigne sl;
