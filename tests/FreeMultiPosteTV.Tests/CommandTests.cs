@@ -127,6 +127,31 @@ namespace FreeMultiPosteTV.Tests
 		}
 
 		[Fact]
+		public void ThePictureComesBackOnTheNextPlayAfterTheTaskbarOptionChanges()
+		{
+			PlayFirstChannel();
+			Run("ToogleShowInTaskBar");
+			Run("NextMedia");
+			VLC_UserControl master = Provider.MasterVlcControl;
+			Assert.True(WaitFor(() => master.VLC.State == VLC.VLC.VlcState.Playing, 15000), "channel 2 plays");
+			WaitFor(() => false, 1000);
+
+			// The test pattern is on the screen, where the view is.
+			Rectangle view = master.RectangleToScreen(master.ClientRectangle);
+			using (Bitmap shot = new Bitmap(view.Width, view.Height))
+			{
+				using (Graphics g = Graphics.FromImage(shot))
+					g.CopyFromScreen(view.Location, Point.Empty, view.Size);
+				int lit = 0;
+				for (int x = 0; x < shot.Width; x += 4)
+					for (int y = 0; y < shot.Height; y += 4)
+						if (shot.GetPixel(x, y).GetBrightness() > 0.2f)
+							lit++;
+				Assert.True(lit * 16 > shot.Width * shot.Height / 4, "the picture shows");
+			}
+		}
+
+		[Fact]
 		public void FullscreenThenNormalRestoresTheSize()
 		{
 			VLC_UserControl master = PlayFirstChannel();

@@ -65,6 +65,9 @@ namespace FreeMultiPosteTV.MainUI
 
         private void FRM_Main_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again when it recreates the window (ShowInTaskbar): the form is loaded once.
+            if (m_FormLoaded)
+                return;
             if (m_CommandLine == null)
                 m_CommandLine = new AppCommandLineParameters();
 

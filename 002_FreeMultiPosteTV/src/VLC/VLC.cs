@@ -168,6 +168,8 @@ namespace FreeMultiPosteTV.VLC
 					foreach (string option in options)
 						media.AddOption(option);
 				}
+				// libvlc réutiliserait la sortie vidéo précédente, avec son désentrelacement et sa fenêtre
+				m_MediaPlayer.Stop();
 				m_MediaPlayer.Play(media);
 			}
 		}
