@@ -158,6 +158,11 @@ namespace FreeMultiPosteTV.Tests
 				Cursor.Position = new System.Drawing.Point(form.Left + 10, form.Top + 10);
 				onMouseMove.Invoke(view, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0) });
 				Assert.True(WaitFor(() => form.Visible, 5000), "shown near the mouse");
+
+				// Mode normal leaves full screen: the full screen window closes and the video is back in the window.
+				Field<CommandManager>(form, "m_CommandManager").Commands["NormalViewMode"].Execute();
+				Assert.True(WaitFor(() => !Application.OpenForms.OfType<FRM_Fullscreen>().Any(), 5000), "the full screen window closes");
+				Assert.Same(form, view.FindForm());
 			}
 			finally
 			{

@@ -142,11 +142,13 @@ namespace FreeMultiPosteTV.MainUI
             m_FormLoaded = true;
             RefreshUIMenu();
 
-            // The last media is played again when asked, unless the command line gives a channel.
+            // The last media is played again when asked, unless the command line gives a channel. Mono raises
+            // Load while it creates the window, when InvokeRequired is still false on the players' threads: the
+            // playback starts once the window is created, so that the players' events come back to its thread.
             if (Configuration.Configuration.Instance.LaunchLastMediaAtStartUp && Configuration.Configuration.Instance.LastMediaShown != null
                 && m_CommandLine.Channel == -1 && !m_CommandLine.DoRecord)
             {
-                PlayMedia(Configuration.Configuration.Instance.LastMediaShown);
+                this.BeginInvoke(new MethodInvoker(delegate { PlayMedia(Configuration.Configuration.Instance.LastMediaShown); }));
             }
 
             // Only the TV listings: their panel is shown instead of the window, and closing it quits.
@@ -158,7 +160,7 @@ namespace FreeMultiPosteTV.MainUI
                 this.BeginInvoke(new MethodInvoker(m_CommandManager.Commands["MinimizeApp"].Execute));
             }
 
-            ProcessParameters(this, m_CommandLine);
+            this.BeginInvoke(new ProcessParametersDelegate(ProcessParameters), new object[] { this, m_CommandLine });
         }
 
         private void OnlyTVListingsPanel_FormClosed(object sender, FormClosedEventArgs e)
@@ -889,6 +891,13 @@ namespace FreeMultiPosteTV.MainUI
                 if (mustBeVisible && this.WindowState != FormWindowState.Normal)
                     this.WindowState = FormWindowState.Normal;
                 this.Visible = mustBeVisible;
+                // A hidden window loses its "above" state under a window manager: it is set again,
+                // so that the window comes over the full screen video.
+                if (mustBeVisible)
+                {
+                    this.TopMost = false;
+                    this.TopMost = true;
+                }
             }
         }
 
