@@ -12,6 +12,7 @@ using FreeMultiPosteTV.MainUI;
 using FreeMultiPosteTV.MainUI.CommandManagement;
 using FreeMultiPosteTV.OSD;
 using FreeMultiPosteTV.TVListings;
+using FreeMultiPosteTV.TVListings.ZoneGuides;
 using FreeMultiPosteTV.TVShows;
 using FreeMultiPosteTV.VLC;
 using Xunit;
@@ -82,9 +83,9 @@ namespace FreeMultiPosteTV.Tests
 			return s_Program.GetMethod(method, BindingFlags.Public | BindingFlags.Static).Invoke(null, args);
 		}
 
-		private static T Field<T>(FRM_Main form, string name)
+		private static T Field<T>(Form form, string name)
 		{
-			return (T)typeof(FRM_Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 		}
 
 		/// <summary>Loads the settings of the test's folder as the program does and opens the window with this command line.</summary>
@@ -249,10 +250,25 @@ namespace FreeMultiPosteTV.Tests
 					Recording.Recording recording = Field<Recording.RecordingsManager>(form, "m_CommonRecordingsManager").Recordings.Single();
 					Assert.InRange(recording.RecordingParameter.MustEndAt, DateTime.Now.AddMinutes(28), DateTime.Now.AddMinutes(30));
 
-					// The closed guide no longer listens: the next listings load leaves the program running.
+					// The closed guide and the closed guides manager's preview no longer listen: the next listings load leaves the program running.
 					window.Close();
+					GuideTV preview = null;
+					Timer user = new Timer { Interval = 200 };
+					user.Tick += delegate
+					{
+						FRM_GestionnaireModelesGuidesTV manager = Application.OpenForms.OfType<FRM_GestionnaireModelesGuidesTV>().FirstOrDefault();
+						if (manager == null)
+							return;
+						user.Stop();
+						preview = Field<GuideTV>(manager, "GuideTV");
+						Field<Button>(manager, "CMD_Fermer").PerformClick();
+					};
+					user.Start();
+					Field<CommandManager>(form, "m_CommandManager").Commands["ManageTVListings"].Execute();
+					user.Dispose();
 					Delegate listeners = (Delegate)typeof(ManageurGuidesTV).GetField("ProgrammesChanges", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Field<ManageurGuidesTV>(form, "m_ManageurGuidesTV"));
-					Assert.DoesNotContain(guide, listeners == null ? new object[0] : listeners.GetInvocationList().Select(d => d.Target));
+					Assert.NotNull(preview);
+					Assert.Empty((listeners == null ? new object[0] : listeners.GetInvocationList().Select(d => d.Target)).Intersect(new object[] { guide, preview }));
 					Assert.True(WaitFor(() => grab.Enabled, 10000), "the grab can start again");
 					grab.Execute();
 					Assert.True(WaitFor(() => loads == 2, 20000), "the listings are loaded again");

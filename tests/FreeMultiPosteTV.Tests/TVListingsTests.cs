@@ -85,6 +85,24 @@ namespace FreeMultiPosteTV.Tests
 			Assert.Null(grabber.FindCurrentTVShow("Arte"));
 		}
 
+		[Fact]
+		public void AFirstLoadKeepsEveryShowOfAChannelTheNamesListDoesNotHold()
+		{
+			NewSettings();
+			string name = "Mire " + Guid.NewGuid().ToString("N");
+			DateTime now = DateTime.Now;
+			StringBuilder xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<tv>\n<channel id=\"mire.local\"><display-name>" + name + "</display-name></channel>\n");
+			foreach (int start in new[] { -30, 30, 90 })
+				xml.Append("<programme start=\"" + XmltvDate(now.AddMinutes(start)) + "\" stop=\"" + XmltvDate(now.AddMinutes(start + 60)) + "\" channel=\"mire.local\"><title>Mire " + start + "</title></programme>\n");
+			File.WriteAllText(TVShowsConfiguration.Instance.XMLTVPath, xml.Append("</tv>\n").ToString());
+			XMLTV_TVShowsGrabber grabber = new XMLTV_TVShowsGrabber();
+
+			Assert.True(Load(grabber));
+
+			Assert.Equal("Mire -30", grabber.FindCurrentTVShow(name).Title);
+			Assert.Equal("Mire 30", grabber.FindNextTVShow(name).Title);
+		}
+
 		[Theory]
 		[InlineData("untitled")]
 		[InlineData("bad date")]

@@ -2076,6 +2076,7 @@ namespace FreeMultiPosteTV.MainUI
             frm.TopMost = this.TopMost;
             frm.ManageurGuidesTV = GetManageurGuidesTV();
             frm.ShowDialog(this);
+            frm.Dispose();
             try
             {
                 ManageurParametresGuideTV.MettreAJourSurDisque();

@@ -307,6 +307,7 @@ namespace FreeMultiPosteTV.TVShows
                                             {
                                                 // pas de mise à jour n'est faîte si la chaîne est déjà connue
                                                 ChannelsNamesManager.Instance.AddIDChaine(emission.Channel);
+                                                cacheChaiID = emission.Channel;
                                             }
                                         }
 

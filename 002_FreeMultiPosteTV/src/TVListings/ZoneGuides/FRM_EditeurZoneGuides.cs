@@ -605,6 +605,7 @@ namespace FreeMultiPosteTV.TVListings.ZoneGuides
 			FRM_GestionnaireModelesGuidesTV f = new FRM_GestionnaireModelesGuidesTV();
 			f.ManageurGuidesTV = ManageurGuideTV;
 			f.ShowDialog();
+			f.Dispose();
 			// The template list is reloaded because the manager dialog may have added or removed
 			// templates.
 			ChargerListeDesModelesGuidesTV();

@@ -135,6 +135,7 @@ namespace FreeMultiPosteTV.TVListings.ZoneGuides
             FRM_GestionnaireModelesGuidesTV frm = new FRM_GestionnaireModelesGuidesTV();
             frm.ManageurGuidesTV = m_ManageurGuidesTV;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void gérerLesGroupesDeChaînesToolStripMenuItem_Click(object sender, EventArgs e)
