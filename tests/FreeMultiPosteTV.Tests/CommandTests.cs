@@ -56,6 +56,8 @@ namespace FreeMultiPosteTV.Tests
 			tvListings.TVListingsParametersPath = Path.Combine(m_Dir, "TVListings");
 			tvListings.TVListingsPanelFile = Path.Combine(m_Dir, "TVListingsPanel.xml");
 			FreeMultiPosteTV.TVListings.Configuration.Configuration.Instance = tvListings;
+			// The templates cached by an earlier test come from its folder: they are read again from this one.
+			typeof(FreeMultiPosteTV.TVListings.ManageurParametresGuideTV).GetField("m_ParametresChargees", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			FreeMultiPosteTV.ControlPanel.MediaListControlPanel.Configuration.Configuration.Instance = FreeMultiPosteTV.ControlPanel.MediaListControlPanel.Configuration.Configuration.CreateDefault();
 
 			Directory.CreateDirectory(media.MediaListPath);
