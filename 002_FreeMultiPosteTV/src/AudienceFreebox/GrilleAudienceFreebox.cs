@@ -390,7 +390,7 @@ namespace FreeMultiPosteTV.AudienceFreebox
                     break;
 
                 Image img = null;
-                if (!m_CacheImagesChaines.ContainsKey(channel.name))
+                if (channel.name != null && !m_CacheImagesChaines.ContainsKey(channel.name))
                 {
                     try
                     {
