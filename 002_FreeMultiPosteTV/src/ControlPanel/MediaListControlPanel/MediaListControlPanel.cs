@@ -80,7 +80,7 @@ namespace FreeMultiPosteTV.ControlPanel.MediaListControlPanel
             {
                 img = (Image)m_CacheImagesChaines[media.Image];
                 // The balloon gets its own Bitmap copy rather than the cached image.
-                bp.Icon = new Bitmap(img);
+                bp.Icon = img != null ? new Bitmap(img) : null;
             }
             else
             {
