@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using FreeMultiPosteTV.Recording;
 using FreeMultiPosteTV.Recording.Scheduling;
+using FreeMultiPosteTV.Recording.Scheduling.Controles;
 using Xunit;
 using States = FreeMultiPosteTV.Recording.Recording.RecordingStates;
 
@@ -163,6 +166,26 @@ namespace FreeMultiPosteTV.Tests
 			Assert.IsType<EnregistrementUneFois>(back);
 			Assert.False(back.Actif);
 			Assert.Equal(start, back.HeureDebut);
+		}
+
+		[Fact]
+		public void TheScheduleDialogKeepsTheShowsDayAndGivesAListToANewRecordingWithout()
+		{
+			MediaList list = new MediaList { InternalFileName = "Mes Favoris", Media = new[] { new MediaListMedia { Name = "Mire", Description = "Mire", Channel = 7 } } };
+			FreeMultiPosteTV.TVShows.TVShow show = new FreeMultiPosteTV.TVShows.TVShow { Title = "Film", Start = DateTime.Today.AddDays(2).AddHours(20), End = DateTime.Today.AddDays(2).AddHours(21) };
+			using (FRM_AjouterEnregistrement frm = new FRM_AjouterEnregistrement())
+			{
+				frm.MediaList = new List<MediaList> { list };
+				CtrlEnregistrement ctrl = (CtrlEnregistrement)typeof(FRM_AjouterEnregistrement).GetField("enregistrement1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+				DateTimePicker start = (DateTimePicker)typeof(CtrlEnregistrement).GetField("heureDebutDateTimePicker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ctrl);
+
+				frm.Ouvrir_ProgrammeAEnregistrer("Mes Favoris", show);
+				Assert.Equal(show.Start, start.Value);
+
+				frm.Ouvrir_NouvelEnregistrement(null);
+				Assert.Equal("Mes Favoris", ctrl.Enregistrement.GroupeDeChaines);
+				Assert.Equal(7, ctrl.Enregistrement.CanalChaine);
+			}
 		}
 	}
 }

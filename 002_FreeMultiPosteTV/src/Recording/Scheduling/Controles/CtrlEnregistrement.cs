@@ -120,8 +120,9 @@ namespace FreeMultiPosteTV.Recording.Scheduling.Controles
             // Si on change de type on met l'heure à la bonne valeur
             // ex: si c'était une fois on a la date d'aujourd'hui, et passage en périodique par
             // rapport à aujourd'hui faussera tout, donc on met dans le bon jour
-            heureDebutDateTimePicker.Value = new DateTime(dt.Year, dt.Month, dt.Day,
-                heureDebutDateTimePicker.Value.Hour, heureDebutDateTimePicker.Value.Minute, 0);
+            if (CMB_Periodicite.SelectedIndex != 0)
+                heureDebutDateTimePicker.Value = new DateTime(dt.Year, dt.Month, dt.Day,
+                    heureDebutDateTimePicker.Value.Hour, heureDebutDateTimePicker.Value.Minute, 0);
 
             switch (CMB_Periodicite.SelectedIndex)
             {
@@ -337,6 +338,7 @@ namespace FreeMultiPosteTV.Recording.Scheduling.Controles
                 // With no group stored, the first group is selected, whose change handler also
                 // resets the channel to that group's first entry.
                 groupeDeChainesComboBox.SelectedIndex = 0;
+                groupeDeChainesComboBox_SelectedIndexChanged(groupeDeChainesComboBox, EventArgs.Empty);
             }
             else
             {
