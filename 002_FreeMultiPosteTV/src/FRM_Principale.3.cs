@@ -167,7 +167,7 @@ namespace FreeMultiPosteTV
         /// <summary>
         /// Action lorsqu'un appui sur le mode minimal
         /// </summary>
-        [AttributMethodeAction("ChangerModeNormal", "Affichage en mode sans fenêtre", true, false, false, 'é')]
+        [AttributMethodeAction("ChangerModeMinimal", "Affichage en mode sans fenêtre", true, false, false, 'é')]
         public void ActionChangerModeMinimal()
         {
             this.ActionChangerMode(Configuration.ModeAffichage.ModeMinimal, false);
@@ -176,7 +176,7 @@ namespace FreeMultiPosteTV
         /// <summary>
         /// Action lorsqu'un appui sur le mode plein écran
         /// </summary>
-        [AttributMethodeAction("ChangerModeNormal", "Affichage en mode plein écran", true, false, false, '"')]
+        [AttributMethodeAction("ChangerModePleinEcran", "Affichage en mode plein écran", true, false, false, '"')]
         public void ActionChangerModePleinEcran()
         {
             this.ActionChangerMode(Configuration.ModeAffichage.ModePleinEcran, false);
