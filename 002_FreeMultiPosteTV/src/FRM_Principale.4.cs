@@ -118,7 +118,7 @@ namespace FreeMultiPosteTV
 
 		#region Navigation.Forward
 
-		[AttributMethodeAction("Reculer", "Avancer sur la lecture de l'enregistrement en cours", true, true, false, '+')]
+		[AttributMethodeAction("Avancer", "Avancer sur la lecture de l'enregistrement en cours", true, true, false, '+')]
 		public void ActionAvancer()
 		{
 			if (!VLC.EnregistrementEnCours || !VLC.EnTrainDeJouer)
