@@ -55,6 +55,27 @@ namespace FreeMultiPosteTV.Tests
 				Assert.Equal(2, items.Count);
 				Assert.True(items["Freebox (2 chaînes)"] >= 0);
 				Assert.Equal(-1, items["Vide (0 chaînes)"]);
+
+				// "Vide" renamed as the other list gets a suffix rather than a clash.
+				frm.Show();
+				lv.Items.Cast<ListViewItem>().First(i => i.Text.StartsWith("Vide")).Selected = true;
+				Timer edit = new Timer { Interval = 100 };
+				edit.Tick += delegate
+				{
+					Form dialog = Application.OpenForms.OfType<FreeMultiPosteTV.MediaManager.UI.FRM_GestionDUnGroupeDeChaines>().FirstOrDefault();
+					if (dialog == null)
+						return;
+					edit.Stop();
+					dialog.Controls.Find("TXT_NomGroupe", true)[0].Text = "Freebox";
+					((Button)dialog.Controls.Find("CMD_Ajouter", true)[0]).PerformClick();
+				};
+				edit.Start();
+				((Button)frm.Controls.Find("CMD_Modifier", true)[0]).PerformClick();
+				edit.Dispose();
+				string[] names = lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+				Assert.Equal(2, names.Length);
+				Assert.Contains("Freebox (2 chaînes)", names);
+				Assert.Contains("Freebox (2) (0 chaînes)", names);
 			}
 		}
 	}

@@ -180,6 +180,17 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
             return false;
         }
 
+        private bool NomGroupeDeChaineExisteAutre(MediaList groupeChaines)
+        {
+            foreach (MediaList gc in m_GroupesDeChaines)
+            {
+                // The group itself is skipped, so keeping its own name is not a clash.
+                if (!object.ReferenceEquals(gc, groupeChaines) && string.Compare(gc.InternalFileName, groupeChaines.InternalFileName, true) == 0)
+                    return true;
+            }
+            return false;
+        }
+
         private void CMD_Modifier_Click(object sender, EventArgs e)
         {
             if (GroupeDeChainesSelectionne == null)
@@ -189,6 +200,13 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
             frmSelecteurChaine.GroupeDeChaines = GroupeDeChainesSelectionne;
             if (frmSelecteurChaine.ShowDialogModification() == DialogResult.OK)
             {
+                int index = 2;
+                string nomOri = frmSelecteurChaine.GroupeDeChaines.InternalFileName;
+                while (NomGroupeDeChaineExisteAutre(frmSelecteurChaine.GroupeDeChaines))
+                {
+                    frmSelecteurChaine.GroupeDeChaines.InternalFileName = nomOri + " (" + index.ToString() + ")";
+                    index++;
+                }
                 RechargerListeDesGroupesDeChaines();
             }
         }
