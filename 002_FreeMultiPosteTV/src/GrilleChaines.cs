@@ -387,17 +387,23 @@ namespace FreeMultiPosteTV
             Chaines newChaines = ChargerChaines(this.RecupererNomFichierListeChaines(
                 m_Configuration.ConfigurationChaines.FichierChainesCourant));
 
-            // The current group file could not be read. The first group found on disk is used
-            // instead; if there is none, a group named "Tous" is imported from the box's playlist
-            // and saved.
+            // The current group file could not be read. The first readable group found on disk is
+            // used instead; if the folder holds no group, a group named "Tous" is imported from the
+            // box's playlist and saved. If it holds only unreadable groups, the list is left null.
             if (newChaines == null)
             {
                 List<GroupeChaines> list = RecupererListeGroupesDesChaines();
+                GroupeChaines groupeLisible = list.Find(delegate(GroupeChaines g) { return g.Chaines != null; });
 
-                if (list.Count > 0)
+                if (groupeLisible != null)
                 {
-                    newChaines = list[0].Chaines;
-                    m_Configuration.ConfigurationChaines.FichierChainesCourant = list[0].Nom;
+                    newChaines = groupeLisible.Chaines;
+                    m_Configuration.ConfigurationChaines.FichierChainesCourant = groupeLisible.Nom;
+                }
+                else if (list.Count > 0)
+                {
+                    this.m_Chaines = null;
+                    return;
                 }
                 else
                 {
@@ -445,7 +451,8 @@ namespace FreeMultiPosteTV
             if (this.m_Chaines.Chaine != null)
             {
                 BW_ChargerImages.RunWorkerAsync();
-                BW_MAJPrgmTV.RunWorkerAsync();
+                if (!BW_MAJPrgmTV.IsBusy)
+                    BW_MAJPrgmTV.RunWorkerAsync();
 
                 DeselectionnerChaineCourante();
                 int i = 0;
@@ -457,6 +464,8 @@ namespace FreeMultiPosteTV
                     {
                         DataGridView.Rows[i].Selected = true;
                         DataGridView.FirstDisplayedScrollingRowIndex = i;
+                        m_IndiceChaineCourrante = i;
+                        m_ChaineCourrante = this.m_Chaines.Chaine[i];
                         break;
                     }
                 }
@@ -992,9 +1001,12 @@ namespace FreeMultiPosteTV
                 }
 
                 CacheInfoChaine infoChaine = null;
-                if (m_CacheInfoChaines.ContainsKey(chaine.Id))
+                lock (m_CacheInfoChaines)
                 {
-                    infoChaine = m_CacheInfoChaines[chaine.Id];
+                    if (m_CacheInfoChaines.ContainsKey(chaine.Id))
+                    {
+                        infoChaine = m_CacheInfoChaines[chaine.Id];
+                    }
                 }
 
                 int imgLength;
@@ -1095,14 +1107,17 @@ namespace FreeMultiPosteTV
             foreach (ChainesChaine chaine in m_Chaines.Chaine)
             {
                 CacheInfoChaine infoChaine;
-                if (m_CacheInfoChaines.ContainsKey(chaine.Id))
+                lock (m_CacheInfoChaines)
                 {
-                    infoChaine = m_CacheInfoChaines[chaine.Id];
-                }
-                else
-                {
-                    infoChaine = new CacheInfoChaine();
-                    m_CacheInfoChaines.Add(chaine.Id, infoChaine);
+                    if (m_CacheInfoChaines.ContainsKey(chaine.Id))
+                    {
+                        infoChaine = m_CacheInfoChaines[chaine.Id];
+                    }
+                    else
+                    {
+                        infoChaine = new CacheInfoChaine();
+                        m_CacheInfoChaines.Add(chaine.Id, infoChaine);
+                    }
                 }
                 bool bVide;
 
@@ -1196,8 +1211,11 @@ namespace FreeMultiPosteTV
 
 
             // No details are shown until the worker has created an entry for this channel.
-            if (!m_CacheInfoChaines.ContainsKey(chaine.Id))
-                return;
+            lock (m_CacheInfoChaines)
+            {
+                if (!m_CacheInfoChaines.ContainsKey(chaine.Id))
+                    return;
+            }
 
             bool bVide;
             ProgrammeTVEmission emission = m_CollecteurProgrammesTV.RecupererEmissionActuelle(chaine, out bVide);
