@@ -46,7 +46,7 @@ namespace FreeMultiPosteTV.GuideTV
             }
 
             // After reloading, this old object is likely not among the new items, so the restore
-            // below can leave nothing selected. The index-0 fallback covers that case.
+            // below matches by name. The index-0 fallback covers the case of no match.
             object sel = CMB_Programmes.SelectedItem;
             CMB_Programmes.Items.Clear();
             string[] nomFichier;
@@ -76,7 +76,17 @@ namespace FreeMultiPosteTV.GuideTV
             {
                 CMB_Programmes.Text = Configuration.ConfigurationGuideTV.NomParametreParDefaut;
             }
-            else CMB_Programmes.SelectedItem = sel;
+            else
+            {
+                foreach (ParametresGuideTV p in CMB_Programmes.Items)
+                {
+                    if (p.Nom == ((ParametresGuideTV)sel).Nom)
+                    {
+                        CMB_Programmes.SelectedItem = p;
+                        break;
+                    }
+                }
+            }
             if (CMB_Programmes.SelectedItem == null && CMB_Programmes.Items.Count > 0)
             {
                 CMB_Programmes.SelectedIndex = 0;
