@@ -202,6 +202,17 @@ namespace FreeMultiPosteTV.Tests
 		}
 
 		[Fact]
+		public void AThemeEditOfANewTemplateIsAChangeOfTheTemplate()
+		{
+			ParametresGuideTV parametres = new ParametresGuideTV();
+			parametres.InitialiserParametres();
+			string changed = null;
+			parametres.PropertyChanged += (sender, e) => changed = e.PropertyName;
+			parametres.TVListingTheme.UseCategoryColor = !parametres.TVListingTheme.UseCategoryColor;
+			Assert.Equal("TVListingTheme", changed);
+		}
+
+		[Fact]
 		public void TheGuideListsTheShowsOfAMediaList()
 		{
 			string dir = NewSettings();

@@ -427,6 +427,11 @@ namespace FreeMultiPosteTV.GuideTV
             }
         }
         private FreeMultiPosteTV.Configuration.Theme.ThemeGuideTV m_ThemeGuideTV = new Configuration.Theme.ThemeGuideTV();
+
+        public ParametresGuideTV()
+        {
+            m_ThemeGuideTV.PropertyChanged += m_ThemeGuideTV_PropertyChanged;
+        }
         /// <summary>
         /// Any change inside the theme is reported as a change of the ThemeGuideTV property itself.
         /// </summary>

@@ -425,12 +425,12 @@ namespace FreeMultiPosteTV.TVListings
             }
         }
 
-        /// <summary>
-        /// A theme created here by the field initializer is not subscribed, because only the setter
-        /// attaches the handler. Its own changes are therefore not forwarded until a theme is
-        /// assigned.
-        /// </summary>
         private TVListingTheme m_ThemeGuideTV = new TVListingTheme();
+
+        public ParametresGuideTV()
+        {
+            m_ThemeGuideTV.PropertyChanged += new PropertyChangedEventHandler(m_ThemeGuideTV_PropertyChanged);
+        }
         public TVListingTheme TVListingTheme
         {
             get { return m_ThemeGuideTV; }
