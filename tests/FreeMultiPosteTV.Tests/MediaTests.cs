@@ -70,6 +70,14 @@ namespace FreeMultiPosteTV.Tests
 			Assert.Equal(MediaListMediaDeinterlace.Linear, reloaded.Media[1].Deinterlace);
 			Assert.False(reloaded.Media[0].DeinterlaceSpecified);
 
+			// Renamed as a list that exists, a list keeps its own name, so its next save leaves the other list alone.
+			MediaList other = Manager.CreateMediaList("Autre");
+			other.InternalFileName = "Ma liste";
+			MethodInfo rename = typeof(Manager).GetMethod("UpdateMediaListWithNewName", BindingFlags.NonPublic | BindingFlags.Static);
+			Assert.ThrowsAny<Exception>(() => rename.Invoke(null, new object[] { "Autre", other }));
+			Manager.UpdateMediaList(other);
+			Assert.Equal(2, Manager.GetMediaList("Ma liste").Media.Length);
+
 			// The group screen works on clones of the channels; two of them sharing a number block the save.
 			using (FRM_GestionDUnGroupeDeChaines frm = new FRM_GestionDUnGroupeDeChaines())
 			{

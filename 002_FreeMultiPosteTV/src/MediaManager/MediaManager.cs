@@ -49,10 +49,10 @@ namespace FreeMultiPosteTV.MediaManager
             if (!Directory.Exists(Configuration.Configuration.Instance.MediaListPath))
                 Directory.CreateDirectory(Configuration.Configuration.Instance.MediaListPath);
 
-            m.InternalFileName = UsefulMethods.ConvertToFileName(name);            
-            // From here on, name holds the full path, while InternalFileName keeps the converted
+            string convertedName = UsefulMethods.ConvertToFileName(name);
+            // From here on, name holds the full path, while convertedName keeps the converted
             // name alone.
-            name = ComputeFileName(name);
+            name = ComputeFileName(convertedName);
                         
             FileStream fs = null;
             try
@@ -61,6 +61,7 @@ namespace FreeMultiPosteTV.MediaManager
                     throw new Exception(Messages.MediaNameAlreadyExists);
 
                 fs = new FileStream(name, FileMode.CreateNew);
+                m.InternalFileName = convertedName;
                 XmlSerializer ser = new XmlSerializer(typeof(MediaList));
                 ser.Serialize(fs, m);
             }
@@ -521,11 +522,20 @@ namespace FreeMultiPosteTV.MediaManager
 
         /// <summary>
         /// Expects InternalFileName to hold the new name already. The file is created before the
-        /// old one is deleted, so a name clash throws with the old file still in place.
+        /// old one is deleted, so a name clash throws with the old file still in place, and the
+        /// list gets its old name back.
         /// </summary>
         internal static void UpdateMediaListWithNewName(string oldName, MediaList mediaList)
         {
-            CreateMediaList(mediaList, mediaList.InternalFileName);
+            try
+            {
+                CreateMediaList(mediaList, mediaList.InternalFileName);
+            }
+            catch
+            {
+                mediaList.InternalFileName = oldName;
+                throw;
+            }
             DeleteMediaList(oldName);
             PrepareMediaList(mediaList);
 
