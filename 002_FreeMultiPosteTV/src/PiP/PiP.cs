@@ -290,13 +290,13 @@ namespace FreeMultiPosteTV.PiP
             }
             else
             {
-                p0 = m_ParentCourant.Location;
+                p0 = new Point(0, 0);
                 s0 = m_ParentCourant.Size;
             }
 
             // Converts stored percentages to pixels against the reference area: with a parent 800
-            // wide at X 100 and 25 %, X becomes 100 + 800*25/100 = 300. Width 20 % of 800 gives
-            // 160.
+            // wide and 25 %, X becomes 800*25/100 = 200 in the parent's coordinates. Width 20 % of
+            // 800 gives 160.
             bounds.X = (int)(p0.X + (s0.Width * bounds.X) / 100.0F);
             bounds.Y = (int)(p0.Y + (s0.Height * bounds.Y) / 100.0F);
             bounds.Width = (int)((s0.Width * bounds.Width) / 100.0F);
