@@ -127,7 +127,7 @@ namespace FreeMultiPosteTV.ProgrammeTV
             // index 1 on the next day's list.
             if (première == null && indexSuivant >= 0)
             {
-                return RecupererEmission(chaine,aPartirDe.AddDays(1),indexSuivant,out aucunprogramme);
+                return RecupererEmission(chaine,aPartirDe.Date.AddDays(1),indexSuivant,out aucunprogramme);
             }
             return première;
         }
@@ -338,11 +338,11 @@ namespace FreeMultiPosteTV.ProgrammeTV
                 Thread.Sleep(200);
                 if (m_ArreterAcquisition)
                 {
+                    // The thread field is cleared whether or not a listener is subscribed. Because
+                    // m_ArreterAcquisition is true at this point, the event is not raised.
+                    m_ThreadAcquisition = null;
                     if (AcquisitionTerminee != null)
                     {
-                        // The thread field is cleared only when a listener is subscribed. Because
-                        // m_ArreterAcquisition is true at this point, the event is not raised.
-                        m_ThreadAcquisition = null;
                         if (!m_ArreterAcquisition)
                         {
                             AcquisitionTerminee(true);
@@ -366,9 +366,9 @@ namespace FreeMultiPosteTV.ProgrammeTV
                 {
                     if (m_ArreterAcquisition)
                     {
+                        m_ThreadAcquisition = null;
                         if (AcquisitionTerminee != null)
                         {
-                            m_ThreadAcquisition = null;
                             if (!m_ArreterAcquisition)
                             {
                                 AcquisitionTerminee(true);
@@ -413,9 +413,9 @@ namespace FreeMultiPosteTV.ProgrammeTV
                 }
             }
 
+            m_ThreadAcquisition = null;
             if (AcquisitionTerminee != null)
             {
-                m_ThreadAcquisition = null;
                 if (!m_ArreterAcquisition)
                 {
                     AcquisitionTerminee(false);
