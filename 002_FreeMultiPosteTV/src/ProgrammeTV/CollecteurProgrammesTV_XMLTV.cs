@@ -167,7 +167,7 @@ namespace FreeMultiPosteTV.ProgrammeTV
                 aucunProgramme = false;
                 return null;
             }
-            // From here on, aucunProgramme is true even when the returned list has items.
+            // From here on, aucunProgramme stays true until an emission is added to the list.
             aucunProgramme = true;
             List<ProgrammeTVEmission> liste = new List<ProgrammeTVEmission>();
             bool premier = false;
@@ -179,6 +179,7 @@ namespace FreeMultiPosteTV.ProgrammeTV
                 if (MemeJour(em.Value.Début, jour) || MemeJour(em.Value.Fin, jour))
                 {
                     premier = true;
+                    aucunProgramme = false;
                     liste.Add(em.Value);
                 }
                 else if (premier)
@@ -429,9 +430,8 @@ namespace FreeMultiPosteTV.ProgrammeTV
                                 }
                                 else if (stream.NodeType == XmlNodeType.EndElement && string.Compare(stream.Name, "channel", true) == 0)
                                 {
-                                    // Dictionary.Add throws on a repeated channel id. The outer
-                                    // catch then discards everything loaded from the file.
-                                    rename.Add(idCh.ToLower(), displayName);
+                                    // A repeated channel id keeps the last display-name read.
+                                    rename[idCh.ToLower()] = displayName;
                                     fini = true;
                                 }
                             }
@@ -508,6 +508,8 @@ namespace FreeMultiPosteTV.ProgrammeTV
                                     // display-name, and that display-name is listed in a
                                     // relation's IdXMLTV. A programme whose channel is declared
                                     // later in the file is dropped.
+                                    try
+                                    {
                                     if (renamed && relationChaine != null)
                                     {
                                         ProgrammeTVEmission emission = new ProgrammeTVEmission();
@@ -548,6 +550,11 @@ namespace FreeMultiPosteTV.ProgrammeTV
                                         if(!progs.Emissions.ContainsKey(emission.Début))
                                             progs.Emissions.Add(emission.Début, emission);
                                     }
+                                    }
+                                    catch
+                                    {
+                                        // A programme whose dates cannot be read is skipped.
+                                    }
                                     fini = true;
                                 }
                             }
@@ -557,10 +564,8 @@ namespace FreeMultiPosteTV.ProgrammeTV
             }
             catch
             {
-                // Any parse failure, including a bad date, sets the result to null. That null
-                // replaces the data in memory below, so lookups then report no data for every
-                // channel.
-                tmp_ProgrammesChaine = null;
+                // A failure while reading the file keeps the data already in memory.
+                tmp_ProgrammesChaine = m_ProgrammesChaine;
             }
             finally
             {
@@ -900,8 +905,7 @@ namespace FreeMultiPosteTV.ProgrammeTV
 
         private void WC_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            if (m_AcquisitionTerminee != null)
-                m_TelechargementEchoue = (e.Cancelled || e.Error != null);
+            m_TelechargementEchoue = (e.Cancelled || e.Error != null);
         }
         #endregion
 
@@ -944,8 +948,10 @@ namespace FreeMultiPosteTV.ProgrammeTV
         {
             List<string> categories = new List<string>();
             // The reference is copied once so that a concurrent reload does not change the list
-            // while it is being walked. A null list, before anything is loaded, throws here.
+            // while it is being walked. A null list, before anything is loaded, gives no category.
             List<ProgrammesChaine> programmes = m_ProgrammesChaine;
+            if (programmes == null)
+                return categories.ToArray();
             foreach (ProgrammesChaine progs in programmes)
             {
                 foreach (KeyValuePair<DateTime, ProgrammeTVEmission> em in progs.Emissions)
