@@ -141,11 +141,12 @@ namespace FreeMultiPosteTV.Recording.Encoder
                 // soon as it runs.
                 m_RunningProcess = process;
                 process.Exited += new EventHandler(p_Exited);
+                m_State = EncoderState.Encoding;
                 process.Start();
                 // Asynchronous reading of both streams can only begin after Start, and it keeps
                 // the encoder from blocking on a full output pipe.
-                m_RunningProcess.BeginOutputReadLine();
-                m_RunningProcess.BeginErrorReadLine();
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
             }
             catch (Exception ex)
             {
@@ -155,7 +156,6 @@ namespace FreeMultiPosteTV.Recording.Encoder
                 return;
             }
 
-            m_State = EncoderState.Encoding;
             if (EncodingStarted != null)
                 EncodingStarted(this, EventArgs.Empty);
         }
@@ -259,10 +259,13 @@ namespace FreeMultiPosteTV.Recording.Encoder
             {
                 // Raised on a worker thread when the process ends by itself. A non-zero exit code
                 // is reported as an error whose inner exception carries the captured error output.
-                if (m_RunningProcess.ExitCode != 0)
+                Process process = (Process)sender;
+                if (process != m_RunningProcess)
+                    return;
+                if (process.ExitCode != 0)
                 {
                     SetError(new Exception(
-                        string.Format(Messages.EncoderReturnCode, m_RunningProcess.ExitCode),
+                        string.Format(Messages.EncoderReturnCode, process.ExitCode),
                         new Exception(m_ErrorOutput.ToString())));
                 }
                 else
