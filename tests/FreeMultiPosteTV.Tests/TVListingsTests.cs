@@ -213,6 +213,19 @@ namespace FreeMultiPosteTV.Tests
 		}
 
 		[Fact]
+		public void TheGuideEditorKeepsAnOffsetOfLessThanAnHourBackInTime()
+		{
+			ParametresGuideTV parametres = new ParametresGuideTV();
+			parametres.InitialiserParametres();
+			parametres.Decalage = TimeSpan.FromMinutes(-30);
+			using (FRM_EditeurParametresGuideTV editor = new FRM_EditeurParametresGuideTV())
+			{
+				editor.ParamCourant = parametres;
+				Assert.Equal(TimeSpan.FromMinutes(-30), parametres.Decalage);
+			}
+		}
+
+		[Fact]
 		public void TheGuideListsTheShowsOfAMediaList()
 		{
 			string dir = NewSettings();

@@ -66,9 +66,11 @@ namespace FreeMultiPosteTV.TVListings
 			this.comboBox1.SelectedIndex = (int)ParamCourant.ModeAffichage;
 
 			// This is the inverse of the offset handler's split. TotalHours is truncated toward
-			// zero and the minutes are shown unsigned. For example, -1:30 gives TotalHours -1.5,
-			// so hh = -1 and mm = 30.
+			// zero and the minutes are shown unsigned unless the hours are zero, where they keep
+			// the sign. For example, -1:30 gives TotalHours -1.5, so hh = -1 and mm = 30.
 			int hh = (int)ParamCourant.Decalage.TotalHours, mm = Math.Abs(ParamCourant.Decalage.Minutes);
+			if (hh == 0) mm = ParamCourant.Decalage.Minutes;
+			if (mm < this.decaMinNumericUpDown.Minimum) this.decaMinNumericUpDown.Minimum = mm;
 			this.decaHeureNumericUpDown.Value = hh;
 			this.decaMinNumericUpDown.Value = mm;
 
