@@ -35,6 +35,10 @@ namespace FreeMultiPosteTV.TVListings
         public FRM_ToolTipEmission()
         {
             InitializeComponent();
+            foreach (Control c in Controls)
+            {
+                c.MouseLeave += new EventHandler(this.FRM_ToolTipEmission_MouseLeave);
+            }
 
             // Keeps the designer size as the starting bounds until CalculerTaille runs.
             m_PositionTailleDemandee = Bounds;
