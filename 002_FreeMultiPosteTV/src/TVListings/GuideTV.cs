@@ -249,6 +249,7 @@ namespace FreeMultiPosteTV.TVListings
       if (Parametres.GroupeDeChaines == null || Parametres.GroupeDeChaines == string.Empty)
       {
         m_Chaines = null;
+        chainesChaineBindingSource.DataSource = null;
         return;
       }
 
@@ -261,6 +262,7 @@ namespace FreeMultiPosteTV.TVListings
       {
         LogManager.Message(LogManager.MessageLevel.Erreur, ex.Message, ex, this);
         m_Chaines = null;
+        chainesChaineBindingSource.DataSource = null;
         return;
       }
 
