@@ -225,7 +225,7 @@ namespace FreeMultiPosteTV.TVListings.ZoneGuides
 				for (int cptC = 0; cptC < m_Zone.NbColonnes; cptC++)
 				{
 					// Ajout d'une cellule vide à m_Zone
-					GT g = new GT(cptC, indice, null);
+					GT g = new GT(cptC, indice, string.Empty);
 					g.Margin = new Padding(0);
 					g.Click += this.CelluleCliquee;
 					g.Dock = DockStyle.Fill;
@@ -249,7 +249,7 @@ namespace FreeMultiPosteTV.TVListings.ZoneGuides
 				for (int cpt = 0; cpt < m_Zone.NbLignes; cpt++)
 				{
 					// Ajout d'une cellule vide à m_Zone
-					GT g = new GT(indice, cpt, null);
+					GT g = new GT(indice, cpt, string.Empty);
 					g.Margin = new Padding(0);
 					g.Click += this.CelluleCliquee;
 					g.Dock = DockStyle.Fill;
@@ -612,9 +612,9 @@ namespace FreeMultiPosteTV.TVListings.ZoneGuides
 		}
 
 		/// <summary>
-		/// The span grows or shrinks by the row just past or just before its end. For example, a
+		/// The span grows or shrinks by the rows just past or just before its end. For example, a
 		/// cell at Y=1 with span 2 covers rows 1 and 2, and raising the span to 3 examines row 3,
-		/// that is Y + ancien. Only the position at Y + ancien is examined.
+		/// that is Y + ancien. Each position from Y + ancien up to the new span is examined in turn.
 		/// </summary>
 		void NUD_DebordementLigne_ValueChanged(object sender, EventArgs e)
 		{
@@ -622,42 +622,50 @@ namespace FreeMultiPosteTV.TVListings.ZoneGuides
 				return;
 			// teste si on ajoute ou supprime une ligne
 			int ancien = m_Zone.RecupererDebordementLigneCellule(m_DernierCelluleCliquee);
-			if ((int) NUD_DebordementLigne.Value > ancien)
+			int nouveau = (int) NUD_DebordementLigne.Value;
+			if (nouveau > ancien)
 			{
 				// On veut ajouter une ligne, on doit vérifier s'il n'y a pas de cellule nommée à supprimer dans cette nouvelle ligne
-				if (m_DernierCelluleCliquee.Y + ancien < m_Zone.NbLignes)
+				for (int cpt = ancien; cpt < nouveau; cpt++)
 				{
-					GT g = (GT) m_Zone.RecupererCellule(m_DernierCelluleCliquee.X, m_DernierCelluleCliquee.Y + ancien);
-					if (g.Nom != string.Empty)
+					if (m_DernierCelluleCliquee.Y + cpt < m_Zone.NbLignes)
 					{
-						// The flag stops this decrement from re-entering the handler, so the span
-						// stays at its old value when the next row holds a named cell.
-						m_NePasMAJDebordement = true;
-						NUD_DebordementLigne.Value--;
-						m_NePasMAJDebordement = false;
-						return;
-					}
-					else
-					{
-						// Cellule vide, donc on la supprime
-						m_Zone.SupprimerCellule(m_DernierCelluleCliquee.X, m_DernierCelluleCliquee.Y + ancien);
+						GT g = (GT) m_Zone.RecupererCellule(m_DernierCelluleCliquee.X, m_DernierCelluleCliquee.Y + cpt);
+						if (g.Nom != string.Empty)
+						{
+							// The flag stops this change from re-entering the handler, so the span
+							// stops just before the row holding a named cell.
+							m_NePasMAJDebordement = true;
+							NUD_DebordementLigne.Value = cpt;
+							m_NePasMAJDebordement = false;
+							nouveau = cpt;
+							break;
+						}
+						else
+						{
+							// Cellule vide, donc on la supprime
+							m_Zone.SupprimerCellule(m_DernierCelluleCliquee.X, m_DernierCelluleCliquee.Y + cpt);
+						}
 					}
 				}
 				// On peut alors lui ajouter sa ligne
-				m_Zone.DefinirDebordementLigne(m_DernierCelluleCliquee, (int) NUD_DebordementLigne.Value);
+				m_Zone.DefinirDebordementLigne(m_DernierCelluleCliquee, nouveau);
 			}
 			else
 			{
 				// On veut retirer une ligne
-				m_Zone.DefinirDebordementLigne(m_DernierCelluleCliquee, (int) NUD_DebordementLigne.Value);
+				m_Zone.DefinirDebordementLigne(m_DernierCelluleCliquee, nouveau);
 				// On remet des cellules vides dans la ligne effacée
-				GT je = new GT(m_DernierCelluleCliquee.X, m_DernierCelluleCliquee.Y + ancien - 1, string.Empty);
-				je.Margin = new Padding(0);
-				je.Click += CelluleCliquee;
-				je.Dock = DockStyle.Fill;
-				if (je.Nom != string.Empty)
-					je.BackColor = Color.Blue;
-				m_Zone.AjouterCellule(m_DernierCelluleCliquee.X, m_DernierCelluleCliquee.Y + ancien - 1, je);
+				for (int cpt = nouveau; cpt < ancien; cpt++)
+				{
+					GT je = new GT(m_DernierCelluleCliquee.X, m_DernierCelluleCliquee.Y + cpt, string.Empty);
+					je.Margin = new Padding(0);
+					je.Click += CelluleCliquee;
+					je.Dock = DockStyle.Fill;
+					if (je.Nom != string.Empty)
+						je.BackColor = Color.Blue;
+					m_Zone.AjouterCellule(m_DernierCelluleCliquee.X, m_DernierCelluleCliquee.Y + cpt, je);
+				}
 			}
 		}
 
@@ -670,40 +678,48 @@ namespace FreeMultiPosteTV.TVListings.ZoneGuides
 				return;
 			// teste si on ajoute ou supprime une Colonne
 			int ancien = m_Zone.RecupererDebordementColonneCellule(m_DernierCelluleCliquee);
-			if ((int) NUD_DebordementColonne.Value > ancien)
+			int nouveau = (int) NUD_DebordementColonne.Value;
+			if (nouveau > ancien)
 			{
 				// On veut ajouter une Colonne, on doit vérifier s'il n'y a pas de cellule nommée à supprimer dans cette nouvelle Colonne
-				if (m_DernierCelluleCliquee.X + ancien < m_Zone.NbColonnes)
+				for (int cpt = ancien; cpt < nouveau; cpt++)
 				{
-					GT g = (GT) m_Zone.RecupererCellule(m_DernierCelluleCliquee.X + ancien, m_DernierCelluleCliquee.Y);
-					if (g.Nom != string.Empty)
+					if (m_DernierCelluleCliquee.X + cpt < m_Zone.NbColonnes)
 					{
-						m_NePasMAJDebordement = true;
-						NUD_DebordementColonne.Value--;
-						m_NePasMAJDebordement = false;
-						return;
-					}
-					else
-					{
-						// Cellule vide, donc on la supprime
-						m_Zone.SupprimerCellule(m_DernierCelluleCliquee.X + ancien, m_DernierCelluleCliquee.Y);
+						GT g = (GT) m_Zone.RecupererCellule(m_DernierCelluleCliquee.X + cpt, m_DernierCelluleCliquee.Y);
+						if (g.Nom != string.Empty)
+						{
+							m_NePasMAJDebordement = true;
+							NUD_DebordementColonne.Value = cpt;
+							m_NePasMAJDebordement = false;
+							nouveau = cpt;
+							break;
+						}
+						else
+						{
+							// Cellule vide, donc on la supprime
+							m_Zone.SupprimerCellule(m_DernierCelluleCliquee.X + cpt, m_DernierCelluleCliquee.Y);
+						}
 					}
 				}
 				// On peut alors lui ajouter sa Colonne
-				m_Zone.DefinirDebordementColonne(m_DernierCelluleCliquee, (int) NUD_DebordementColonne.Value);
+				m_Zone.DefinirDebordementColonne(m_DernierCelluleCliquee, nouveau);
 			}
 			else
 			{
 				// On veut retirer une Colonne
-				m_Zone.DefinirDebordementColonne(m_DernierCelluleCliquee, (int) NUD_DebordementColonne.Value);
+				m_Zone.DefinirDebordementColonne(m_DernierCelluleCliquee, nouveau);
 				// On remet des cellules vides dans la Colonne effacée
-				GT je = new GT(m_DernierCelluleCliquee.X + ancien - 1, m_DernierCelluleCliquee.Y, string.Empty);
-				je.Margin = new Padding(0);
-				je.Click += CelluleCliquee;
-				je.Dock = DockStyle.Fill;
-				if (je.Nom != string.Empty)
-					je.BackColor = Color.Blue;
-				m_Zone.AjouterCellule(m_DernierCelluleCliquee.X + ancien - 1, m_DernierCelluleCliquee.Y, je);
+				for (int cpt = nouveau; cpt < ancien; cpt++)
+				{
+					GT je = new GT(m_DernierCelluleCliquee.X + cpt, m_DernierCelluleCliquee.Y, string.Empty);
+					je.Margin = new Padding(0);
+					je.Click += CelluleCliquee;
+					je.Dock = DockStyle.Fill;
+					if (je.Nom != string.Empty)
+						je.BackColor = Color.Blue;
+					m_Zone.AjouterCellule(m_DernierCelluleCliquee.X + cpt, m_DernierCelluleCliquee.Y, je);
+				}
 			}
 		}
 		#region windows forms stuff
@@ -996,6 +1012,7 @@ namespace FreeMultiPosteTV.TVListings.ZoneGuides
 			// NUD_Absolue
 			// 
 			this.NUD_Absolue.Location = new System.Drawing.Point(99, 24);
+			this.NUD_Absolue.Maximum = int.MaxValue;
 			this.NUD_Absolue.Name = "NUD_Absolue";
 			this.NUD_Absolue.Size = new System.Drawing.Size(62, 20);
 			this.NUD_Absolue.TabIndex = 18;
