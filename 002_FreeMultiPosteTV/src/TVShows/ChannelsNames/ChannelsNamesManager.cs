@@ -141,6 +141,8 @@ namespace FreeMultiPosteTV.TVShows.ChannelsNames
                 {
                     i.m_Channels[k] = new Channel();
                     i.m_Channels[k].ID = m_Channels[k].ID;
+                    if (m_Channels[k].ChannelNames == null)
+                        continue;
                     i.m_Channels[k].ChannelNames = new ChannelName[m_Channels[k].ChannelNames.Length];
 
                     for (m = 0; m < i.m_Channels[k].ChannelNames.Length; m++)
@@ -182,8 +184,8 @@ namespace FreeMultiPosteTV.TVShows.ChannelsNames
                 ChannelsNamesManager.m_Instance.m_Channels.CopyTo(i, 0);
                 i[i.Length - 1] = new Channel();
                 i[i.Length - 1].ID = ID;
-                // An empty array rather than null, so Clone can copy this channel without a null
-                // check.
+                // An empty array rather than null, so the new channel starts with an empty alias
+                // list.
                 i[i.Length - 1].ChannelNames = new ChannelName[0];
                 ChannelsNamesManager.m_Instance.m_Channels = i;
             }
