@@ -103,20 +103,27 @@ namespace FreeMultiPosteTV.Tests
 			Assert.Equal("Mire 30", grabber.FindNextTVShow(name).Title);
 		}
 
-		[Theory]
-		[InlineData("untitled")]
-		[InlineData("bad date")]
-		public void AShowWithoutTitleOrWithABadDateFailsTheWholeLoad(string fault)
+		[Fact]
+		public void AShowWithoutTitleFailsTheWholeLoad()
 		{
 			NewSettings();
-			string programme = fault == "untitled"
-				? ProgrammeNow(XmltvDate(DateTime.Now.AddMinutes(-30)), "<desc>Sans titre</desc>")
-				: ProgrammeNow("2026-12-14 20:00", "<title>Date illisible</title>");
-			File.WriteAllText(TVShowsConfiguration.Instance.XMLTVPath, Xmltv(programme));
+			File.WriteAllText(TVShowsConfiguration.Instance.XMLTVPath, Xmltv(ProgrammeNow(XmltvDate(DateTime.Now.AddMinutes(-30)), "<desc>Sans titre</desc>")));
 			XMLTV_TVShowsGrabber grabber = new XMLTV_TVShowsGrabber();
 
 			Assert.False(Load(grabber));
 			Assert.Null(grabber.FindNextTVShow("TF1"));
+		}
+
+		[Fact]
+		public void AShowWithABadDateIsDroppedAndTheChannelsOtherShowsStay()
+		{
+			NewSettings();
+			File.WriteAllText(TVShowsConfiguration.Instance.XMLTVPath, Xmltv(ProgrammeNow("2026-12-14 20:00", "<title>Date illisible</title>")));
+			XMLTV_TVShowsGrabber grabber = new XMLTV_TVShowsGrabber();
+
+			Assert.True(Load(grabber));
+			Assert.Null(grabber.FindCurrentTVShow("TF1"));
+			Assert.Equal("Le film", grabber.FindTVShow("TF1", DateTime.Now, 0).Title);
 		}
 
 		static byte[] Zip(byte[] readme, byte[] xml)
@@ -223,6 +230,23 @@ namespace FreeMultiPosteTV.Tests
 				editor.ParamCourant = parametres;
 				Assert.Equal(TimeSpan.FromMinutes(-30), parametres.Decalage);
 			}
+		}
+
+		[Fact]
+		public void AGrabThatThrowsIsReportedFailed()
+		{
+			NewSettings();
+			TVShowsConfiguration.Instance.AutomaticGrabbing = true;
+			TVShowsConfiguration.Instance.UserPersonalXMLTVSources = true;
+			TVShowsConfiguration.Instance.PersonalXMLTVSources = null;
+			XMLTV_TVShowsGrabber grabber = new XMLTV_TVShowsGrabber();
+			GrabbingEndState? end = null;
+			ManualResetEvent grabbed = new ManualResetEvent(false);
+			grabber.TVShowsGrabbed += delegate (GrabbingEndState state) { end = state; grabbed.Set(); };
+			grabber.StartGrabbing(0, true);
+
+			Assert.True(grabbed.WaitOne(20000), "TVShowsGrabbed was not raised");
+			Assert.Equal(GrabbingEndState.GrabbingFailed, end);
 		}
 
 		[Fact]

@@ -205,11 +205,19 @@ namespace FreeMultiPosteTV.TVShows
 
                             xtr.MoveToFirstAttribute();
                             xtr.MoveToAttribute("start");
-                            // A missing or malformed start or stop throws from XMLTVDate. That
-                            // fails the whole file, not just this show.
-                            emission.Start = XMLTVDate(xtr.Value);
-                            xtr.MoveToAttribute("stop");
-                            emission.End = XMLTVDate(xtr.Value);
+                            // A missing or malformed start or stop throws from XMLTVDate. Only this
+                            // show is then dropped, like a show of an unknown channel.
+                            bool datesLues = true;
+                            try
+                            {
+                                emission.Start = XMLTVDate(xtr.Value);
+                                xtr.MoveToAttribute("stop");
+                                emission.End = XMLTVDate(xtr.Value);
+                            }
+                            catch
+                            {
+                                datesLues = false;
+                            }
                             xtr.MoveToAttribute("channel");
 
                             bool chaine_chargee = false;
@@ -225,7 +233,7 @@ namespace FreeMultiPosteTV.TVShows
                             else
                             {
                                 emission.Channel = tmp;
-                                chaine_chargee = true;
+                                chaine_chargee = datesLues;
                             }
 
                             while (!arret && xtr.Read())
@@ -751,6 +759,7 @@ namespace FreeMultiPosteTV.TVShows
             }
             catch (Exception ex)
             {
+                ChargementEchoue = true;
                 LogManager.Message(LogManager.MessageLevel.Erreur, Messages.FatalErrorDuringGarb, ex, this);
             }
             finally
@@ -960,8 +969,8 @@ namespace FreeMultiPosteTV.TVShows
 
         private void OnDataReceived(IAsyncResult ar)
         {
-            processStandardError.BaseStream.EndRead(ar);
-            if (!m_ArreterAcquisition)
+            int nbLus = processStandardError.BaseStream.EndRead(ar);
+            if (nbLus > 0 && !m_ArreterAcquisition)
             {
                 byte[] outputOfStdError = (byte[])ar.AsyncState;
 
