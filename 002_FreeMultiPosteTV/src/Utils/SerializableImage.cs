@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml.Serialization;
 using System.Drawing;
+using System.Drawing.Imaging;
 
 namespace FreeMultiPosteTV.Utils
 {
@@ -41,8 +42,9 @@ namespace FreeMultiPosteTV.Utils
                 {
                     MemoryStream ms = new MemoryStream();
                     // Saved in its own raw format so the bytes keep the encoding the image was
-                    // loaded with.
-                    bitmapObject.Save(ms, bitmapObject.RawFormat);
+                    // loaded with; an in-memory bitmap has no encoder and is saved as PNG.
+                    ImageFormat format = bitmapObject.RawFormat.Guid == ImageFormat.MemoryBmp.Guid ? ImageFormat.Png : bitmapObject.RawFormat;
+                    bitmapObject.Save(ms, format);
                     int numBytes = Convert.ToInt32(ms.Length);
                     byte[] imageBytes = new byte[numBytes];
                     ms.Position = 0;
