@@ -122,5 +122,21 @@ namespace FreeMultiPosteTV.Tests
 			Assert.Contains(start.ToLongDateString(), text);
 			Assert.Contains("1 h 30", text);
 		}
+
+		[Fact]
+		public void ASleepTimerTurnedOffNeverElapses()
+		{
+			using (SleepService sleep = new SleepService())
+			{
+				int elapsed = 0;
+				sleep.TimeElapsed += delegate { elapsed++; };
+				sleep.SetRemainingTime(TimeSpan.FromSeconds(1));
+				sleep.Stop();
+				Assert.False(TestSupport.WaitFor(() => elapsed > 0, 2500), "elapsed after Stop");
+
+				sleep.SetRemainingTime(TimeSpan.Zero);
+				Assert.False(TestSupport.WaitFor(() => elapsed > 0, 2500), "elapsed after a zero time");
+			}
+		}
 	}
 }

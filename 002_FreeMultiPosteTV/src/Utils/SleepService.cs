@@ -46,6 +46,7 @@ namespace FreeMultiPosteTV.Utils
         private void InternalStop(bool bRaiseEvent)
 		{
 			m_IsStopped = true;
+			if (m_Timer != null) m_Timer.Stop();
             if (bRaiseEvent && ServiceStopped != null) ServiceStopped(this, EventArgs.Empty);
 		}
 
@@ -58,7 +59,7 @@ namespace FreeMultiPosteTV.Utils
 
 			m_EndDate = DateTime.Now.Add(ts);
 			if (RemainingTimeChanged != null) RemainingTimeChanged(this, EventArgs.Empty);
-			StartTimer();
+			if (!m_IsStopped) StartTimer();
 		}
 
 		private void StartTimer()
@@ -69,7 +70,7 @@ namespace FreeMultiPosteTV.Utils
 			if (ts.TotalSeconds <= 30)
 				m_Timer.Interval = 1 * 1000;
 			else if (ts.TotalSeconds < 90)
-				m_Timer.Interval = Convert.ToInt32((ts.TotalSeconds - 30) * 1000);
+				m_Timer.Interval = Math.Max(1, Convert.ToInt32((ts.TotalSeconds - 30) * 1000));
 			else if (ts.TotalSeconds < 5 * 60)
 				m_Timer.Interval = 60 * 1000;
 			else if (ts.TotalSeconds < 20 * 60)
