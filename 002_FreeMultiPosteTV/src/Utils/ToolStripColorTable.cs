@@ -163,9 +163,9 @@ namespace FreeMultiPosteTV.Utils
 		{
 			// Reads through base, so the overrides below, which return the m_ fields, are
 			// bypassed. Each value comes from ProfessionalColorTable's own scheme, not from what
-			// this table currently holds. This reset leaves some fields as they were: the four
-			// ButtonChecked/Pressed/Selected Highlight and HighlightBorder pairs, both StatusStrip
-			// gradients, both ToolStripContentPanel gradients and both ToolStripPanel gradients.
+			// this table currently holds. This reset covers every colour field, including the
+			// ButtonChecked/Pressed/Selected Highlight and HighlightBorder pairs and the StatusStrip,
+			// ToolStripContentPanel and ToolStripPanel gradients.
 			this.m_ButtonCheckedGradientBegin = base.ButtonCheckedGradientBegin;
 			this.m_ButtonCheckedGradientEnd = base.ButtonCheckedGradientEnd;
 			this.m_ButtonCheckedGradientMiddle = base.ButtonCheckedGradientMiddle;
@@ -210,6 +210,18 @@ namespace FreeMultiPosteTV.Utils
 			this.m_ToolStripGradientBegin = base.ToolStripGradientBegin;
 			this.m_ToolStripGradientEnd = base.ToolStripGradientEnd;
 			this.m_ToolStripGradientMiddle = base.ToolStripGradientMiddle;
+			this.m_ButtonCheckedHighlight = base.ButtonCheckedHighlight;
+			this.m_ButtonCheckedHighlightBorder = base.ButtonCheckedHighlightBorder;
+			this.m_ButtonPressedHighlight = base.ButtonPressedHighlight;
+			this.m_ButtonPressedHighlightBorder = base.ButtonPressedHighlightBorder;
+			this.m_ButtonSelectedHighlight = base.ButtonSelectedHighlight;
+			this.m_ButtonSelectedHighlightBorder = base.ButtonSelectedHighlightBorder;
+			this.m_StatusStripGradientBegin = base.StatusStripGradientBegin;
+			this.m_StatusStripGradientEnd = base.StatusStripGradientEnd;
+			this.m_ToolStripContentPanelGradientBegin = base.ToolStripContentPanelGradientBegin;
+			this.m_ToolStripContentPanelGradientEnd = base.ToolStripContentPanelGradientEnd;
+			this.m_ToolStripPanelGradientBegin = base.ToolStripPanelGradientBegin;
+			this.m_ToolStripPanelGradientEnd = base.ToolStripPanelGradientEnd;
 		}
 
 		#endregion
@@ -302,8 +314,7 @@ namespace FreeMultiPosteTV.Utils
 
 		/// <summary>
 		/// The Highlight and HighlightBorder colours of checked, pressed and selected buttons are
-		/// also left out of InitTanLunaColors. Only the copy constructor or these setters give them
-		/// a value.
+		/// given a value by the copy constructor, InitTanLunaColors or these setters.
 		/// </summary>
 		public Configuration.Couleur CouleurButtonCheckedHighlight
 		{
@@ -810,8 +821,8 @@ namespace FreeMultiPosteTV.Utils
 		}
 
 		/// <summary>
-		/// The StatusStrip pair is likewise never filled by InitTanLunaColors. After the
-		/// parameterless constructor it stays Color.Empty unless set here.
+		/// The StatusStrip pair is filled by the copy constructor, InitTanLunaColors or these
+		/// setters. After the parameterless constructor alone it stays Color.Empty.
 		/// </summary>
 		public Configuration.Couleur CouleurStatusStripGradientBegin
 		{
@@ -850,8 +861,8 @@ namespace FreeMultiPosteTV.Utils
 		}
 
 		/// <summary>
-		/// The ToolStripContentPanel and ToolStripPanel pairs are filled only by the copy
-		/// constructor or these setters. With the parameterless constructor they stay Color.Empty
+		/// The ToolStripContentPanel and ToolStripPanel pairs are filled by the copy constructor,
+		/// InitTanLunaColors or these setters. With the parameterless constructor they stay Color.Empty
 		/// until set.
 		/// </summary>
 		public Configuration.Couleur CouleurToolStripContentPanelGradientBegin
@@ -995,8 +1006,7 @@ namespace FreeMultiPosteTV.Utils
 		[XmlIgnore]
 		public override Color ButtonCheckedHighlight
 		{
-			// Left unset by InitTanLunaColors, so it is only meaningful after the copy constructor
-			// or CouleurButtonCheckedHighlight.
+			// Set by the copy constructor, InitTanLunaColors or CouleurButtonCheckedHighlight.
 			get
 			{
 				return this.m_ButtonCheckedHighlight;
@@ -1071,8 +1081,7 @@ namespace FreeMultiPosteTV.Utils
 		{
 			get
 			{
-				// Left unset by InitTanLunaColors, so it is only meaningful after the copy
-				// constructor or CouleurButtonPressedHighlight.
+				// Set by the copy constructor, InitTanLunaColors or CouleurButtonPressedHighlight.
 				return this.m_ButtonPressedHighlight;
 			}
 		}
@@ -1145,8 +1154,7 @@ namespace FreeMultiPosteTV.Utils
 		{
 			get
 			{
-				// Left unset by InitTanLunaColors, so it is only meaningful after the copy
-				// constructor or CouleurButtonSelectedHighlight.
+				// Set by the copy constructor, InitTanLunaColors or CouleurButtonSelectedHighlight.
 				return this.m_ButtonSelectedHighlight;
 			}
 		}
@@ -1507,8 +1515,8 @@ namespace FreeMultiPosteTV.Utils
 		[XmlIgnore]
 		public override Color StatusStripGradientBegin
 		{
-			// Left unset by InitTanLunaColors, so after the parameterless constructor this stays
-			// Color.Empty unless CouleurStatusStripGradientBegin assigns it.
+			// After the parameterless constructor this stays Color.Empty unless InitTanLunaColors
+			// or CouleurStatusStripGradientBegin assigns it.
 			get
 			{
 				return this.m_StatusStripGradientBegin;
@@ -1545,7 +1553,7 @@ namespace FreeMultiPosteTV.Utils
 		[XmlIgnore]
 		public override Color ToolStripContentPanelGradientBegin
 		{
-			// Left unset by InitTanLunaColors, so it is Color.Empty unless the copy constructor or
+			// It is Color.Empty unless the copy constructor, InitTanLunaColors or
 			// CouleurToolStripContentPanelGradientBegin set it.
 			get
 			{
@@ -1622,7 +1630,7 @@ namespace FreeMultiPosteTV.Utils
 		[XmlIgnore]
 		public override Color ToolStripPanelGradientBegin
 		{
-			// Left unset by InitTanLunaColors, so it is Color.Empty unless the copy constructor or
+			// It is Color.Empty unless the copy constructor, InitTanLunaColors or
 			// CouleurToolStripPanelGradientBegin set it.
 			get
 			{
