@@ -293,12 +293,12 @@ namespace FreeMultiPosteTV.VLC
             {}
             if (index != tableauRognage.Length)
             {
-                // Presses the crop key once per step forward until r is reached or the values run
-                // out. It only moves forward through the list.
-                while (index < tableauRognage.Length && ((Rognage)tableauRognage.GetValue(index)) != r)
+                // Presses the crop key once per step forward until r is reached or a full cycle
+                // is done. It moves forward, wrapping to the first value after the last.
+                while (nombreElement-- > 0 && ((Rognage)tableauRognage.GetValue(index)) != r)
                 {
                     this.CycleCrop();
-                    index++;
+                    index = (index + 1) % tableauRognage.Length;
                 }
             }
         }
@@ -316,14 +316,14 @@ namespace FreeMultiPosteTV.VLC
             {}
             if (index != tableauAspect.Length)
             {
-                while (index < tableauAspect.Length && ((Aspect)tableauAspect.GetValue(index)) != a)
+                while (nombreElement-- > 0 && ((Aspect)tableauAspect.GetValue(index)) != a)
                 {
                     // VLC.setVariable("key-pressed", k) déligne le cycle des enums key-aspect-ratio, key-crop, key-fullscreen LOIN d'être clair dans la documentationdu plugin Activex VLC. Il manque la documentation de la fonction setvariable() associée à VLC !
                     // Le tableau de valeur de ces enums est décrit dans le codesource du plugin (voir inputlibvlcembeddedevent.cpp, alias VLCInputAction.cs).
                     this.CycleAspectRatio();
                     // Each step forward is one simulated aspect key press. The walk stops at r or
-                    // at the end of the values.
-                    index++;
+                    // after a full cycle, wrapping to the first value after the last.
+                    index = (index + 1) % tableauAspect.Length;
                 }
             }
         }
