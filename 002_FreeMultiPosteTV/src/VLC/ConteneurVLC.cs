@@ -146,7 +146,7 @@ namespace FreeMultiPosteTV.VLC
             FreeMultiPosteTV.Configuration.Configuration.Instance.Rognage = FreeMultiPosteTV.VLC.VLC.Rognage.Aucun;
             this.Lecture(MRL, options, mode, position, cropGeometry);
             //Note : il est apparemment nécessaire de transmettre l'option :start-time=... dès l'appel d'addTarget (sinon VLC peut planter)
-            while (this.VLC.Position < 0.0f && nombreTentatives1 > 0)
+            while (this.VLC.Position < 0.0f && nombreTentatives1 > 0 && nombreTentatives2 > 0)
             {
                 if (this.VLC.Playing == false)
                 {
@@ -158,6 +158,7 @@ namespace FreeMultiPosteTV.VLC
                     }
                 }
                 nombreTentatives2--;
+                this.Pause(200);
             }
 
             return true;
