@@ -198,8 +198,12 @@ namespace FreeMultiPosteTV.VLC
 				m_Recordings.Add(rec);
 				// A fresh retry record each time, so a reused recorder starts with zero tries.
 				m_RecordingsInfo.Add(rec, new InternalRecordInfo());
-				// Handlers are added on every reuse and RemoveRecorder never detaches them, so a
-				// reused recorder calls each handler once per time it was created.
+				// Handlers are detached before being added, so a reused recorder calls each
+				// handler once.
+				rec.Recorder.OnError -= new VLC_Recorder.RecordErrorDelegate(rec_OnError);
+				rec.Recorder.EndInput -= new VLC_Recorder.RecordErrorDelegate(rec_EndInput);
+				rec.Recorder.OnStopRecording -= new VLC_Recorder.StopRecordingDelegate(rec_OnStopRecording);
+				rec.Recorder.Recording -= new EventHandler(rec_Recording);
 				rec.Recorder.OnError += new VLC_Recorder.RecordErrorDelegate(rec_OnError);
 				rec.Recorder.EndInput += new VLC_Recorder.RecordErrorDelegate(rec_EndInput);
 				rec.Recorder.OnStopRecording += new VLC_Recorder.StopRecordingDelegate(rec_OnStopRecording);
