@@ -23,7 +23,7 @@ namespace FreeMultiPosteTV.ControlPanel.MediaListControlPanel.RecordingControlPa
         /// <summary>
         /// Backing delegate for RequestForContextMenu; it is checked for null before it is raised.
         /// </summary>
-        private RecordingControlPanel.RequestForContextMenuDelegate bo;
+        private RecordingControlPanel.RequestForContextMenuDelegate m_RequestForContextMenu;
 		public event RecordingControlPanel.RequestForContextMenuDelegate RequestForContextMenu
 		{
 			// Synchronized instance accessors lock on this, the same lock the list code takes, so
@@ -31,12 +31,12 @@ namespace FreeMultiPosteTV.ControlPanel.MediaListControlPanel.RecordingControlPa
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				bo += value;
+				m_RequestForContextMenu += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				bo -= value;
+				m_RequestForContextMenu -= value;
 			}
 		}
 
@@ -157,7 +157,7 @@ namespace FreeMultiPosteTV.ControlPanel.MediaListControlPanel.RecordingControlPa
 
         void DataGridView_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (bo != null &&  e.Button == MouseButtons.Right)
+            if (m_RequestForContextMenu != null &&  e.Button == MouseButtons.Right)
             {
                 Recording.Recording r;
                 lock (this)
@@ -170,7 +170,7 @@ namespace FreeMultiPosteTV.ControlPanel.MediaListControlPanel.RecordingControlPa
                 // Cell location plus the click position inside the cell gives a point relative to
                 // the grid; cell at (120, 40) with a click at (15, 8) gives (135, 48).
                 Point p = Point.Add(rect.Location, new Size(e.Location.X, e.Location.Y));
-                bo(this, r, p);
+                m_RequestForContextMenu(this, r, p);
             }
         }
 
