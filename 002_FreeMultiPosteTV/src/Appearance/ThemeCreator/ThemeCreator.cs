@@ -25,17 +25,17 @@ namespace FreeMultiPosteTV.Appearance.ThemeCreator
 			/// <summary>
 			/// This stays null until a handler is added.
 			/// </summary>
-			private TVShowsLoadedDelegate dl;
+			private TVShowsLoadedDelegate m_TVShowsLoaded;
 
 			/// <summary>
 			/// Evénement levé quand le guide des programmes est chargé.
 			/// </summary>
 			public event TVShowsLoadedDelegate TVShowsLoaded
 			{
-				// The accessors combine handlers into dl. Removing a handler that was never added
-				// leaves dl unchanged.
-				add { this.dl = (TVShowsLoadedDelegate)Delegate.Combine(this.dl, value); }
-				remove { this.dl = (TVShowsLoadedDelegate)Delegate.Remove(this.dl, value); }
+				// The accessors combine handlers into m_TVShowsLoaded. Removing a handler that was
+				// never added leaves m_TVShowsLoaded unchanged.
+				add { this.m_TVShowsLoaded = (TVShowsLoadedDelegate)Delegate.Combine(this.m_TVShowsLoaded, value); }
+				remove { this.m_TVShowsLoaded = (TVShowsLoadedDelegate)Delegate.Remove(this.m_TVShowsLoaded, value); }
 			}
 
 			/// <summary>
