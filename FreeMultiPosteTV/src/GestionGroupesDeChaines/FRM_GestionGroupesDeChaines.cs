@@ -155,17 +155,24 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
             frmSelecteurChaine.TopMost = this.TopMost;
             if (frmSelecteurChaine.ShowDialogAjouter() == DialogResult.OK)
             {
-                // Suffixes go on the original name, not stacked: if "Sport" and "Sport (2)" exist,
-                // the new group becomes "Sport (3)".
-                int index = 2;
-                string nomOri = frmSelecteurChaine.GroupeDeChaines.InternalFileName;
-                while (NomGroupeDeChaineExiste(frmSelecteurChaine.GroupeDeChaines))
-                {
-                    frmSelecteurChaine.GroupeDeChaines.InternalFileName = nomOri + " (" + index.ToString() + ")";
-                    index++;
-                }
+                RendreNomUnique(frmSelecteurChaine.GroupeDeChaines);
                 m_GroupesDeChaines.Add(frmSelecteurChaine.GroupeDeChaines);
                 RechargerListeDesGroupesDeChaines();
+            }
+        }
+
+        /// <summary>
+        /// Suffixes go on the original name, not stacked: if "Sport" and "Sport (2)" exist, the
+        /// group becomes "Sport (3)".
+        /// </summary>
+        private void RendreNomUnique(MediaList groupeChaines)
+        {
+            int index = 2;
+            string nomOri = groupeChaines.InternalFileName;
+            while (NomGroupeDeChaineExiste(groupeChaines))
+            {
+                groupeChaines.InternalFileName = nomOri + " (" + index.ToString() + ")";
+                index++;
             }
         }
 
@@ -173,18 +180,8 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
         {
             foreach (MediaList gc in m_GroupesDeChaines)
             {
-                // Case-insensitive, so "sport" clashes with "Sport".
-                if (string.Compare(gc.InternalFileName, groupeChaines.InternalFileName, true) == 0)
-                    return true;
-            }
-            return false;
-        }
-
-        private bool NomGroupeDeChaineExisteAutre(MediaList groupeChaines)
-        {
-            foreach (MediaList gc in m_GroupesDeChaines)
-            {
-                // The group itself is skipped, so keeping its own name is not a clash.
+                // Case-insensitive, so "sport" clashes with "Sport". The group itself is skipped,
+                // so an edited group keeping its own name is not a clash.
                 if (!object.ReferenceEquals(gc, groupeChaines) && string.Compare(gc.InternalFileName, groupeChaines.InternalFileName, true) == 0)
                     return true;
             }
@@ -200,13 +197,7 @@ namespace FreeMultiPosteTV.GestionGroupesDeChaines
             frmSelecteurChaine.GroupeDeChaines = GroupeDeChainesSelectionne;
             if (frmSelecteurChaine.ShowDialogModification() == DialogResult.OK)
             {
-                int index = 2;
-                string nomOri = frmSelecteurChaine.GroupeDeChaines.InternalFileName;
-                while (NomGroupeDeChaineExisteAutre(frmSelecteurChaine.GroupeDeChaines))
-                {
-                    frmSelecteurChaine.GroupeDeChaines.InternalFileName = nomOri + " (" + index.ToString() + ")";
-                    index++;
-                }
+                RendreNomUnique(frmSelecteurChaine.GroupeDeChaines);
                 RechargerListeDesGroupesDeChaines();
             }
         }
