@@ -64,6 +64,17 @@ namespace FreeMultiPosteTV.Tests
 			return loaded.Value;
 		}
 
+		/// <summary>Forces a grab and returns how it ended.</summary>
+		static GrabbingEndState Grab(XMLTV_TVShowsGrabber grabber)
+		{
+			GrabbingEndState? end = null;
+			ManualResetEvent grabbed = new ManualResetEvent(false);
+			grabber.TVShowsGrabbed += delegate (GrabbingEndState state) { end = state; grabbed.Set(); };
+			grabber.StartGrabbing(0, true);
+			Assert.True(grabbed.WaitOne(20000), "TVShowsGrabbed was not raised");
+			return end.Value;
+		}
+
 		[Fact]
 		public void LoadedListingsGiveCurrentAndNextShowThroughTheChannelNames()
 		{
@@ -195,13 +206,8 @@ namespace FreeMultiPosteTV.Tests
 				TVShowsConfiguration.Instance.PersonalXMLTVSources = new string[] { server.Url + source };
 
 				XMLTV_TVShowsGrabber grabber = new XMLTV_TVShowsGrabber();
-				GrabbingEndState? end = null;
-				ManualResetEvent grabbed = new ManualResetEvent(false);
-				grabber.TVShowsGrabbed += delegate (GrabbingEndState state) { end = state; grabbed.Set(); };
-				grabber.StartGrabbing(0, true);
-				Assert.True(grabbed.WaitOne(20000), "TVShowsGrabbed was not raised");
 
-				Assert.Equal(GrabbingEndState.GrabbingSuccessful, end);
+				Assert.Equal(GrabbingEndState.GrabbingSuccessful, Grab(grabber));
 				Assert.True(grabber.IsGrabbingEnded);
 				Assert.True(Load(grabber));
 				Assert.Equal("Journal", grabber.FindCurrentTVShow("TF1").Title);
@@ -239,14 +245,7 @@ namespace FreeMultiPosteTV.Tests
 			TVShowsConfiguration.Instance.AutomaticGrabbing = true;
 			TVShowsConfiguration.Instance.UserPersonalXMLTVSources = true;
 			TVShowsConfiguration.Instance.PersonalXMLTVSources = null;
-			XMLTV_TVShowsGrabber grabber = new XMLTV_TVShowsGrabber();
-			GrabbingEndState? end = null;
-			ManualResetEvent grabbed = new ManualResetEvent(false);
-			grabber.TVShowsGrabbed += delegate (GrabbingEndState state) { end = state; grabbed.Set(); };
-			grabber.StartGrabbing(0, true);
-
-			Assert.True(grabbed.WaitOne(20000), "TVShowsGrabbed was not raised");
-			Assert.Equal(GrabbingEndState.GrabbingFailed, end);
+			Assert.Equal(GrabbingEndState.GrabbingFailed, Grab(new XMLTV_TVShowsGrabber()));
 		}
 
 		[Fact]
