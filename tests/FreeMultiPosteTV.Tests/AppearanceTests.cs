@@ -142,6 +142,12 @@ namespace FreeMultiPosteTV.Tests
 
 			r.LoadDefaultConfig();
 			Assert.Equal(new Office2007ColorTable().ToolStripGradientBegin.ToArgb(), settings.ColorTable.ToolStripGradientBegin.ToArgb());
+
+			// Settings bytes that hold another type are refused before that type is read.
+			var other = new MemoryStream();
+			new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(other, new System.Collections.ArrayList());
+			other.Position = 0;
+			Assert.Throws<System.Runtime.Serialization.SerializationException>(() => r.LoadConfig(other));
 		}
 
 		class LogCatcher : LogManager.ILogManagerObserver

@@ -1,6 +1,7 @@
 using System;
 using ToolStripRendererModels;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace Office2007Renderer
@@ -34,6 +35,24 @@ namespace Office2007Renderer
             return myAssembly;
         }
 
+        // Reading binds only the settings' own types, so a stream naming any other type is refused.
+        private sealed class SettingsBinder : SerializationBinder
+        {
+            private static readonly Type[] m_Types = { typeof(Office2007Settings), typeof(SerializableProfessionalColorTable), typeof(Office2007AdditionalColorTable), typeof(Office2007Parameters), typeof(System.Drawing.Color) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type type in m_Types)
+                {
+                    if (type.FullName == typeName && type.Assembly.GetName().Name == new System.Reflection.AssemblyName(assemblyName).Name)
+                    {
+                        return type;
+                    }
+                }
+                throw new SerializationException(typeName);
+            }
+        }
+
         public static void Serialize(Stream s, Office2007Settings obj)
         {
             try
@@ -54,6 +73,7 @@ namespace Office2007Renderer
             try
             {
                 BinaryFormatter bf = new BinaryFormatter();
+                bf.Binder = new SettingsBinder();
                 AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(CurrentDomain_AssemblyResolve);
                 Office2007Settings obj = (Office2007Settings)bf.Deserialize(s);
                 AppDomain.CurrentDomain.AssemblyResolve -= new ResolveEventHandler(CurrentDomain_AssemblyResolve);
