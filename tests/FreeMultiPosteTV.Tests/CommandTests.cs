@@ -274,9 +274,32 @@ namespace FreeMultiPosteTV.Tests
 			Run("ChangePanesOrder");
 			user.Dispose();
 			ToolStrip strip = (ToolStrip)typeof(LeftSpine).GetField("stackStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(spine);
+			ToolStrip overflow = (ToolStrip)typeof(LeftSpine).GetField("overflowStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(spine);
 			Assert.Same(last, spine.NavItems[0]);
+			// The overflow row holds the same buttons in reverse order, after its drop-down.
 			for (int i = 0; i < spine.NavItems.Length; i++)
 				Assert.Same(spine.NavItems[i], strip.Items[i].Tag);
+			for (int i = 0; i < spine.NavItems.Length; i++)
+				Assert.Same(spine.NavItems[i], overflow.Items[overflow.Items.Count - 1 - i].Tag);
+
+			// A pane's new text goes to its own buttons, and a removed pane takes its own buttons away.
+			last.Text = "Renommé";
+			Assert.Equal(new[] { "Renommé", "Renommé" }, new[] { strip.Items[0].Text, overflow.Items[overflow.Items.Count - 1].Text });
+			spine.RemoveNavItem(last);
+			Assert.Equal(spine.NavItems.Length + 1, overflow.Items.Count);
+			Assert.DoesNotContain(overflow.Items.Cast<ToolStripItem>(), b => b.Tag == last);
+		}
+
+		[Fact]
+		public void NavigationPaneKeepsItsNumberOfShownPanes()
+		{
+			LeftSpine spine = Field<LeftSpine>("NP_NavPane");
+			spine.NavItemViewableCount = 1;
+			// The panes are built again, as when a media list changes; the pane's panel then loads.
+			m_Window.InitNavigationBarHandling();
+			WaitFor(() => false, 300);
+			Assert.Equal(1, MainConfiguration.Instance.NbExpendedPanes);
+			Assert.Equal(1, spine.NavItemViewableCount);
 		}
 
 		[Fact]

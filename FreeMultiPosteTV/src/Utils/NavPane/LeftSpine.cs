@@ -374,7 +374,7 @@ namespace FreeMultiPosteTV.Utils.NavPane
 			{
 				desiredDistance = stackHeight;
 			}
-			else if (desiredDistance < stackStripSplitter.Panel1MinSize || desiredDistance > stackStripSplitter.Width - stackStripSplitter.Panel2MinSize)
+			else if (desiredDistance < stackStripSplitter.Panel1MinSize || desiredDistance > stackStripSplitter.Height - stackStripSplitter.Panel2MinSize)
 			{
 				desiredDistance = stackStripSplitter.Panel1MinSize;
 			}
@@ -596,12 +596,16 @@ namespace FreeMultiPosteTV.Utils.NavPane
 			{
 				throw new ArgumentException();
 			}
-			// The item moves to index in the list, as its button does in the strip.
+			// The item moves to index in the list, as its buttons do in both strips; the overflow
+			// strip keeps the reverse order after its drop-down.
 			m_NavItems.RemoveAt(actualIndex);
 			m_NavItems.Insert(index, navItem);
 			ToolStripItem tsi = stackStrip.Items[actualIndex];
 			stackStrip.Items.Remove(tsi);
 			stackStrip.Items.Insert(index, tsi);
+			tsi = overflowStrip.Items[overflowStrip.Items.Count - 1 - actualIndex];
+			overflowStrip.Items.Remove(tsi);
+			overflowStrip.Items.Insert(overflowStrip.Items.Count - index, tsi);
 			RefreshOverflowStrip();
 		}
 
@@ -640,7 +644,7 @@ namespace FreeMultiPosteTV.Utils.NavPane
 
 			m_NavItems.RemoveAt(index);
 			stackStrip.Items.RemoveAt(index);
-            overflowStrip.Items.RemoveAt(index+1);
+            overflowStrip.Items.RemoveAt(overflowStrip.Items.Count - 1 - index);
 
 			InitializeSplitter();
 		}
@@ -704,7 +708,7 @@ namespace FreeMultiPosteTV.Utils.NavPane
 			NavItem navItem = (NavItem)sender;
 			int index = m_NavItems.IndexOf(navItem);
             stackStrip.Items[index].Image = navItem.Image;
-			overflowStrip.Items[index].Image = navItem.Image;
+			overflowStrip.Items[overflowStrip.Items.Count - 1 - index].Image = navItem.Image;
 		}
 
 		private void NavItem_TextChanged(object sender, EventArgs e)
@@ -712,7 +716,7 @@ namespace FreeMultiPosteTV.Utils.NavPane
 			NavItem navItem = (NavItem)sender;
 			int index = m_NavItems.IndexOf(navItem);
 			stackStrip.Items[index].Text = navItem.Text;
-			overflowStrip.Items[index].Text = navItem.Text;
+			overflowStrip.Items[overflowStrip.Items.Count - 1 - index].Text = navItem.Text;
 		}
 
 		private void NavItem_NameChanged(object sender, EventArgs e)
