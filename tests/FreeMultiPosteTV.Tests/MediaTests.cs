@@ -149,6 +149,18 @@ namespace FreeMultiPosteTV.Tests
 		}
 
 		[Fact]
+		public void WebTVImporterReportsAFailedDownload()
+		{
+			using (StubServer server = new StubServer(m_Dir))
+			using (Form form = new Form())
+			{
+				form.Show();
+				MediaConfiguration.Instance.ImportsConfiguration.PlayListWebTV_UniversFreebox = server.Url + "absent.zip";
+				Assert.Throws<System.Net.WebException>(() => FreeMultiPosteTV.MediaManager.Imports.Imports.ImportateurWebTV(null, null));
+			}
+		}
+
+		[Fact]
 		public void Top15PanelFillsItsRowsFromTheServedAudienceAndLogsAMissingFile()
 		{
 			using (StubServer server = new StubServer())

@@ -104,9 +104,13 @@ namespace FreeMultiPosteTV.GestionChaines
             try
             {
                 WebClient client = new WebClient();
+                Exception erreur = null;
+                bool termine = false;
+                // The end of the download is known from its completed event, which brings its error.
+                client.DownloadFileCompleted += delegate(object sender, System.ComponentModel.AsyncCompletedEventArgs e) { erreur = e.Error; termine = true; };
                 client.DownloadFileAsync(new Uri(adresseFichierZip), nomTemporaire);
 
-                while (client.IsBusy)
+                while (!termine)
                 {
                     Application.DoEvents();
                     if (!delegue(-1))
@@ -122,6 +126,10 @@ namespace FreeMultiPosteTV.GestionChaines
                         return null;
                     }
                     System.Threading.Thread.Sleep(50);
+                }
+                if (erreur != null)
+                {
+                    throw erreur;
                 }
                 return Dezipper(delegue, nomTemporaire, categorieDesFichiers);
             }

@@ -223,10 +223,12 @@ namespace FreeMultiPosteTV.MediaManager.Imports
             {
                 WebClient client = new WebClient();
                 Exception erreur = null;
-                client.DownloadFileCompleted += delegate(object sender, System.ComponentModel.AsyncCompletedEventArgs e) { erreur = e.Error; };
+                bool termine = false;
+                // The end of the download is known from its completed event, which brings its error.
+                client.DownloadFileCompleted += delegate(object sender, System.ComponentModel.AsyncCompletedEventArgs e) { erreur = e.Error; termine = true; };
                 client.DownloadFileAsync(new Uri(adresseFichierZip), nomTemporaire);
 
-                while (client.IsBusy)
+                while (!termine)
                 {
                     Application.DoEvents();
                     if (!Continuer(delegue))
